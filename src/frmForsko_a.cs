@@ -1,0 +1,738 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using ClassLibrary;
+
+namespace Geymsluskrá
+{
+    public partial class frmForskoða : Form
+    {
+        /// <summary>
+        /// Walks the register rows for one series and adds a box node each time the box number
+        /// changes. Rows must arrive grouped by box number, because a box that reappears after
+        /// another box is treated as a new box.
+        /// </summary>
+        private void fyllaKassa(int iIndex, int iYfir, string strYfir, string strSkjal, DataTable dt, string strAuðkenniSkjal)
+        {
+            bool bHliðranaVilla = true;
+            string strKassanúmer = string.Empty;
+            int iÍtrekun = 0;
+
+            string strSkjalaML = "";
+
+
+            // The stop flag is checked once per row. Application.DoEvents in fyllaArkir lets a
+            // click on "Hætta" set it while the loop runs.
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (m_bHætta == true)
+                {
+                    break;
+                }
+
+                // The comparison uses the Mac-to-Windows converted, trimmed value, so the row is
+                // compared in the same form that is stored at the end of this block.
+                if (strKassanúmer == string.Empty || strKassanúmer != cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim()))
+                {
+                    int iMNr = 0;
+                    string strAuðkenniKassa = string.Empty;
+
+                    Regex rgxK;
+                    rgxK = new Regex(@"^\d+$");
+
+                    // A number that is blank or not all digits leaves iMNr at 0. The numbering
+                    // check below then also reports it as a gap, for example "expected 3, got 0".
+                    if (rgxK.IsMatch(dr["kassanúmer"].ToString().Trim()) && !string.IsNullOrEmpty(dr["kassanúmer"].ToString()))
+                    {
+                        iMNr = Convert.ToInt32(dr["kassanúmer"].ToString().Trim());
+                        // Box numbers are padded to four digits in the identifier, so box 7
+                        // becomes "0007".
+                        strAuðkenniKassa = strBuaTilAuðkenni(strAuðkenniSkjal, iMNr.ToString("0000"));
+                    }
+                    else
+                    {
+                        strAuðkenniKassa = strBuaTilAuðkenni(strAuðkenniSkjal, "");
+
+                         skraVillur("Kassi", dr, "Villa: Númer autt eða ekki tala", strAuðkenniKassa);
+                    }
+
+                    string strIDKassa = string.Empty;
+                    string strIDKassaYtri = string.Empty;
+                    int iFjolo;
+
+                    // Looks up the parent's id in each register that the censorship mode writes
+                    // to. Select(...)[0] requires the parent identifier to exist in that table; an
+                    // empty result throws.
+                    if (!m_bVillur)
+                    {
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                        {
+                            DataRow[] drResultKassi;
+                            drResultKassi = m_dtVerdur.Select("auðkenni = '" + strAuðkenniSkjal + "'");
+                            strIDKassa = drResultKassi[0]["id"].ToString();
+                        }
+
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                        {
+                            DataRow[] drResultKassiYtri;
+                            drResultKassiYtri = m_dtVerdurYtri.Select("auðkenni = '" + strAuðkenniSkjal + "'");
+                            strIDKassaYtri = drResultKassiYtri[0]["id"].ToString();
+                        }
+                    }
+
+
+                    // The duplicate search runs before the new node is added, so the new node
+                    // never matches itself. Any hit means an earlier node already has this
+                    // identifier.
+                    TreeNode[] f = m_trwForskoða.Nodes.Find(strAuðkenniKassa, false);
+                    System.Windows.Forms.TreeNode treeNodeK =
+                        m_trwForskoða.Nodes[0].Nodes[iYfir].Nodes[iIndex].Nodes.Add(strAuðkenniKassa, "Kassi: " + cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim()) + " [" + strAuðkenniKassa + "]");
+                    if (string.IsNullOrEmpty(dr["kassanúmer"].ToString()))
+                        treeNodeK.BackColor = System.Drawing.Color.LightPink;
+
+                    iFjolo = f.Length;
+
+                    #region Athuga hliðranir fyrir kassanúmer
+                    // The first number out of sequence is an error (blue). Each following box that
+                    // is still out of sequence is only a warning (yellow), and the next box that
+                    // is back in sequence clears the state. Example: boxes 1, 2, 4, 5, 7 give an
+                    // error at 4 (expected 3), a warning at 5 (expected 4) and another warning at
+                    // 7 (expected 5). The expected number always comes from the count of boxes
+                    // seen, not from the last number read.
+                    if (iÍtrekun + 1 != iMNr && bHliðranaVilla)
+                    {
+                        treeNodeK.BackColor = System.Drawing.Color.LightBlue;
+                        skraVillur("Kassi", dr, string.Format("Villa: Kassarnúmer bjóst við {0} fékk {1}", iÍtrekun + 1, iMNr), strAuðkenniKassa);
+
+                        bHliðranaVilla = false;
+                    }
+                    else if ( (iÍtrekun + 1 != iMNr && !bHliðranaVilla) )
+                    {
+                        treeNodeK.BackColor = System.Drawing.Color.LightYellow;
+                        skraVillur("Kassi", dr, string.Format("Viðvörun: Kassarnúmer bjóst við {0} fékk {1}", iÍtrekun + 1, iMNr), strAuðkenniKassa);
+                    }
+                    else if (iÍtrekun + 1 == iMNr )
+                    {
+                        bHliðranaVilla = true;
+                    }
+                    #endregion 
+
+                    #region Athuga fjölda einhvæmni
+                    // A duplicate colours both the new node and every earlier node with the same
+                    // identifier, and logs one error for each earlier node.
+                    if (iFjolo != 0)
+                        treeNodeK.BackColor = System.Drawing.Color.LightPink;
+
+                    foreach (TreeNode treeNodeÞið in f)
+                    {
+                        treeNodeÞið.BackColor = System.Drawing.Color.LightPink;
+                        skraVillur("Kassi", dr, "Villa: Ekki einhvæmt", strAuðkenniKassa);
+                    }
+                    #endregion               
+                    
+                    strKassanúmer = cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim());
+
+                    #region Sækja örk fyrir kassanúmer
+                    // Data read from Excel names the column "Heiti_skjalafl#" where the other
+                    // source has "Heiti_skjalafl.", so each source needs its own filter. Both
+                    // names need brackets in the filter because of the punctuation.
+                    if (!m_bExcell)
+                    {
+                        strSkjalaML = string.Format("Yfirskjalafl = '{0}' and [Heiti_skjalafl.] = '{1}' and kassanúmer = '{2}' ", strYfir, strSkjal, strKassanúmer);
+                    }
+                    else
+                    {
+                        strSkjalaML = string.Format("Yfirskjalafl = '{0}' and [Heiti_skjalafl#] = '{1}' and kassanúmer = '{2}' ", strYfir, strSkjal, strKassanúmer);
+                    }
+
+                    // The filter selects the rows for this series, record group and box, which
+                    // become the folders of the box.
+                    DataRow[] drHLUTA = EadTable.Select(strSkjalaML);
+
+                    DataView drHLUTADV = new DataView(EadTable);
+                    drHLUTADV.RowFilter = strSkjalaML;
+
+                    DataTable dtHLUTAskráarDV = drHLUTADV.ToTable();
+
+                    // Folders and register entries are only created for a box whose identifier is
+                    // not a duplicate.
+                    if (f.Length == 0)
+                    {
+                        // These start values let the first valid year replace them. If no row has
+                        // a four-digit year, the period is built from "3000" and "0".
+                        int iFromÁr = 3000;
+                        int iToÁr = 0;
+
+                        foreach (DataRow drVilla in dtHLUTAskráarDV.Rows)
+                        {
+                            Regex rgx;
+                            rgx = new Regex(@"^\d{4}$");
+
+                            string strFrá_ár = drVilla["frá_ár"].ToString().Trim();
+                            string strTil_ár = drVilla["til_ár"].ToString().Trim();
+
+                            if (rgx.IsMatch(drVilla["frá_ár"].ToString().Trim()))
+                            {
+                                strFrá_ár = drVilla["frá_ár"].ToString();
+
+                                if (Convert.ToInt32(strFrá_ár) < iFromÁr)
+                                    iFromÁr = Convert.ToInt32(strFrá_ár);
+                            }
+
+                            if (rgx.IsMatch(drVilla["til_ár"].ToString().Trim()))
+                            {
+                                strTil_ár = drVilla["til_ár"].ToString();
+
+                                if (Convert.ToInt32(strTil_ár) > iToÁr)
+                                    iToÁr = Convert.ToInt32(strTil_ár);
+                            }
+                        }
+
+                        string strTímabil_kassa = cMisc.geraTímabil(iFromÁr.ToString(), iToÁr.ToString());
+
+                        // Both id counters advance together even when the censorship mode writes
+                        // to only one register, which keeps the internal and external ids in step.
+                        m_iID++;
+                        m_iIDYtri++;
+
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                        {
+                            skraFaerslur(dr, strIDKassa, strAuðkenniKassa, "Kassi", strTímabil_kassa);
+                        }
+
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                        {
+                            skraFaerslurYtri(dr, strIDKassaYtri, strAuðkenniKassa, "Kassi", strTímabil_kassa);
+                        }
+
+                        // iÍtrekun is the index of the box node just added under this record
+                        // group, so it is passed as the position of the box.
+                        fyllaArkir(iÍtrekun, iYfir, iIndex, dtHLUTAskráarDV, strAuðkenniKassa);
+                    }
+                   
+                    #endregion
+
+                    iÍtrekun++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same grouping and numbering rules as fyllaKassa, applied to folders ("Örk") within one
+        /// box. Unlike boxes, a folder always gets its register entries and child documents, even
+        /// when it is a duplicate.
+        /// </summary>
+        private void fyllaArkir(int iIndex, int iYfir, int iSkjal, DataTable dt, string strAuðkenniKassa)
+        {
+            bool bHliðranaVilla = true;
+            string strOrknúmer = string.Empty;
+            int iÍtrekun = 0;
+
+            string strSkjalaML;
+
+
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (m_bHætta == true)
+                {
+                    break;
+                }
+
+                // Consecutive rows with the same folder number make up one folder.
+                if (strOrknúmer == string.Empty || strOrknúmer != cMisc.convertCharsMacToWin(dr["Örk"].ToString().Trim()))
+                {
+                    int iMNr = 0;
+                    string strAuðkenniArkar = string.Empty;
+
+                    Regex rgxK;
+                    rgxK = new Regex(@"^\d+$");
+
+                    if (rgxK.IsMatch(dr["Örk"].ToString().Trim()) && !string.IsNullOrEmpty(dr["Örk"].ToString().Trim()))
+                    {
+                        iMNr = Convert.ToInt32(dr["Örk"].ToString().Trim());
+                        // Folder numbers are padded to two digits, so folder 3 becomes "03".
+                        strAuðkenniArkar = strBuaTilAuðkenni(strAuðkenniKassa, iMNr.ToString("00"));
+                    }
+                    else
+                    {
+                        strAuðkenniArkar = strBuaTilAuðkenni(strAuðkenniKassa, "");
+
+                        skraVillur("Örk", dr, "Villa: Númer autt eða ekki tala", strAuðkenniArkar);
+                    }
+
+                    string strIDArka = string.Empty;
+                    string strIDArkaYtri = string.Empty;
+
+                    if (!m_bVillur)
+                    {
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                        {
+                            DataRow[] drResultKassi;
+                            drResultKassi = m_dtVerdur.Select("auðkenni = '" + strAuðkenniKassa + "'");
+                            strIDArka = drResultKassi[0]["id"].ToString();
+                        }
+
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                        {
+                            DataRow[] drResultKassiYtri;
+                            drResultKassiYtri = m_dtVerdurYtri.Select("auðkenni = '" + strAuðkenniKassa + "'");
+                            strIDArkaYtri = drResultKassiYtri[0]["id"].ToString();
+                        }
+                    }
+
+
+                    // Searches the whole tree, not just the top level, so the same folder
+                    // identifier anywhere in the tree counts as a duplicate. The search runs
+                    // before the Add for the same reason as for boxes.
+                    TreeNode[] f = m_trwForskoða.Nodes.Find(strAuðkenniArkar, true);
+                    System.Windows.Forms.TreeNode treeNodeÖ = m_trwForskoða.Nodes[0].Nodes[iYfir].Nodes[iSkjal].Nodes[iIndex].Nodes.Add(strAuðkenniArkar, 
+                        "Örk: " + cMisc.convertCharsMacToWin(dr["Örk"].ToString().Trim()) + " " + cMisc.convertCharsMacToWin(dr["efni"].ToString()) + " [" + strAuðkenniArkar + "]");
+
+                    // Counters advance before the entries are written, so each entry gets the
+                    // incremented id.
+                    m_iID++;
+                    m_iIDYtri++;
+
+                    if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                    {
+                        skraFaerslur(dr, strIDArka, strAuðkenniArkar, "Örk", "");
+                    }
+
+                    if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                    {
+                        skraFaerslurYtri(dr, strIDArkaYtri, strAuðkenniArkar, "Örk", "");
+                    }
+
+                    int iFjolo = f.Length;
+
+                    if (string.IsNullOrEmpty(dr["Örk"].ToString()))
+                        treeNodeÖ.BackColor = System.Drawing.Color.LightPink;
+
+                    #region Athuga hliðranir fyrir orknúmer
+                    if (iÍtrekun + 1 != iMNr && bHliðranaVilla)
+                    {
+                        treeNodeÖ.BackColor = System.Drawing.Color.LightBlue;
+                        skraVillur("Örk", dr, string.Format("Villa: Arkarnúmer bjóst við {0} fékk {1}", iÍtrekun + 1, iMNr), strAuðkenniArkar);
+
+                        bHliðranaVilla = false;
+                    }
+                    else if ((iÍtrekun + 1 != iMNr && !bHliðranaVilla))
+                    {
+                        treeNodeÖ.BackColor = System.Drawing.Color.LightYellow;
+                        skraVillur("Örk", dr, string.Format("Viðvörun: Arkarnúmer bjóst við {0} fékk {1}", iÍtrekun + 1, iMNr), strAuðkenniArkar);
+                    }
+                    else if (iÍtrekun + 1 == iMNr)
+                    {
+                        bHliðranaVilla = true;
+                    }
+                    #endregion
+
+                    #region Athuga fjölda einhvæmni fyrir orknúmer
+                    if (iFjolo != 0)
+                        treeNodeÖ.BackColor = System.Drawing.Color.LightPink;
+
+                    foreach (TreeNode treeNodeÞið in f)
+                    {
+                        treeNodeÞið.BackColor = System.Drawing.Color.LightPink;
+                        skraVillur("Örk", dr, "Villa: Ekki einhvæmt", strAuðkenniArkar);
+                    }
+                    #endregion
+
+                    // Documents are matched by identifier prefix. Every document whose identifier
+                    // starts with the folder identifier belongs to that folder.
+                    if (m_dtSkjol.Rows.Count != 0 || m_bExcell) 
+                    {
+                        strSkjalaML = string.Format("auðkenni like '{0}%'", strAuðkenniArkar);
+
+                        DataRow[] drSkjol = m_dtSkjol.Select(strSkjalaML);
+
+                        DataView drSkodaVilla = new DataView(m_dtSkjol);
+                        drSkodaVilla.RowFilter = strSkjalaML;
+
+                        DataTable dtSvilla = drSkodaVilla.ToTable();
+
+
+                        if (m_bExcell)
+                        {
+                            // Excel input has no separate document rows, so one document per
+                            // folder is built from the folder row itself.
+                            fyllaSkjalExel(dr, iYfir, iSkjal, iIndex, iÍtrekun, strAuðkenniArkar);
+                        }
+                        
+                        if (!m_bExcell && dtSvilla.Rows.Count != 0)
+                        {
+                            fyllaSkjal(dtSvilla, iYfir, iSkjal, iIndex, iÍtrekun, strAuðkenniArkar);
+                        }
+                    }
+
+                    
+                    #region Framfaraslá
+                    // The progress bar counts folders. If there are more folders than the expected
+                    // maximum, the label and bar turn red instead of the bar stopping.
+                    m_prgBuaTil.PerformStep();
+
+                    m_iArkarFjoldi++;
+                    m_lblBuaTil.Text = string.Format("{0}/{1}", m_iArkarFjoldi, m_prgBuaTil.Maximum);
+
+                    if (m_iArkarFjoldi > m_prgBuaTil.Maximum)
+                    {
+                        m_lblBuaTil.ForeColor = System.Drawing.Color.Red;
+                        m_prgBuaTil.ForeColor = System.Drawing.Color.Red;
+                    }
+                    #endregion 
+
+                    // Keeps the form responsive and lets the stop button be handled between
+                    // folders.
+                    Application.DoEvents();
+
+                    iÍtrekun++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds the single document of an Excel folder. Its identifier is the folder identifier
+        /// plus "-001", and its title joins efni, Hreppur and Sýsla.
+        /// </summary>
+        private void fyllaSkjalExel(DataRow dr, int iIndexYfir, int iIndexSkjal, int iIndexKassi, int iIndexOrk, string strAuðkenniArkar)
+        {
+            // Every Excel folder gets exactly one document, so the suffix is always "-001".
+            string strAuðkenni = strAuðkenniArkar + "-001";
+
+            string strHeitiSkjal = dr["efni"] + " " + dr["Hreppur"] + " " + dr["Sýsla"];
+
+            TreeNode treeNodeSkjal =
+                 m_trwForskoða.Nodes[0].Nodes[iIndexYfir].Nodes[iIndexSkjal].Nodes[iIndexKassi].Nodes[iIndexOrk].Nodes.Add(strAuðkenni, strHeitiSkjal.Trim() + " [" + strAuðkenni + "]");
+
+            string strIDSkjali = string.Empty;
+            string strIDSkjaliYtri = string.Empty;
+
+            if (!m_bVillur)
+            {
+                if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                {
+                    DataRow[] drResultSkjal;
+                    drResultSkjal = m_dtVerdur.Select("auðkenni = '" + strAuðkenniArkar + "'");
+                    strIDSkjali = drResultSkjal[0]["id"].ToString();
+                }
+
+                if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                {
+                    DataRow[] drResultSkjalYtri;
+                    drResultSkjalYtri = m_dtVerdurYtri.Select("auðkenni = '" + strAuðkenniArkar + "'");
+                    strIDSkjaliYtri = drResultSkjalYtri[0]["id"].ToString();
+                }
+            }
+
+            m_iID++;
+            m_iIDYtri++;
+
+            if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+            {
+                skraFaerslur(dr, strIDSkjali, strAuðkenni, "skjal", "");
+            }
+
+            if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+            {
+                // In this mode the external register data is only fetched here; no external entry
+                // is written for the Excel document.
+                DataTable dtÖðru = ClassLibrary.cSkráning.sækjaAllaAfhendinguYtri(strAuðkenniArkar);
+            }
+        }
+
+
+        /// <summary>
+        /// Adds the document rows found for one folder. Rows at any level other than "Skjal" are
+        /// skipped.
+        /// </summary>
+        private void fyllaSkjal(DataTable dt, int iIndexYfir, int iIndexSkjal, int iIndexKassi, int iIndexOrk, string strAuðkenniArkar)
+        {
+            foreach (DataRow dr in dt.Rows) 
+            {
+                if (dr["upplýsingastig"].ToString() == "Skjal")
+                {
+                    System.Windows.Forms.TreeNode treeNodeSkjal = m_trwForskoða.Nodes[0].Nodes[iIndexYfir].Nodes[iIndexSkjal].Nodes[iIndexKassi].Nodes[iIndexOrk].Nodes.Add(dr["auðkenni"].ToString(), dr["heiti"].ToString().Trim() + " [" + dr["auðkenni"].ToString() + "]");
+
+                    string strIDSkjali = string.Empty;
+                    string strIDSkjaliYtri = string.Empty;
+
+                    if (!m_bVillur)
+                    {
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                        {
+                            DataRow[] drResultSkjal;
+                            drResultSkjal = m_dtVerdur.Select("auðkenni = '" + strAuðkenniArkar + "'");
+                            strIDSkjali = drResultSkjal[0]["id"].ToString();
+                        }
+
+                        if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                        {
+                            DataRow[] drResultSkjalYtri;
+                            drResultSkjalYtri = m_dtVerdurYtri.Select("auðkenni = '" + strAuðkenniArkar + "'");
+                            strIDSkjaliYtri = drResultSkjalYtri[0]["id"].ToString();
+                        }
+                    }
+
+
+                    m_iID++;
+                    m_iIDYtri++;
+
+                    if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                    {
+                        skraFaerslur(dr, strIDSkjali, dr["auðkenni"].ToString(), "skjal", "");
+                    }
+
+                    if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                    {
+                        // The external entry is written from the matching row of the external
+                        // handover data, not from the register row. A document missing from that
+                        // data makes drYtri empty and the [0] access throws.
+                        DataTable dtÖðru = ClassLibrary.cSkráning.sækjaAllaAfhendinguYtri(strAuðkenniArkar);
+                        DataRow[] drYtri = dtÖðru.Select("auðkenni = '" + dr["auðkenni"].ToString() + "'");
+                        skraFaerslurYtri(drYtri[0], strIDSkjaliYtri, dr["auðkenni"].ToString(), "skjal", "");
+                    }
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Buum til Geymsluskránna heirarchilega
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // The same button starts and stops the check. The action depends on the button text,
+            // so the captions must stay exactly "Athuga skrá" and "Hætta".
+            stillaViðmót("m_flpGeymsluskra");
+            Application.DoEvents();
+
+            switch (m_btnTre.Text)
+            {
+                case "Hætta":
+                    m_bHætta = true;
+                    m_btnTre.Text = "Athuga skrá";
+                    // Stopping resets the folder count and keeps saving disabled, so a partly
+                    // built tree cannot be saved.
+                    m_iArkarFjoldi = 0;
+                    m_lblBuaTil.ForeColor = System.Drawing.Color.Black;
+                    m_btnVista.Enabled = false;
+                    break;
+
+                case "Athuga skrá":
+
+                    m_btnVista.Enabled = false;
+                    m_btnGreinGerd.Enabled = false;
+
+                    m_bHætta = false;
+
+                    m_btnTre.Text = "Hætta";
+                    m_lblFjVilla.Text = "Villur: 0";
+
+                    // EAD input uses its own tree builder; every other table name uses the
+                    // register builder.
+                    if (EadTable.TableName == "EAD")
+                        buaTilTréEAD();
+                    else
+                        buaTilTré();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Opna eða loka Geymsluskránini
+        /// </summary>
+        private void m_btnExpand_Click(object sender, EventArgs e)
+        {
+            switch (m_btnExpand.Text)
+            {
+                case "Opna allt":
+                    m_trwForskoða.ExpandAll();
+                    m_btnExpand.Text = "Loka öllu";
+                    break;
+                case "Loka öllu":
+                    m_trwForskoða.CollapseAll();
+                    m_btnExpand.Text = "Opna allt";
+                    break;
+            }
+        }
+
+        
+
+        /// <summary>
+        /// Flakkar einungis yfir villur
+        /// </summary>
+        private void m_btnBaraVillur_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("Eftir að útfæra");
+        }
+
+
+        /// <summary>
+        /// Framkvæmir tengingu milli geymsluskrár og villna
+        /// </summary>
+        private void m_dgvVillur_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Selecting an error row reveals every tree node that has that identifier, so all
+            // copies of a duplicate are shown.
+            string strAid = m_dgvVillur.CurrentRow.Cells["auðkenni"].Value.ToString(); ;
+
+            TreeNode[] trntò = m_trwForskoða.Nodes.Find(strAid, true);
+
+            foreach (System.Windows.Forms.TreeNode tn in trntò)
+            {
+                tn.EnsureVisible();
+            }
+        }
+
+        /// <summary>
+        /// Prenta villuskrána
+        /// </summary>
+        private void m_btnPrentaVillur_Click(object sender, EventArgs e)
+        {
+            DataTable dt = (DataTable)m_dgvVillur.DataSource;
+
+            DataTable dt2 = dt;
+
+            string strPrentMot = "msrImportVillur.rdlc";
+
+            frmSkýrslaBirta frm = new frmSkýrslaBirta(dt2, strPrentMot, m_strHeitiSkjalamyndara + " " + Handover.Afhendingaár + "/" + Handover.Afhendinganúmer);
+            frm.ShowDialog();
+        }
+
+        /// <summary>
+        /// Builds the box-content report from the error list: one row per folder, with the box
+        /// number only on the first row of each box.
+        /// </summary>
+        private void m_btnPrentaKassaLista_Click(object sender, EventArgs e)
+        {
+            DataTable dtTaflan = new DataTable();
+
+            DataColumn column;
+
+            //Kassi, Örk, innhald
+            column = new DataColumn("kassi");
+            dtTaflan.Columns.Add(column);
+
+            column = new DataColumn("örk");
+            dtTaflan.Columns.Add(column);
+
+            column = new DataColumn("innihald");
+            dtTaflan.Columns.Add(column);
+
+            DataTable dt12 = (DataTable)m_dgvVillur.DataSource;
+            string strHeitAfkass = string.Empty;
+            string strKassa = string.Empty;
+            int HeimAKassa = -1;
+
+
+            foreach (DataRow dr213 in dt12.Rows)
+            {
+                // Only box and folder errors are used. Consecutive rows with the same title are
+                // handled once.
+                if (dr213["upplysingastig"].ToString() == "Örk" || dr213["upplysingastig"].ToString() == "Kassi")
+                {
+                    if (dr213["heiti"].ToString() != strHeitAfkass)
+                    {
+                        strHeitAfkass = dr213["heiti"].ToString();
+
+                        // Keeps the first word after "Kassi:" as the box number. For example,
+                        // "Kassi: 12 Bréf" gives "12".
+                        strKassa = strHeitAfkass.Replace("Kassi:", "");
+                        strKassa = strKassa.Trim();
+
+                        HeimAKassa = strKassa.IndexOf(' ');
+
+                        if (HeimAKassa != -1)
+                        {
+                            strKassa = strKassa.Remove(HeimAKassa);
+                        }
+
+                        // The identifier must have at least eight dash-separated parts. The first
+                        // eight are joined back to form the prefix that all entries inside the box
+                        // share.
+                        string[] AafskarkassaAvillaStren = dr213["auðkenni"].ToString().Split('-');
+
+                        string strKassaFrekariKassa = AafskarkassaAvillaStren[0] + "-" + AafskarkassaAvillaStren[1] + "-" + AafskarkassaAvillaStren[2] + "-" + AafskarkassaAvillaStren[3] + "-" + AafskarkassaAvillaStren[4]
+                                                        + "-" + AafskarkassaAvillaStren[5] + "-" + AafskarkassaAvillaStren[6] + "-" + AafskarkassaAvillaStren[7];
+
+                        string strSkjalaML = string.Format("auðkenni like '{0}%'", strKassaFrekariKassa);
+
+                        // The censorship mode decides whether the internal or the external
+                        // register supplies the folder titles and content summaries.
+                        if (m_strRitskoðun == "læst" || m_strRitskoðun == "opið")
+                        {
+                            #region kassalistiGS
+                            DataRow[] dr2137;
+                            dr2137 = m_dtGrunnur.Select(strSkjalaML);
+                            int teljariaorkum = 0;
+                            foreach (DataRow dr214 in dr2137)
+                            {
+                                //"kassi Nr.	örk	innihald kassa
+                                DataRow dr215 = dr214;
+                                DataRow dr216 = dtTaflan.NewRow();
+
+                                // Only the first row of each box shows the box number, so the
+                                // printed list groups the folders under their box.
+                                if (teljariaorkum == 0)
+                                {
+                                    dr216["kassi"] = strKassa;
+                                }
+
+                                dr216["örk"] = dr215["heiti"];
+                                dr216["innihald"] = dr215["yfirlit_innihald"];
+
+                                strSkjalaML = string.Format("auðkenni = '{0}'", dr215["auðkenni"]);
+
+                               
+                                dtTaflan.Rows.Add(dr216);
+                                teljariaorkum++;
+                            }
+                            #endregion
+                        }
+                        else
+                        {
+                            #region LLGS
+                            DataRow[] dr2137;
+                            dr2137 = m_dtGrunnurYtri.Select(strSkjalaML);
+
+                            int teljariaorkum = 0;
+
+                            foreach (DataRow dr214 in dr2137)
+                            {
+                                //"kassi Nr.	örk	innihald kassa
+                                DataRow dr215 = dr214;
+                                DataRow dr216 = dtTaflan.NewRow();
+
+                                if (teljariaorkum == 0)
+                                {
+                                    dr216["kassi"] = strKassa;
+                                }
+
+                                dr216["örk"] = dr215["heiti"];
+                                dr216["innihald"] = dr215["yfirlit_innihald"];
+
+                                strSkjalaML = string.Format("auðkenni = '{0}'", dr215["auðkenni"]);
+
+
+                                dtTaflan.Rows.Add(dr216);
+                                teljariaorkum++;
+                            }
+                            #endregion
+                        }
+                    }
+                }
+            }
+
+            DataTable dt2 = dtTaflan;
+
+            string strPrentMot = "msrImportInnihaldVillur.rdlc";
+
+            frmSkýrslaBirta frm = new frmSkýrslaBirta(dt2, strPrentMot, m_strHeitiSkjalamyndara + " " + Handover.Afhendingaár + "/" + Handover.Afhendinganúmer);
+            frm.ShowDialog();
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ClassLibrary;
+
+namespace Geymsluskrá
+{
+    public partial class frmThrottabu : Form
+    {
+        private DataTable m_dt = new DataTable();
+        public frmThrottabu()
+        {
+            InitializeComponent();
+        }
+
+        public frmThrottabu(DataTable dt)
+        {
+            InitializeComponent();
+            m_dt = dt;
+        }
+        private void m_btnReikna_Click(object sender, EventArgs e)
+        {
+            // There is one progress step per row.
+            progressBar1.Maximum = m_dt.Rows.Count;
+            progressBar1.Step = 1;
+            foreach (DataRow dr in m_dt.Rows)
+            {
+                ClassLibrary.cAfhendingaskra skra = new ClassLibrary.cAfhendingaskra(Convert.ToInt32(dr["ID"]));
+
+                string[] eines;
+
+                // Content is split into lines on any line ending, with empty lines dropped.
+                eines = skra.Innihald.Split(new string[] { "\n","\r\n","\r"}, StringSplitOptions.RemoveEmptyEntries);
+                
+                if (Convert.ToInt32(dr["ID"]) == 11869)
+                {
+
+                     // For this one ID the content is split on commas instead, and empty entries
+                     // are kept.
+                     eines = skra.Innihald.Split(new char[] { ',' });
+                }
+
+                progressBar1.PerformStep();
+                Application.DoEvents();
+                foreach (string eine in eines)
+                {
+                    if (eine != "Gjaldþrot / Þrotabú.")
+                    {
+
+                    }
+                }
+            }
+        }
+    }
+}
