@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors.Controls;
 
 namespace Geymsluskrá
@@ -16,9 +15,9 @@ namespace Geymsluskrá
         [STAThread]
         static void Main()
         {
-            // SetProcessDPIAware exists only from Windows version 6 onward; calling it on older
-            // systems throws EntryPointNotFoundException.
-            if (System.Environment.OSVersion.Version.Major >= 6) SetProcessDPIAware();
+            // SetProcessDPIAware exists only on Windows, from version 6 onward; calling it on older
+            // or other systems throws EntryPointNotFoundException.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT && System.Environment.OSVersion.Version.Major >= 6) SetProcessDPIAware();
 
 
             Application.EnableVisualStyles();

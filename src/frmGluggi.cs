@@ -1,12 +1,4 @@
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Windows.Forms;
 
@@ -18,5 +10,18 @@ namespace Geymsluskrá
         /// Static, so one value is shared by every frmGluggi and outlives each window.
         /// </summary>
         private static String strLast = "";
+
+        public frmGluggi()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows a text in the status bar; the controls' sýnaBotnsláTexta callbacks point here.
+        /// </summary>
+        public void sýnaBotnsláTexta(string strTexti)
+        {
+            m_tslBotnslá.Text = strTexti;
+        }
     }
 }
