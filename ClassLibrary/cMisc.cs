@@ -113,20 +113,25 @@ namespace ClassLibrary
             return hlaða(cTenging.Vefur, strSkrá, strAuðkenni, strTafla, null);
         }
 
-        // Skráin: reitir aðskildir með |, hver lína endar á # (og línuskilum nema sú síðasta), \N er
-        // NULL. Línuskilin eftir # lenda fremst í fyrsta reit næstu línu, id, sem er tala og
-        // þjónninn les framhjá bilinu.
+        // Skráin: reitir aðskildir með |, hver lína endar á # og línuskilum (nema sú síðasta á #
+        // einu), \N er NULL. Línur eru lesnar að #; línuskilin sem fylgja lenda fremst í fyrsta reit
+        // næstu línu og eru tekin af honum. Reitirnir fylgja dálkum dt, annars dálkum töflunnar.
         static int hlaða(string strTengistrengur, string strSkrá, string strAuðkenni, string strTafla, DataTable dt)
         {
             string strTaflan = taflaFjöldahleðslu(strTafla);
+            string[] arrDálkar = dt != null
+                ? dt.Columns.Cast<DataColumn>().Select(d => d.ColumnName).ToArray()
+                : cTenging.sækja(strTengistrengur,
+                    "SELECT `COLUMN_NAME` FROM information_schema.`COLUMNS` WHERE `TABLE_SCHEMA` = DATABASE() AND `TABLE_NAME` = @tafla " +
+                    "ORDER BY `ORDINAL_POSITION`", ("@tafla", strTaflan)).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
             cTenging.keyra(strTengistrengur,
                 "DELETE FROM `" + strTaflan + "` WHERE `auðkenni` = @audkenni OR `auðkenni` LIKE CONCAT(@audkenni, '-%')",
                 ("@audkenni", strAuðkenni));
-            string strDálkar = dt == null ? string.Empty
-                : " (" + string.Join(", ", dt.Columns.Cast<DataColumn>().Select(d => "`" + d.ColumnName + "`")) + ")";
             return cTenging.keyra(strTengistrengur,
                 "LOAD DATA LOCAL INFILE @skra INTO TABLE `" + strTaflan + "` CHARACTER SET utf8mb4 " +
-                "FIELDS TERMINATED BY '|' LINES TERMINATED BY '#'" + strDálkar,
+                "FIELDS TERMINATED BY '|' LINES TERMINATED BY '#' " +
+                "(@fyrsti" + string.Concat(arrDálkar.Skip(1).Select(d => ", `" + d + "`")) + ") " +
+                "SET `" + arrDálkar[0] + "` = TRIM(LEADING '\\n' FROM TRIM(LEADING '\\r' FROM @fyrsti))",
                 ("@skra", strSkrá));
         }
 

@@ -59,8 +59,8 @@ namespace ClassLibrary
         const string m_strSkrá =
             "SELECT st.`id`, st.`vörslustofnun`, st.`staðsetning`, st.`hús`, st.`herbergi`, st.`stæða_svæði`, st.`hilla`, " +
             "st.`hæð`, st.`hillumetrar`, st.`laust`, st.`tegund`, st.`athugasemdir`, st.`límmiðar` AS `Límmiðar`, " +
-            "IFNULL(g.`virk`, 0) AS `geymsla_virk`, IFNULL(g.`ovirk`, 0) AS `geymsla_ovirk`, " +
-            "IFNULL(a.`virk`, 0) AS `afhendinga_virk`, IFNULL(a.`ovirk`, 0) AS `afhendingar_ovirk`, " +
+            "CAST(IFNULL(g.`virk`, 0) AS INT) AS `geymsla_virk`, CAST(IFNULL(g.`ovirk`, 0) AS INT) AS `geymsla_ovirk`, " +
+            "CAST(IFNULL(a.`virk`, 0) AS INT) AS `afhendinga_virk`, CAST(IFNULL(a.`ovirk`, 0) AS INT) AS `afhendingar_ovirk`, " +
             "IFNULL(g.`skrar`, '') AS `geymsla`, IFNULL(a.`skrar`, '') AS `afhending`, " +
             "CONCAT_WS('\\r\\n', g.`sofn`, a.`skrar`) AS `sofn`, IFNULL(v.`vantar`, '') AS `vantar` " +
             "FROM `staðsetningar` st " +

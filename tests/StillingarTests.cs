@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using ClassLibrary;
+using Geymsluskrá;
+using Xunit;
+
+namespace Geymsluskra.Tests
+{
+    public class StillingarTests
+    {
+        static T stýring<T>(Control c, string strNafn) where T : Control
+        {
+            return (T)c.Controls.Find(strNafn, true)[0];
+        }
+
+        [Fact]
+        public void StillingarSýndarVistaðarMeðBreytaOgSkráOgSýndarAftur()
+        {
+            int iVarsla = cNotandi.VirkurNotandi.VörslustofnunID;
+            cVörslustofnun vsFyrir = new cVörslustofnun(iVarsla);
+            string strNý = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strNýrServer = "http://myndir-" + strNý + ".example/myndir";
+            string strAuðkenni = "IS-PRF-" + strNý;
+            // Skráning með tengil á afrit á gamla myndaþjóninum, í innri grunni og vefeintaki.
+            foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+                Prufugrunnur.keyra(strTenging, "INSERT INTO `skráningar` (`auðkenni`, `tilvist_afrita`) VALUES (@a, @t)",
+                    ("@a", strAuðkenni), ("@t", vsFyrir.MyndServer + "geymsluskrar_stafraen_afrit/X/mynd.jpg \r\n"));
+            try
+            {
+                using (Form frm = new Form())
+                {
+                    uclStillingar ucl = new uclStillingar();
+                    frm.Controls.Add(ucl);
+                    frm.Show();
+                    ucl.Sýna(iVarsla);
+                    Assert.Equal(vsFyrir.FjoldiPantana.ToString(), stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text);
+                    Assert.Equal(vsFyrir.Tolvupostur, stýring<TextBox>(ucl, "m_tboTolvuPostur").Text);
+                    Assert.Equal(vsFyrir.MyndServer, stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
+                    Assert.Equal(vsFyrir.uppStig, stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
+
+                    Button btn = stýring<Button>(ucl, "m_btnBreyta");
+                    btn.PerformClick();
+                    Assert.Equal("Skrá", btn.Text);
+                    stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text = "7";
+                    stýring<TextBox>(ucl, "m_tboTolvuPostur").Text = "pantanir@" + strNý + ".is";
+                    stýring<TextBox>(ucl, "m_tboServer").Text = "póstur." + strNý;
+                    stýring<TextBox>(ucl, "m_tboUser").Text = "notandi_" + strNý;
+                    stýring<TextBox>(ucl, "m_tboPass").Text = "lykilorð þetta";
+                    stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem = "Skjal";
+                    stýring<TextBox>(ucl, "m_tboMyndirStadur").Text = strNýrServer;
+                    stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text = @"\\þjónn\fylgiskjöl_" + strNý;
+                    btn.PerformClick();
+                    Assert.Equal("Breyta", btn.Text);
+                }
+
+                using (Form frm = new Form())
+                {
+                    uclStillingar ucl = new uclStillingar();
+                    frm.Controls.Add(ucl);
+                    frm.Show();
+                    ucl.Sýna(iVarsla);
+                    Assert.Equal("7", stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text);
+                    Assert.Equal("pantanir@" + strNý + ".is", stýring<TextBox>(ucl, "m_tboTolvuPostur").Text);
+                    Assert.Equal("póstur." + strNý, stýring<TextBox>(ucl, "m_tboServer").Text);
+                    Assert.Equal("notandi_" + strNý, stýring<TextBox>(ucl, "m_tboUser").Text);
+                    Assert.Equal("lykilorð þetta", stýring<TextBox>(ucl, "m_tboPass").Text);
+                    Assert.Equal("Skjal", stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
+                    Assert.Equal(strNýrServer + "/", stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
+                    Assert.Equal(@"\\þjónn\fylgiskjöl_" + strNý, stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text);
+                }
+                Assert.Equal(Convert.ToBase64String(Encoding.UTF8.GetBytes("lykilorð þetta")), new cVörslustofnun(iVarsla).Pass);
+
+                // Tenglar á afrit vísa nú á nýja myndaþjóninn, í báðum grunnum.
+                foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+                    Assert.Equal(strNýrServer + "/geymsluskrar_stafraen_afrit/X/mynd.jpg \r\n",
+                        Prufugrunnur.gildi(strTenging, "SELECT `tilvist_afrita` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", strAuðkenni)));
+            }
+            finally
+            {
+                vsFyrir.setjastillingar(iVarsla, vsFyrir.FjoldiPantana, vsFyrir.uppStig, vsFyrir.Tolvupostur, vsFyrir.Server,
+                    vsFyrir.User, vsFyrir.Pass, vsFyrir.MyndServer, vsFyrir.Fylgiskjol);
+                cSkráning.breytaUmMyndServer(strNýrServer + "/", vsFyrir.MyndServer);
+                foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+                    Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` = @a", ("@a", strAuðkenni));
+            }
+        }
+    }
+}
