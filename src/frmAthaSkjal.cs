@@ -105,7 +105,7 @@ namespace Geymsluskrá
                 
                 int iFærsluID = Convert.ToInt32(ClassLibrary.cSkráning.sækjaEinindiInnra(strFærsluID, "id", ClassLibrary.cNotandi.VirkurNotandi.ID));
                 skráningNav(iFærsluID);
-                skráningOpnuð(iFærsluID, ClassLibrary.cSkráning.sækjaEinindi(iFærsluID, ""));
+                skráningOpnuð(iFærsluID, ClassLibrary.cSkráning.sækjaEinindi(iFærsluID, "ritskoðun"));
             }
         }
 

@@ -717,7 +717,7 @@ namespace Geymsluskrá
             strDags = cMisc.strAddLine(strDags, string.Format("Innflutt: {0} - {1}", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), cNotandi.VirkurNotandi.Nafn));
             row["afhendingar_tilfærslur"] = afhendingaskra.Afhendingaár + "-" + afhendingaskra.Afhendinganúmer.ToString("000");
             row["dagsetningar"] = strDags;
-            row["hver_skráði"] = cNotandi.VirkurNotandi.Nafn;
+            row["hver_skráði"] = cNotandi.VirkurNotandi.ID;
             row["dags_skráð"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             row["dags_breytt"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             row["tilbuin"] = 1;

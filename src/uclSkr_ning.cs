@@ -22,11 +22,11 @@ namespace Geymsluskrá
 
             if (m_strRitskoðað == "ritskoðað" || m_strRitskoðað == "ritskoðað-skoða")
             {
-                strMynd = cSkráning.sækjaEinindiVefur(iSkráning, "");
+                strMynd = cSkráning.sækjaEinindiVefur(iSkráning, "tilvist_afrita");
             }
             else
             {
-                strMynd = cSkráning.sækjaEinindi(iSkráning, "");
+                strMynd = cSkráning.sækjaEinindi(iSkráning, "tilvist_afrita");
             }
 
             if (strMynd != string.Empty)
@@ -44,7 +44,7 @@ namespace Geymsluskrá
 
                 if (strRitskoðun.Contains("ritskoðað"))
                 {
-                    iSkráning = cSkráning.sækjaIDEftirAuðkenniVefur(cSkráning.sækjaEinindi(iSkráning, ""));
+                    iSkráning = cSkráning.sækjaIDEftirAuðkenniVefur(cSkráning.sækjaEinindi(iSkráning, "auðkenni"));
                     Skráning.sækjaSkráninguVefur(iSkráning);
 
                     if (strRitskoðun.Contains("-skoða") || strRitskoðun == "skoða")
@@ -111,11 +111,11 @@ namespace Geymsluskrá
                 string strTengslalykill = string.Empty;
                 if (m_strRitskoðað == "ritskoðað" || m_strRitskoðað == "ritskoðað-skoða")
                 {
-                    strTengslalykill = cSkráning.sækjaEinindiVefur(iSkráning, "");
+                    strTengslalykill = cSkráning.sækjaEinindiVefur(iSkráning, "tilheyrir_skráningu");
                 }
                 else
                 {
-                    strTengslalykill = cSkráning.sækjaEinindi(iSkráning, "");
+                    strTengslalykill = cSkráning.sækjaEinindi(iSkráning, "tilheyrir_skráningu");
                 }
 
                 //teljum fjölda skráa samhliða
