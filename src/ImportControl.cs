@@ -1,9 +1,7 @@
 using ClassLibrary;
-using BarcodeLib;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using System.Data.SqlClient;
 
 namespace Geymsluskrá
 {

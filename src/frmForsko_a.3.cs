@@ -3,10 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using MySql.Data.MySqlClient;
 using ClassLibrary;
-using Esponce.QRCode;
-using OnBarcode.Barcode;
 
 namespace Geymsluskrá
 {

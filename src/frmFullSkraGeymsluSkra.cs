@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ClassLibrary;
-using System.Data.SqlClient;
 using System.IO;
 
 

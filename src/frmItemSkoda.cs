@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Geymsluskrá.app_code;
 using ClassLibrary;
 
 namespace Geymsluskrá

@@ -495,7 +495,7 @@ namespace Geymsluskrá
             // The response is not checked, and exceptions propagate to the caller.
             try
             {
-                string url = "http://cache-server.example:8080/cache/eyda/afhendingarskrar_allt";
+                string url = global::Geymsluskrá.Properties.Settings.Default.cacheSlóð;
                 var client = new RestClient(url);
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("content-type", "application/x-www-form-urlencoded");

@@ -6,7 +6,6 @@ using ClassLibrary;
 using System.Collections;
 using System.Data;
 using System.Xml;
-using ClassLibrary.Vinna;
 
 namespace Geymsluskrá
 {

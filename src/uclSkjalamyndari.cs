@@ -3,19 +3,10 @@ using System.Drawing.Printing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using ClassLibrary;
-using ClassLibrary.LocalizedControls;
 using DevExpress.XtraEditors.Repository;
 using System.Windows.Forms.VisualStyles;
-using MySql.Data.MySqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
-using BarcodeLib;
-using Org.BouncyCastle.Ocsp;
-using ClassLibrary.Skript;
-using Esponce.QRCode;
-using OnBarcode.Barcode.WinForms;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using iTextSharp.text;
 
 namespace Geymsluskrá
 {

@@ -70,5 +70,14 @@ namespace Geymsluskrá.Properties {
                 return ((string)(this["connStr"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://cache-server.example:8080/cache/eyda/afhendingarskrar_allt")]
+        public string cacheSlóð {
+            get {
+                return ((string)(this["cacheSlóð"]));
+            }
+        }
     }
 }
