@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using System.Drawing.Printing;
 
-using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
-
 namespace Geymsluskrá
 {
     public partial class frmSkýrslaBirta : Form
