@@ -28,6 +28,11 @@ namespace Geymsluskrá
         /// </summary>
         private void InitializeComponent()
         {
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Stillingar");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("APE EAG");
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Vörslustofnun", new System.Windows.Forms.TreeNode[] {
+            treeNode1,
+            treeNode2});
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
             this.m_pnlInnihald = new System.Windows.Forms.Panel();
             this.m_stsBotnslá = new System.Windows.Forms.StatusStrip();
@@ -41,8 +46,17 @@ namespace Geymsluskrá
             this.m_trwValmynd.HideSelection = false;
             this.m_trwValmynd.Location = new System.Drawing.Point(0, 0);
             this.m_trwValmynd.Name = "m_trwValmynd";
+            treeNode1.Name = "m_nodStillingar";
+            treeNode1.Text = "Stillingar";
+            treeNode2.Name = "m_nodApeEAG";
+            treeNode2.Text = "APE EAG";
+            treeNode3.Name = "m_nodVörslustofnun";
+            treeNode3.Text = "Vörslustofnun";
+            this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+            treeNode3});
             this.m_trwValmynd.Size = new System.Drawing.Size(220, 647);
             this.m_trwValmynd.TabIndex = 0;
+            this.m_trwValmynd.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.m_trwValmynd_NodeMouseClick);
             // 
             // m_pnlInnihald
             // 

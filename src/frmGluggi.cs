@@ -1,3 +1,4 @@
+using ClassLibrary;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
@@ -10,10 +11,12 @@ namespace Geymsluskrá
         /// Static, so one value is shared by every frmGluggi and outlives each window.
         /// </summary>
         private static String strLast = "";
+        private uclStillingar m_uclStillingar;
 
         public frmGluggi()
         {
             InitializeComponent();
+            m_trwValmynd.ExpandAll();
         }
 
         /// <summary>
@@ -22,6 +25,35 @@ namespace Geymsluskrá
         public void sýnaBotnsláTexta(string strTexti)
         {
             m_tslBotnslá.Text = strTexti;
+        }
+
+        /// <summary>
+        /// Shows a user control in the content panel, in front of the others there.
+        /// </summary>
+        private void sýnaStjórn(Control stjórn)
+        {
+            if (!m_pnlInnihald.Controls.Contains(stjórn))
+            {
+                stjórn.Dock = DockStyle.Fill;
+                m_pnlInnihald.Controls.Add(stjórn);
+            }
+            stjórn.Show();
+            stjórn.BringToFront();
+        }
+
+        private void m_trwValmynd_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            switch (e.Node.Name)
+            {
+                case "m_nodStillingar":
+                    if (m_uclStillingar == null) m_uclStillingar = new uclStillingar();
+                    sýnaStjórn(m_uclStillingar);
+                    m_uclStillingar.Sýna(cNotandi.VirkurNotandi.VörslustofnunID);
+                    break;
+                case "m_nodApeEAG":
+                    new frmApeEAG(cNotandi.VirkurNotandi.VörslustofnunID).Show(this);
+                    break;
+            }
         }
     }
 }

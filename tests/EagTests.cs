@@ -11,20 +11,6 @@ namespace Geymsluskra.Tests
 {
     public class EagTests
     {
-        static T stýring<T>(Control c, string strNafn) where T : Control
-        {
-            return (T)c.Controls.Find(strNafn, true)[0];
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> allar(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in allar(x)) yield return y;
-            }
-        }
-
         [Fact]
         public void EagÚtflutningurSkrifarGögnStofnunarinnar()
         {
@@ -33,30 +19,30 @@ namespace Geymsluskra.Tests
             string strSkrá = Path.Combine(Path.GetTempPath(), "eag_" + Guid.NewGuid().ToString("N"));
             try
             {
-                using (frmApeEAG frm = new frmApeEAG(iVarsla))
+                using (frmGluggi frmGluggi = Prufugluggi.opna())
                 {
-                    frm.Show();
-                    Application.DoEvents();
-                    Assert.Equal(vs.Aðsetur, stýring<TextBox>(frm, "m_tboHeimilsfang").Text);
-                    Assert.Equal(vs.Tolvupostur, stýring<TextBox>(frm, "m_tboNetfang").Text);
-                    Assert.Equal(vs.ErlentHeiti, stýring<TextBox>(frm, "m_tboErlentHeiti").Text);
-                    stýring<TextBox>(frm, "m_tboSimi").Text = "555 1234";
+                    Prufugluggi.velja(frmGluggi, "m_nodApeEAG");
+                    Form frm = frmGluggi.OwnedForms.OfType<frmApeEAG>().Single();
+                    Assert.Equal(vs.Aðsetur, Prufugluggi.stýring<TextBox>(frm, "m_tboHeimilsfang").Text);
+                    Assert.Equal(vs.Tolvupostur, Prufugluggi.stýring<TextBox>(frm, "m_tboNetfang").Text);
+                    Assert.Equal(vs.ErlentHeiti, Prufugluggi.stýring<TextBox>(frm, "m_tboErlentHeiti").Text);
+                    Prufugluggi.stýring<TextBox>(frm, "m_tboSimi").Text = "555 1234";
 
                     // Vistunarglugginn (SaveFileDialog) fær skráarnafnið og "Save" er smellt.
                     Timer tímamælir = new Timer { Interval = 100 };
                     tímamælir.Tick += (s, e) =>
                     {
-                        Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm);
+                        Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm && f != frmGluggi);
                         if (dlg == null) return;
                         tímamælir.Stop();
-                        ComboBox comNafn = allar(dlg).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == string.Empty);
+                        ComboBox comNafn = Prufugluggi.allar(dlg).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == string.Empty);
                         comNafn.Text = strSkrá;
-                        allar(dlg).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        Prufugluggi.allar(dlg).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     };
                     tímamælir.Start();
-                    stýring<Button>(frm, "m_btnVistaXml").PerformClick();
+                    Prufugluggi.stýring<Button>(frm, "m_btnVistaXml").PerformClick();
                     tímamælir.Stop();
-                    Assert.True(stýring<Button>(frm, "m_btnOpnaSkjal").Enabled);
+                    Assert.True(Prufugluggi.stýring<Button>(frm, "m_btnOpnaSkjal").Enabled);
                 }
 
                 XmlDocument xd = new XmlDocument();

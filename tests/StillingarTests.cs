@@ -10,11 +10,6 @@ namespace Geymsluskra.Tests
 {
     public class StillingarTests
     {
-        static T stýring<T>(Control c, string strNafn) where T : Control
-        {
-            return (T)c.Controls.Find(strNafn, true)[0];
-        }
-
         [Fact]
         public void StillingarSýndarVistaðarMeðBreytaOgSkráOgSýndarAftur()
         {
@@ -29,28 +24,26 @@ namespace Geymsluskra.Tests
                     ("@a", strAuðkenni), ("@t", vsFyrir.MyndServer + "geymsluskrar_stafraen_afrit/X/mynd.jpg \r\n"));
             try
             {
-                using (Form frm = new Form())
+                using (frmGluggi frm = Prufugluggi.opna())
                 {
-                    uclStillingar ucl = new uclStillingar();
-                    frm.Controls.Add(ucl);
-                    frm.Show();
-                    ucl.Sýna(iVarsla);
-                    Assert.Equal(vsFyrir.FjoldiPantana.ToString(), stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text);
-                    Assert.Equal(vsFyrir.Tolvupostur, stýring<TextBox>(ucl, "m_tboTolvuPostur").Text);
-                    Assert.Equal(vsFyrir.MyndServer, stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
-                    Assert.Equal(vsFyrir.uppStig, stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
+                    Prufugluggi.velja(frm, "m_nodStillingar");
+                    uclStillingar ucl = Prufugluggi.stýring<uclStillingar>(frm, "uclStillingar");
+                    Assert.Equal(vsFyrir.FjoldiPantana.ToString(), Prufugluggi.stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text);
+                    Assert.Equal(vsFyrir.Tolvupostur, Prufugluggi.stýring<TextBox>(ucl, "m_tboTolvuPostur").Text);
+                    Assert.Equal(vsFyrir.MyndServer, Prufugluggi.stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
+                    Assert.Equal(vsFyrir.uppStig, Prufugluggi.stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
 
-                    Button btn = stýring<Button>(ucl, "m_btnBreyta");
+                    Button btn = Prufugluggi.stýring<Button>(ucl, "m_btnBreyta");
                     btn.PerformClick();
                     Assert.Equal("Skrá", btn.Text);
-                    stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text = "7";
-                    stýring<TextBox>(ucl, "m_tboTolvuPostur").Text = "pantanir@" + strNý + ".is";
-                    stýring<TextBox>(ucl, "m_tboServer").Text = "póstur." + strNý;
-                    stýring<TextBox>(ucl, "m_tboUser").Text = "notandi_" + strNý;
-                    stýring<TextBox>(ucl, "m_tboPass").Text = "lykilorð þetta";
-                    stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem = "Skjal";
-                    stýring<TextBox>(ucl, "m_tboMyndirStadur").Text = strNýrServer;
-                    stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text = @"\\þjónn\fylgiskjöl_" + strNý;
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text = "7";
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboTolvuPostur").Text = "pantanir@" + strNý + ".is";
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboServer").Text = "póstur." + strNý;
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboUser").Text = "notandi_" + strNý;
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboPass").Text = "lykilorð þetta";
+                    Prufugluggi.stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem = "Skjal";
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboMyndirStadur").Text = strNýrServer;
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text = @"\\þjónn\fylgiskjöl_" + strNý;
                     btn.PerformClick();
                     Assert.Equal("Breyta", btn.Text);
                 }
@@ -61,14 +54,14 @@ namespace Geymsluskra.Tests
                     frm.Controls.Add(ucl);
                     frm.Show();
                     ucl.Sýna(iVarsla);
-                    Assert.Equal("7", stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text);
-                    Assert.Equal("pantanir@" + strNý + ".is", stýring<TextBox>(ucl, "m_tboTolvuPostur").Text);
-                    Assert.Equal("póstur." + strNý, stýring<TextBox>(ucl, "m_tboServer").Text);
-                    Assert.Equal("notandi_" + strNý, stýring<TextBox>(ucl, "m_tboUser").Text);
-                    Assert.Equal("lykilorð þetta", stýring<TextBox>(ucl, "m_tboPass").Text);
-                    Assert.Equal("Skjal", stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
-                    Assert.Equal(strNýrServer + "/", stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
-                    Assert.Equal(@"\\þjónn\fylgiskjöl_" + strNý, stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text);
+                    Assert.Equal("7", Prufugluggi.stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text);
+                    Assert.Equal("pantanir@" + strNý + ".is", Prufugluggi.stýring<TextBox>(ucl, "m_tboTolvuPostur").Text);
+                    Assert.Equal("póstur." + strNý, Prufugluggi.stýring<TextBox>(ucl, "m_tboServer").Text);
+                    Assert.Equal("notandi_" + strNý, Prufugluggi.stýring<TextBox>(ucl, "m_tboUser").Text);
+                    Assert.Equal("lykilorð þetta", Prufugluggi.stýring<TextBox>(ucl, "m_tboPass").Text);
+                    Assert.Equal("Skjal", Prufugluggi.stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
+                    Assert.Equal(strNýrServer + "/", Prufugluggi.stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
+                    Assert.Equal(@"\\þjónn\fylgiskjöl_" + strNý, Prufugluggi.stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text);
                 }
                 Assert.Equal(Convert.ToBase64String(Encoding.UTF8.GetBytes("lykilorð þetta")), new cVörslustofnun(iVarsla).Pass);
 
