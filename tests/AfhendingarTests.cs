@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Linq;
+using ClassLibrary;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Geymsluskra.Tests
+{
+    /// <summary>
+    /// Reglurnar sem afhendingaskráin hvílir á, keyrðar á MariaDB. Hvert próf býr til sín eigin gögn
+    /// (ár sem enginn notar, heiti með Guid) og eyðir afhendingunum sínum á eftir.
+    /// </summary>
+    public class AfhendingarTests : IDisposable
+    {
+        readonly List<int> m_lstAfhendingar = new List<int>();
+
+        [Fact]
+        public void NæstaNúmerÁrsinsEr0ÍTómuÁriOgAnnarsHæstaNúmerið()
+        {
+            int iÁr = óNotaðÁr();
+            Assert.Equal(0, cAfhendingaskra.sækjaHæstaAfhnrAr(iÁr));
+
+            nýAfhending(iÁr, 3, "Þriðja");
+            nýAfhending(iÁr, 41, "Fjörutíu og fyrsta");
+            nýAfhending(iÁr, 7, "Sjöunda");
+            nýAfhending(iÁr + 1, 90, "Næsta ár");
+
+            Assert.Equal(41, cAfhendingaskra.sækjaHæstaAfhnrAr(iÁr));
+        }
+
+        [Fact]
+        public void ÁrOgNúmerFinnaAfhendingunaOgVistaUppfærirHanaÁStaðinn()
+        {
+            int iÁr = óNotaðÁr();
+            cAfhendingaskra afh = nýAfhending(iÁr, 12, "Ævisöguritari " + Guid.NewGuid());
+            nýAfhending(iÁr, 13, "Önnur");
+            Assert.NotEqual(0, afh.ID);
+
+            DataTable dt = cAfhendingaskra.sækjaIDfraAriNrDataTable(iÁr, 12);
+            Assert.Single(dt.Rows);
+            Assert.Equal(afh.ID, Convert.ToInt32(dt.Rows[0]["ID"]));
+            Assert.Equal(afh.Heiti, dt.Rows[0]["heiti"]);
+            Assert.Empty(cAfhendingaskra.sækjaIDfraAriNrDataTable(iÁr, 14).Rows);
+
+            // Vista á lesinni afhendingu uppfærir hana, setur ekki inn aðra.
+            cAfhendingaskra lesin = new cAfhendingaskra(afh.ID);
+            lesin.FráÁr = "1950";
+            lesin.Vista(1);
+            Assert.Single(cAfhendingaskra.sækjaIDfraAriNrDataTable(iÁr, 12).Rows);
+            Assert.Equal("1950", new cAfhendingaskra(afh.ID).FráÁr);
+        }
+
+        [Fact]
+        public void ÞrotabúVistastÁAfhendingunaOgEyðastAðeinsAfHenni()
+        {
+            int iÁr = óNotaðÁr();
+            cAfhendingaskra afh = nýAfhending(iÁr, 1, "Þrotabú");
+            cAfhendingaskra önnur = nýAfhending(iÁr, 2, "Annað þrotabú");
+
+            cAfhendingaskra.VistaGjaldþrot(1, afh.ID, "Þrotabú Ölgerðarinnar ehf.", "01.02.2003", 12.5);
+            cAfhendingaskra.VistaGjaldþrot(1, afh.ID, "Þrotabú Æðarvarps hf.", "15.11.2010", 0.75);
+            cAfhendingaskra.VistaGjaldþrot(1, önnur.ID, "Þrotabú Íshúss sf.", "30.06.1999", 3);
+
+            DataTable dt = sækja("SELECT `heiti`, `skiptalok`, `hillumetrar` FROM `þrotabú` WHERE `afhending` = @a ORDER BY `id`", afh.ID);
+            Assert.Equal(new[] { "Þrotabú Ölgerðarinnar ehf.", "Þrotabú Æðarvarps hf." }, dt.Rows.Cast<DataRow>().Select(r => r["heiti"].ToString()));
+            Assert.Equal("01.02.2003", dt.Rows[0]["skiptalok"]);
+            Assert.Equal(12.5m, Convert.ToDecimal(dt.Rows[0]["hillumetrar"]));
+
+            cAfhendingaskra.eyðaÞrotabúumFráAfhendingu(afh.ID);
+            Assert.Empty(sækja("SELECT `id` FROM `þrotabú` WHERE `afhending` = @a", afh.ID).Rows);
+            Assert.Single(sækja("SELECT `id` FROM `þrotabú` WHERE `afhending` = @a", önnur.ID).Rows);
+        }
+
+        [Fact]
+        public void StaðsetningasaganGeymirBrettanúmerOgFyrriStaðsetningar()
+        {
+            cAfhendingaskra afh = nýAfhending(óNotaðÁr(), 5, "Á brettum");
+            // Staðsetningar tengdar eins og cStaðsetning.Skráning_AddAfhending gerir; sú fyrri síðan tekin af.
+            keyra("INSERT INTO `afhendingar_staðsetningar` (`afhending`, `staðsetning`, `virk`, `hver_skráði`, `dags_skráð`) VALUES (@a, '00 000 000 0000', 1, '1', NOW() - INTERVAL 1 DAY)", afh.ID);
+            keyra("INSERT INTO `afhendingar_staðsetningar` (`afhending`, `staðsetning`, `virk`, `hver_skráði`, `dags_skráð`) VALUES (@a, '02 216 000 0000', 1, '1', NOW())", afh.ID);
+
+            cAfhendingaskra.uppfæraAfhendinguVegnaBrettaNumers(afh.ID, "17", "00 000 000 0000");
+            keyra("UPDATE `afhendingar_staðsetningar` SET `virk` = 0, `dags_breytt` = NOW() WHERE `afhending` = @a AND `staðsetning` = '00 000 000 0000'", afh.ID);
+            cAfhendingaskra.uppfæraAfhendinguVegnaBrettaNumers(afh.ID, "4", "02 216 000 0000");
+            // Tómt brettanúmer (auður reitur) tekur númerið af; óvirka staðsetningin heldur sínu.
+            cAfhendingaskra.uppfæraAfhendinguVegnaBrettaNumers(afh.ID, "", "00 000 000 0000");
+
+            DataTable saga = cAfhendingaskra.sækjaStaðsetningarSögu(afh.ID);
+            Assert.Equal(new[] { "00 000 000 0000", "02 216 000 0000" }, saga.Rows.Cast<DataRow>().Select(r => r["staðsetning"].ToString()));
+            Assert.Equal(new[] { "17", "4" }, saga.Rows.Cast<DataRow>().Select(r => r["brettanúmer"].ToString()));
+            // Kallandinn setur nafn notandans í hver_skráði.
+            saga.Rows[0]["hver_skráði"] = "Guðrún Jónsdóttir";
+
+            DataTable virkar = new cAfhendingaskra(afh.ID).Staðsetningar;
+            Assert.Single(virkar.Rows);
+            Assert.Equal("02 216 000 0000", virkar.Rows[0]["Staðsetning"]);
+            Assert.Equal(4, Convert.ToInt32(virkar.Rows[0]["Brettanúmer"]));
+
+            cAfhendingaskra.uppfæraAfhendinguVegnaBrettaNumers(afh.ID, "", "02 216 000 0000");
+            Assert.Equal(DBNull.Value, new cAfhendingaskra(afh.ID).Staðsetningar.Rows[0]["Brettanúmer"]);
+        }
+
+        [Fact]
+        public void TímabilOgHeitiUppfærastEn3000Og0BreytaEngu()
+        {
+            cAfhendingaskra afh = nýAfhending(óNotaðÁr(), 8, "Gamalt heiti");
+            cAfhendingaskra.uppfæraTimabilAfhendingar(afh.ID, 1901, 1999);
+            cAfhendingaskra.uppfæraTimabilAfhendingar(afh.ID, 3000, 0);
+            cAfhendingaskra.uppfæraHeitiAfhendingar(afh.ID, "Skjöl Þórðar / Bréf Önnu");
+
+            cAfhendingaskra lesin = new cAfhendingaskra(afh.ID);
+            Assert.Equal("1901", lesin.FráÁr);
+            Assert.Equal("1999", lesin.TilÁr);
+            Assert.Equal("Skjöl Þórðar / Bréf Önnu", lesin.Heiti);
+        }
+
+        cAfhendingaskra nýAfhending(int iÁr, int iNr, string strHeiti)
+        {
+            cAfhendingaskra afh = new cAfhendingaskra { Afhendingaár = iÁr, Afhendinganúmer = iNr, Heiti = strHeiti, Vörslustofnun = 1 };
+            afh.Vista(1);
+            m_lstAfhendingar.Add(afh.ID);
+            return afh;
+        }
+
+        /// <summary>Ár (og næsta ár á eftir) sem engin afhending hefur.</summary>
+        static int óNotaðÁr()
+        {
+            Random r = new Random(Guid.NewGuid().GetHashCode());
+            while (true)
+            {
+                int iÁr = r.Next(1000, 3998);
+                if (Convert.ToInt32(gildi("SELECT COUNT(*) FROM `afhendingaskrá` WHERE `afhendingaar` IN (@a, @a + 1)", iÁr)) == 0)
+                    return iÁr;
+            }
+        }
+
+        internal static string Tengistrengur
+        {
+            get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStr"].ConnectionString; }
+        }
+
+        internal static DataTable sækja(string strSql, object a)
+        {
+            using (MySqlConnection tenging = new MySqlConnection(Tengistrengur))
+            using (MySqlCommand cmd = new MySqlCommand(strSql, tenging))
+            using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
+            {
+                cmd.Parameters.AddWithValue("@a", a);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+
+        internal static object gildi(string strSql, object a)
+        {
+            DataTable dt = sækja(strSql, a);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+        }
+
+        internal static void keyra(string strSql, object a)
+        {
+            using (MySqlConnection tenging = new MySqlConnection(Tengistrengur))
+            using (MySqlCommand cmd = new MySqlCommand(strSql, tenging))
+            {
+                cmd.Parameters.AddWithValue("@a", a);
+                tenging.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (int id in m_lstAfhendingar)
+            {
+                keyra("DELETE FROM `afhendingar_staðsetningar` WHERE `afhending` = @a", id);
+                keyra("DELETE FROM `þrotabú` WHERE `afhending` = @a", id);
+                keyra("DELETE FROM `afhendingaskrá` WHERE `id` = @a", id);
+            }
+        }
+    }
+}
