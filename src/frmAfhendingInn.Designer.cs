@@ -52,6 +52,7 @@ namespace Geymsluskrá
             this.m_btnHaetta.TabIndex = 1;
             this.m_btnHaetta.Text = "Hætta við";
             this.m_btnHaetta.UseVisualStyleBackColor = true;
+            this.m_btnHaetta.Click += new System.EventHandler(this.m_btnHaetta_Click);
             // 
             // m_pgbAfhending
             // 

@@ -96,5 +96,10 @@ namespace Geymsluskrá
                 }
             }
         }
+
+        private void m_btnHaetta_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }
