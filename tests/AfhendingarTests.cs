@@ -16,6 +16,7 @@ namespace Geymsluskra.Tests
     public class AfhendingarTests : IDisposable
     {
         readonly List<int> m_lstAfhendingar = new List<int>();
+        readonly List<int> m_lstRætur = new List<int>();
 
         [Fact]
         public void NæstaNúmerÁrsinsEr0ÍTómuÁriOgAnnarsHæstaNúmerið()
@@ -117,6 +118,38 @@ namespace Geymsluskra.Tests
             Assert.Equal("Skjöl Þórðar / Bréf Önnu", lesin.Heiti);
         }
 
+        [Fact]
+        public void GeymsluskráTengistAfhendinguEinuSinniÞóHúnSéVistuðAfturOgTengslinEyðast()
+        {
+            int iÁr = óNotaðÁr();
+            cAfhendingaskra afh = nýAfhending(iÁr, 9, "Safn");
+            string strAuðkenni = "IS-ÞÍ-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + iÁr + "-009";
+
+            // Eins og vistun geymsluskrár: rótin sett inn, tengd, síðan eytt og sett inn aftur með nýju id.
+            int iRót = nýRót(strAuðkenni, "Skjalasafn Þóru á Ökrum", "1900-1950");
+            cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(iÁr, 9, strAuðkenni, iRót);
+            keyra("DELETE FROM `skráningar` WHERE `id` = @a", iRót);
+            iRót = nýRót(strAuðkenni, "Skjalasafn Þóru á Ökrum", "1899-1951");
+            cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(iÁr, 9, strAuðkenni, iRót);
+
+            DataTable dt = new cAfhendingaskra(afh.ID).Geymsluskrár;
+            Assert.Single(dt.Rows);
+            Assert.Equal(strAuðkenni, dt.Rows[0]["skraning"]);
+            Assert.Equal("Skjalasafn Þóru á Ökrum", dt.Rows[0]["heiti"]);
+            Assert.Equal("1899-1951", dt.Rows[0]["tímabil"]);
+
+            cAfhendingaskra.eyðaTengslumSkraningar(strAuðkenni);
+            Assert.Empty(new cAfhendingaskra(afh.ID).Geymsluskrár.Rows);
+        }
+
+        int nýRót(string strAuðkenni, string strHeiti, string strTímabil)
+        {
+            keyra("INSERT INTO `skráningar` (`auðkenni`, `heiti`, `tímabil`, `upplýsingastig`) VALUES (@a, @b, @c, 'Afhending')", strAuðkenni, strHeiti, strTímabil);
+            int id = Convert.ToInt32(gildi("SELECT MAX(`id`) FROM `skráningar` WHERE `auðkenni` = @a", strAuðkenni));
+            m_lstRætur.Add(id);
+            return id;
+        }
+
         cAfhendingaskra nýAfhending(int iÁr, int iNr, string strHeiti)
         {
             cAfhendingaskra afh = new cAfhendingaskra { Afhendingaár = iÁr, Afhendinganúmer = iNr, Heiti = strHeiti, Vörslustofnun = 1 };
@@ -142,31 +175,34 @@ namespace Geymsluskra.Tests
             get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStr"].ConnectionString; }
         }
 
-        internal static DataTable sækja(string strSql, object a)
+        /// <summary>Keyrir SQL með gildunum arrGildi sem @a, @b, @c …</summary>
+        internal static DataTable sækja(string strSql, params object[] arrGildi)
         {
             using (MySqlConnection tenging = new MySqlConnection(Tengistrengur))
             using (MySqlCommand cmd = new MySqlCommand(strSql, tenging))
             using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
             {
-                cmd.Parameters.AddWithValue("@a", a);
+                for (int i = 0; i < arrGildi.Length; i++)
+                    cmd.Parameters.AddWithValue("@" + (char)('a' + i), arrGildi[i]);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 return dt;
             }
         }
 
-        internal static object gildi(string strSql, object a)
+        internal static object gildi(string strSql, params object[] arrGildi)
         {
-            DataTable dt = sækja(strSql, a);
+            DataTable dt = sækja(strSql, arrGildi);
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
-        internal static void keyra(string strSql, object a)
+        internal static void keyra(string strSql, params object[] arrGildi)
         {
             using (MySqlConnection tenging = new MySqlConnection(Tengistrengur))
             using (MySqlCommand cmd = new MySqlCommand(strSql, tenging))
             {
-                cmd.Parameters.AddWithValue("@a", a);
+                for (int i = 0; i < arrGildi.Length; i++)
+                    cmd.Parameters.AddWithValue("@" + (char)('a' + i), arrGildi[i]);
                 tenging.Open();
                 cmd.ExecuteNonQuery();
             }
@@ -174,8 +210,11 @@ namespace Geymsluskra.Tests
 
         public void Dispose()
         {
+            foreach (int id in m_lstRætur)
+                keyra("DELETE FROM `skráningar` WHERE `id` = @a", id);
             foreach (int id in m_lstAfhendingar)
             {
+                keyra("DELETE FROM `afhendingar_skraningar` WHERE `afhending` = @a", id);
                 keyra("DELETE FROM `afhendingar_staðsetningar` WHERE `afhending` = @a", id);
                 keyra("DELETE FROM `þrotabú` WHERE `afhending` = @a", id);
                 keyra("DELETE FROM `afhendingaskrá` WHERE `id` = @a", id);
