@@ -159,7 +159,7 @@ namespace Geymsluskra.Tests
         }
 
         /// <summary>Ár (og næsta ár á eftir) sem engin afhending hefur.</summary>
-        static int óNotaðÁr()
+        internal static int óNotaðÁr()
         {
             Random r = new Random(Guid.NewGuid().GetHashCode());
             while (true)
