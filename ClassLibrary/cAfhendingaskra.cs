@@ -204,7 +204,8 @@ namespace ClassLibrary
         public static DataTable sækjaAllarAfhendingar(int notandiID)
         {
             return cTenging.sækja(cTenging.Innri,
-                "SELECT a.`id` AS `ID`, a.`heiti`, a.`afhendingaar`, a.`afhendinganr` FROM `afhendingaskrá` a " +
+                "SELECT a.`id` AS `ID`, a.`heiti`, a.`afhendingaar`, a.`afhendinganr`, " +
+                "(SELECT MIN(s.`skraning`) FROM `afhendingar_skraningar` s WHERE s.`afhending` = a.`id`) AS `skraning` FROM `afhendingaskrá` a " +
                 "WHERE a.`vörslustofnun` = (SELECT n.`vörslustofnun` FROM `notendur` n WHERE n.`id` = @notandi) " +
                 "ORDER BY a.`heiti`, a.`afhendingaar`, a.`afhendinganr`",
                 ("@notandi", notandiID));

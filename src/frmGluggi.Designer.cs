@@ -28,21 +28,45 @@ namespace Geymsluskrá
         /// </summary>
         private void InitializeComponent()
         {
+            System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Flytja inn afhendingar");
+            System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("Tengja við aðalafhendingu");
+            System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Afhendingar", new System.Windows.Forms.TreeNode[] {
+            treeNode4,
+            treeNode5});
             System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Stillingar");
             System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("APE EAG");
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Vörslustofnun", new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2});
+            this.m_pnlVinstri = new System.Windows.Forms.Panel();
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
+            this.m_dgvAfhendingar = new System.Windows.Forms.DataGridView();
+            this.colID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAuðkenni = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colHeiti = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colÁr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNr = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.m_pnlInnihald = new System.Windows.Forms.Panel();
             this.m_stsBotnslá = new System.Windows.Forms.StatusStrip();
             this.m_tslBotnslá = new System.Windows.Forms.ToolStripStatusLabel();
+            this.m_pnlVinstri.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvAfhendingar)).BeginInit();
             this.m_stsBotnslá.SuspendLayout();
             this.SuspendLayout();
             // 
+            // m_pnlVinstri
+            // 
+            this.m_pnlVinstri.Controls.Add(this.m_dgvAfhendingar);
+            this.m_pnlVinstri.Controls.Add(this.m_trwValmynd);
+            this.m_pnlVinstri.Dock = System.Windows.Forms.DockStyle.Left;
+            this.m_pnlVinstri.Location = new System.Drawing.Point(0, 0);
+            this.m_pnlVinstri.Name = "m_pnlVinstri";
+            this.m_pnlVinstri.Size = new System.Drawing.Size(300, 647);
+            this.m_pnlVinstri.TabIndex = 0;
+            // 
             // m_trwValmynd
             // 
-            this.m_trwValmynd.Dock = System.Windows.Forms.DockStyle.Left;
+            this.m_trwValmynd.Dock = System.Windows.Forms.DockStyle.Top;
             this.m_trwValmynd.HideSelection = false;
             this.m_trwValmynd.Location = new System.Drawing.Point(0, 0);
             this.m_trwValmynd.Name = "m_trwValmynd";
@@ -52,18 +76,80 @@ namespace Geymsluskrá
             treeNode2.Text = "APE EAG";
             treeNode3.Name = "m_nodVörslustofnun";
             treeNode3.Text = "Vörslustofnun";
+            treeNode4.Name = "m_nodFlytjaInnAfhendingar";
+            treeNode4.Text = "Flytja inn afhendingar";
+            treeNode5.Name = "m_nodTengslAfhendingar";
+            treeNode5.Text = "Tengja við aðalafhendingu";
+            treeNode6.Name = "m_nodAfhendingar";
+            treeNode6.Text = "Afhendingar";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+            treeNode6,
             treeNode3});
-            this.m_trwValmynd.Size = new System.Drawing.Size(220, 647);
+            this.m_trwValmynd.Size = new System.Drawing.Size(300, 300);
             this.m_trwValmynd.TabIndex = 0;
             this.m_trwValmynd.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.m_trwValmynd_NodeMouseClick);
+            // 
+            // m_dgvAfhendingar
+            // 
+            this.m_dgvAfhendingar.AllowUserToAddRows = false;
+            this.m_dgvAfhendingar.AllowUserToDeleteRows = false;
+            this.m_dgvAfhendingar.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.m_dgvAfhendingar.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colID,
+            this.colAuðkenni,
+            this.colHeiti,
+            this.colÁr,
+            this.colNr});
+            this.m_dgvAfhendingar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_dgvAfhendingar.Location = new System.Drawing.Point(0, 300);
+            this.m_dgvAfhendingar.Name = "m_dgvAfhendingar";
+            this.m_dgvAfhendingar.ReadOnly = true;
+            this.m_dgvAfhendingar.RowHeadersVisible = false;
+            this.m_dgvAfhendingar.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.m_dgvAfhendingar.Size = new System.Drawing.Size(300, 347);
+            this.m_dgvAfhendingar.TabIndex = 1;
+            // 
+            // colID
+            // 
+            this.colID.DataPropertyName = "ID";
+            this.colID.HeaderText = "ID";
+            this.colID.Name = "colID";
+            this.colID.Visible = false;
+            // 
+            // colAuðkenni
+            // 
+            this.colAuðkenni.DataPropertyName = "skraning";
+            this.colAuðkenni.HeaderText = "Auðkenni";
+            this.colAuðkenni.Name = "colAuðkenni";
+            this.colAuðkenni.Visible = false;
+            // 
+            // colHeiti
+            // 
+            this.colHeiti.DataPropertyName = "heiti";
+            this.colHeiti.HeaderText = "Heiti";
+            this.colHeiti.Name = "colHeiti";
+            this.colHeiti.Width = 170;
+            // 
+            // colÁr
+            // 
+            this.colÁr.DataPropertyName = "afhendingaar";
+            this.colÁr.HeaderText = "Ár";
+            this.colÁr.Name = "colÁr";
+            this.colÁr.Width = 50;
+            // 
+            // colNr
+            // 
+            this.colNr.DataPropertyName = "afhendinganr";
+            this.colNr.HeaderText = "Nr.";
+            this.colNr.Name = "colNr";
+            this.colNr.Width = 40;
             // 
             // m_pnlInnihald
             // 
             this.m_pnlInnihald.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_pnlInnihald.Location = new System.Drawing.Point(220, 0);
+            this.m_pnlInnihald.Location = new System.Drawing.Point(300, 0);
             this.m_pnlInnihald.Name = "m_pnlInnihald";
-            this.m_pnlInnihald.Size = new System.Drawing.Size(763, 647);
+            this.m_pnlInnihald.Size = new System.Drawing.Size(683, 647);
             this.m_pnlInnihald.TabIndex = 1;
             // 
             // m_stsBotnslá
@@ -86,11 +172,14 @@ namespace Geymsluskrá
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(983, 669);
             this.Controls.Add(this.m_pnlInnihald);
-            this.Controls.Add(this.m_trwValmynd);
+            this.Controls.Add(this.m_pnlVinstri);
             this.Controls.Add(this.m_stsBotnslá);
             this.Name = "frmGluggi";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Geymsluskrá";
+            this.Load += new System.EventHandler(this.frmGluggi_Load);
+            this.m_pnlVinstri.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_dgvAfhendingar)).EndInit();
             this.m_stsBotnslá.ResumeLayout(false);
             this.m_stsBotnslá.PerformLayout();
             this.ResumeLayout(false);
@@ -100,7 +189,14 @@ namespace Geymsluskrá
 
         #endregion
 
+        private System.Windows.Forms.Panel m_pnlVinstri;
         private System.Windows.Forms.TreeView m_trwValmynd;
+        private System.Windows.Forms.DataGridView m_dgvAfhendingar;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAuðkenni;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colHeiti;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colÁr;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNr;
         private System.Windows.Forms.Panel m_pnlInnihald;
         private System.Windows.Forms.StatusStrip m_stsBotnslá;
         private System.Windows.Forms.ToolStripStatusLabel m_tslBotnslá;

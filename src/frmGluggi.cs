@@ -17,6 +17,34 @@ namespace Geymsluskrá
         {
             InitializeComponent();
             m_trwValmynd.ExpandAll();
+            m_dgvAfhendingar.AutoGenerateColumns = false;
+        }
+
+        private void frmGluggi_Load(object sender, EventArgs e)
+        {
+            fyllaAfhendingar();
+        }
+
+        /// <summary>
+        /// Fills the deliveries list with the active user's deliveries.
+        /// </summary>
+        private void fyllaAfhendingar()
+        {
+            m_dgvAfhendingar.DataSource = cAfhendingaskra.sækjaAllarAfhendingar(cNotandi.VirkurNotandi.ID);
+        }
+
+        private void afhendingarBreyttust(object sender, FormClosedEventArgs e)
+        {
+            fyllaAfhendingar();
+        }
+
+        /// <summary>
+        /// The id of the delivery chosen in the deliveries list, or 0 when none is chosen.
+        /// </summary>
+        private int valinAfhending()
+        {
+            if (m_dgvAfhendingar.CurrentRow == null) return 0;
+            return Convert.ToInt32(m_dgvAfhendingar.CurrentRow.Cells["colID"].Value);
         }
 
         /// <summary>
@@ -49,6 +77,19 @@ namespace Geymsluskrá
                     if (m_uclStillingar == null) m_uclStillingar = new uclStillingar();
                     sýnaStjórn(m_uclStillingar);
                     m_uclStillingar.Sýna(cNotandi.VirkurNotandi.VörslustofnunID);
+                    break;
+                case "m_nodFlytjaInnAfhendingar":
+                    frmAfhendingInn frmInn = new frmAfhendingInn();
+                    frmInn.FormClosed += new FormClosedEventHandler(afhendingarBreyttust);
+                    frmInn.Show(this);
+                    break;
+                case "m_nodTengslAfhendingar":
+                    if (valinAfhending() == 0)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingu í listanum.");
+                        break;
+                    }
+                    new frmTengslAfhendingar(valinAfhending()).Show(this);
                     break;
                 case "m_nodApeEAG":
                     new frmApeEAG(cNotandi.VirkurNotandi.VörslustofnunID).Show(this);

@@ -39,19 +39,22 @@ namespace Geymsluskra.Tests
                 röð("3", iÁr.ToString(), "Skiptastjóri", "Þrotabú Íshússins hf. " + strMerki, "Einkaskjalasöfn", "") +
                 "</FMPDSORESULT>\n", new UTF8Encoding(false));
 
-            using (frmAfhendingInn frm = new frmAfhendingInn())
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
-                frm.Show();
-                svið<OpenFileDialog>(frm, "m_ofdAfhendingar").FileName = strSkrá;
-                svaraGlugga("Open", "Open");
-                svið<Button>(frm, "m_btnFlytjaInn").PerformClick();
+                Prufugluggi.velja(frmGluggi, "m_nodFlytjaInnAfhendingar");
+                frmAfhendingInn frm = frmGluggi.OwnedForms.OfType<frmAfhendingInn>().Single();
+                Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "m_ofdAfhendingar"), strSkrá);
+                Prufugluggi.svið<Button>(frm, "m_btnFlytjaInn").PerformClick();
 
-                ProgressBar pgb = svið<ProgressBar>(frm, "m_pgbAfhending");
+                ProgressBar pgb = Prufugluggi.svið<ProgressBar>(frm, "m_pgbAfhending");
                 Assert.Equal(3, pgb.Maximum);
                 Assert.Equal(3, pgb.Value);
 
-                svið<Button>(frm, "m_btnHaetta").PerformClick();
+                Prufugluggi.svið<Button>(frm, "m_btnHaetta").PerformClick();
                 Assert.False(frm.Visible);
+                // Afhendingalisti aðalgluggans sýnir nýju afhendingarnar.
+                DataGridView dgv = Prufugluggi.stýring<DataGridView>(frmGluggi, "m_dgvAfhendingar");
+                Assert.Equal(3, dgv.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["colHeiti"].Value.ToString().EndsWith(strMerki)));
             }
 
             cAfhendingaskra[] arrAfh = Enumerable.Range(1, 3).Select(nr => lesa(iÁr, nr)).ToArray();
@@ -74,13 +77,16 @@ namespace Geymsluskra.Tests
             cAfhendingaskra undir = nýAfhending(iÁr, 2, "Viðbót við safn Þórunnar");
             string strAðal = aðal.Heiti + " " + iÁr + " - 1";
 
-            using (frmTengslAfhendingar frm = new frmTengslAfhendingar(undir.ID))
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
-                frm.Show();
-                ComboBox com = svið<ComboBox>(frm, "m_comAdal");
+                DataGridView dgv = Prufugluggi.stýring<DataGridView>(frmGluggi, "m_dgvAfhendingar");
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colID"].Value == undir.ID).Cells["colHeiti"];
+                Prufugluggi.velja(frmGluggi, "m_nodTengslAfhendingar");
+                frmTengslAfhendingar frm = frmGluggi.OwnedForms.OfType<frmTengslAfhendingar>().Single();
+                ComboBox com = Prufugluggi.svið<ComboBox>(frm, "m_comAdal");
                 com.SelectedValue = aðal.ID;
                 Assert.Equal(strAðal, com.Text);
-                svið<Button>(frm, "m_btnStaðFesta").PerformClick();
+                Prufugluggi.svið<Button>(frm, "m_btnStaðFesta").PerformClick();
                 Assert.False(frm.Visible);
             }
 
@@ -95,9 +101,9 @@ namespace Geymsluskra.Tests
             using (frmTengslAfhendingar frm = new frmTengslAfhendingar(undir.ID))
             {
                 frm.Show();
-                svið<ComboBox>(frm, "m_comAdal").SelectedValue = aðal.ID;
+                Prufugluggi.svið<ComboBox>(frm, "m_comAdal").SelectedValue = aðal.ID;
                 Func<string> texti = svaraGlugga("Villa", "OK");
-                svið<Button>(frm, "m_btnStaðFesta").PerformClick();
+                Prufugluggi.svið<Button>(frm, "m_btnStaðFesta").PerformClick();
                 Assert.Contains("Þessi tengsl eru þegar skráð", texti());
             }
             Assert.Single(new cAfhendingaskra(undir.ID).Adalskra.Rows);
@@ -134,11 +140,6 @@ namespace Geymsluskra.Tests
             return afh;
         }
 
-        static T svið<T>(object o, string strNafn)
-        {
-            return (T)o.GetType().GetField(strNafn, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>
         /// Bíður eftir glugga með titlinum strTitill og smellir á hnappinn strHnappur; skilar
         /// falli sem gefur texta gluggans.
@@ -154,20 +155,11 @@ namespace Geymsluskra.Tests
                 tímamælir.Stop();
                 // Skilaboðagluggi Mono teiknar textann sjálfur og geymir hann í msgbox_text.
                 FieldInfo fi = glugginn.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                strTexti = fi != null ? (string)fi.GetValue(glugginn) : string.Join(" ", allar(glugginn).Select(c => c.Text));
-                allar(glugginn).OfType<Button>().First(b => b.Text == strHnappur).PerformClick();
+                strTexti = fi != null ? (string)fi.GetValue(glugginn) : string.Join(" ", Prufugluggi.allar(glugginn).Select(c => c.Text));
+                Prufugluggi.allar(glugginn).OfType<Button>().First(b => b.Text == strHnappur).PerformClick();
             };
             tímamælir.Start();
             return () => strTexti;
-        }
-
-        static IEnumerable<Control> allar(Control stjórn)
-        {
-            foreach (Control c in stjórn.Controls)
-            {
-                yield return c;
-                foreach (Control cc in allar(c)) yield return cc;
-            }
         }
 
         public void Dispose()

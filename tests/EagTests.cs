@@ -28,20 +28,9 @@ namespace Geymsluskra.Tests
                     Assert.Equal(vs.ErlentHeiti, Prufugluggi.stýring<TextBox>(frm, "m_tboErlentHeiti").Text);
                     Prufugluggi.stýring<TextBox>(frm, "m_tboSimi").Text = "555 1234";
 
-                    // Vistunarglugginn (SaveFileDialog) fær skráarnafnið og "Save" er smellt.
-                    Timer tímamælir = new Timer { Interval = 100 };
-                    tímamælir.Tick += (s, e) =>
-                    {
-                        Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm && f != frmGluggi);
-                        if (dlg == null) return;
-                        tímamælir.Stop();
-                        ComboBox comNafn = Prufugluggi.allar(dlg).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == string.Empty);
-                        comNafn.Text = strSkrá;
-                        Prufugluggi.allar(dlg).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                    };
-                    tímamælir.Start();
+                    // Vistunarglugginn fær skráarnafnið og "Save" er smellt.
+                    Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<SaveFileDialog>(frm, "m_sfdVistaXml"), strSkrá);
                     Prufugluggi.stýring<Button>(frm, "m_btnVistaXml").PerformClick();
-                    tímamælir.Stop();
                     Assert.True(Prufugluggi.stýring<Button>(frm, "m_btnOpnaSkjal").Enabled);
                 }
 

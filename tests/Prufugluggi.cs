@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -29,6 +30,32 @@ namespace Geymsluskra.Tests
             typeof(frmGluggi).GetMethod("m_trwValmynd_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(frm, new object[] { trw, new TreeNodeMouseClickEventArgs(nóða, MouseButtons.Left, 1, 0, 0) });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Svarar skráarglugganum dlg þegar hann opnast: mappa og nafn skrárinnar strSkrá, svo
+        /// "Open"/"Save". (Skráargluggi Mono neitar ef mappan sem hann man er ekki lengur til.)
+        /// </summary>
+        internal static void svaraSkráarglugga(FileDialog dlg, string strSkrá)
+        {
+            BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+            dlg.InitialDirectory = Path.GetDirectoryName(strSkrá);
+            Timer tímamælir = new Timer { Interval = 50 };
+            tímamælir.Tick += (s, e) =>
+            {
+                Form frm = (Form)typeof(FileDialog).GetField("form", bf).GetValue(dlg);
+                if (frm == null || !frm.Visible) return;
+                tímamælir.Stop();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg)).Text = Path.GetFileName(strSkrá);
+                ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg)).PerformClick();
+            };
+            tímamælir.Start();
+        }
+
+        /// <summary>Gildi einkasviðs strNafn í hlutnum o.</summary>
+        internal static T svið<T>(object o, string strNafn)
+        {
+            return (T)o.GetType().GetField(strNafn, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         internal static T stýring<T>(Control c, string strNafn) where T : Control
