@@ -79,6 +79,47 @@ namespace ClassLibrary
                 ("@id", iID));
         }
 
+        /// <summary>
+        /// Setur inn nýjan skjalamyndara (ID 0, fær þá nýtt ID) eða uppfærir hann, og vistar tengsl hans (Tengs)
+        /// í stað þeirra sem fyrir voru. iNotandi er auðkenni (id) notandans sem vistar.
+        /// </summary>
+        public void Vista(int iNotandi)
+        {
+            (string, object)[] arrGildi =
+            {
+                ("@id", ID), ("@audkenni", Auðkenni), ("@heiti", Heiti), ("@erlent_heiti", ErlentHeiti),
+                ("@annad_heiti_adlagad", AnnaðHeitiAðlagað), ("@annad_heiti", AnnaðHeiti), ("@gerd", Gerð),
+                ("@tungumal", Tungumál), ("@timabil", Tímabil), ("@saga", Saga), ("@stadsetning", Staðsetning),
+                ("@lagaleg_stada", Lagaleg_staða), ("@hlutverk", Hlutverk), ("@tilheyrandi_log", TilheyrandiLög),
+                ("@innri_stjornun", InnriStjórnun), ("@skraningarstada", Skráningarstaða),
+                ("@skraningarstig", Skráningarstig), ("@notandi", iNotandi.ToString())
+            };
+            string strDálkar =
+                "`auðkenni` = @audkenni, `heiti` = @heiti, `erlent_heiti` = @erlent_heiti, " +
+                "`annað_heiti_aðlagað` = @annad_heiti_adlagad, `annað_heiti` = @annad_heiti, `gerð` = @gerd, " +
+                "`tungumál` = @tungumal, `tímabil` = @timabil, `saga` = @saga, `staðsetning` = @stadsetning, " +
+                "`lagaleg_staða` = @lagaleg_stada, `hlutverk` = @hlutverk, `tilheyrandi_lög` = @tilheyrandi_log, " +
+                "`innri_stjórnun` = @innri_stjornun, `skráningarstaða` = @skraningarstada, `skráningarstig` = @skraningarstig";
+            if (ID == 0)
+                ID = cTenging.setjaInn(cTenging.Innri,
+                    "INSERT INTO `skjalamyndarar` SET " + strDálkar + ", `hver_skráði` = @notandi, `dags_skráð` = NOW()", arrGildi);
+            else
+                cTenging.keyra(cTenging.Innri,
+                    "UPDATE `skjalamyndarar` SET " + strDálkar + ", `hver_breytti` = @notandi, `dags_breytt` = NOW() WHERE `id` = @id", arrGildi);
+
+            cTenging.keyra(cTenging.Innri, "DELETE FROM `skjalamyndarar_tengsl` WHERE `skjalamyndari` = @id", ("@id", ID));
+            foreach (DataRow dr in Tengs.Rows)
+            {
+                if (dr.RowState == DataRowState.Deleted)
+                    continue;
+                dr["skjalamyndari"] = ID;
+                cTenging.keyra(cTenging.Innri,
+                    "INSERT INTO `skjalamyndarar_tengsl` (`skjalamyndari`, `skjalID`, `heiti`, `gerð_tengsla`) VALUES (@id, @skjalID, @heiti, @gerd)",
+                    ("@id", ID), ("@skjalID", dr["skjalID"]), ("@heiti", dr["heiti"]), ("@gerd", dr["gerð_tengsla"]));
+            }
+            Tengs.AcceptChanges();
+        }
+
         /// <summary>Auðkenni (id) skjalamyndarans með auðkennið strAuðkenni, "0" ef hann finnst ekki.</summary>
         public static string sækjaIdEftirAuðkenni(string strAuðkenni)
         {

@@ -98,9 +98,19 @@ CREATE TABLE IF NOT EXISTS `skjalamyndarar` (
   `innri_stjórnun` TEXT,
   `skráningarstaða` VARCHAR(100) NOT NULL DEFAULT '',
   `skráningarstig` VARCHAR(100) NOT NULL DEFAULT '',
+  `hver_skráði` VARCHAR(200),
+  `dags_skráð` DATETIME,
+  `hver_breytti` VARCHAR(200),
+  `dags_breytt` DATETIME,
   KEY `auðkenni` (`auðkenni`),
   KEY `heiti` (`heiti`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_icelandic_ci;
+-- Hver vistaði (cSkjalamyndari.Vista): auðkenni (id) notanda sem texti; bætt í töflur sem voru til fyrir.
+ALTER TABLE `skjalamyndarar`
+  ADD COLUMN IF NOT EXISTS `hver_skráði` VARCHAR(200),
+  ADD COLUMN IF NOT EXISTS `dags_skráð` DATETIME,
+  ADD COLUMN IF NOT EXISTS `hver_breytti` VARCHAR(200),
+  ADD COLUMN IF NOT EXISTS `dags_breytt` DATETIME;
 
 -- §4.15 Tengsl skjalamyndara; skjalID = hinn skjalamyndarinn (0 ef óþekktur).
 CREATE TABLE IF NOT EXISTS `skjalamyndarar_tengsl` (

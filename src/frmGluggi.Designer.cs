@@ -38,6 +38,9 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Vörslustofnun", new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2});
+            System.Windows.Forms.TreeNode treeNode90 = new System.Windows.Forms.TreeNode("Skrá skjalamyndara");
+            System.Windows.Forms.TreeNode treeNode91 = new System.Windows.Forms.TreeNode("Skjalamyndarar", new System.Windows.Forms.TreeNode[] {
+            treeNode90});
             this.m_pnlVinstri = new System.Windows.Forms.Panel();
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
             this.m_dgvAfhendingar = new System.Windows.Forms.DataGridView();
@@ -82,8 +85,13 @@ namespace Geymsluskrá
             treeNode5.Text = "Tengja við aðalafhendingu";
             treeNode6.Name = "m_nodAfhendingar";
             treeNode6.Text = "Afhendingar";
+            treeNode90.Name = "m_nodSkjalamyndari";
+            treeNode90.Text = "Skrá skjalamyndara";
+            treeNode91.Name = "m_nodSkjalamyndarar";
+            treeNode91.Text = "Skjalamyndarar";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode6,
+            treeNode91,
             treeNode3});
             this.m_trwValmynd.Size = new System.Drawing.Size(300, 300);
             this.m_trwValmynd.TabIndex = 0;

@@ -91,6 +91,9 @@ namespace Geymsluskrá
                     }
                     new frmTengslAfhendingar(valinAfhending()).Show(this);
                     break;
+                case "m_nodSkjalamyndari":
+                    new frmSkraSkjalamyndara(new cSkjalamyndari()).Show(this);
+                    break;
                 case "m_nodApeEAG":
                     new frmApeEAG(cNotandi.VirkurNotandi.VörslustofnunID).Show(this);
                     break;

@@ -1,9 +1,12 @@
 // Stand-in for iTextSharp (iTextSharp.text.pdf.parser: PdfTextExtractor, ITextExtractionStrategy,
-// SimpleTextExtractionStrategy), which can't be had here: a page's text in the order it is drawn, with
-// a line break where a line ends, read by the served package PdfPig (ContentOrderTextExtractor).
+// SimpleTextExtractionStrategy), which can't be had here: a page's text in the order it is drawn, read by
+// the served package PdfPig. As iTextSharp's SimpleTextExtractionStrategy does, it keeps the spaces the
+// page draws (leading and trailing ones too), starts a new line where the baseline moves, and puts a
+// space into a gap between letters that draw none.
+using System;
 using System.Text;
 using UglyToad.PdfPig.Content;
-using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
+using UglyToad.PdfPig.Util;
 
 namespace iTextSharp.text.pdf.parser
 {
@@ -18,7 +21,26 @@ namespace iTextSharp.text.pdf.parser
 
         internal void lesaSíðu(Page síða)
         {
-            m_sbTexti.Append(ContentOrderTextExtractor.GetText(síða));
+            Letter fyrri = null;
+            foreach (Letter stafur in síða.Letters)
+            {
+                if (string.IsNullOrEmpty(stafur.Value))
+                    continue;
+                if (fyrri != null)
+                {
+                    if (Math.Abs(stafur.StartBaseLine.Y - fyrri.EndBaseLine.Y) > 1)
+                    {
+                        m_sbTexti.Append('\n');
+                    }
+                    else if (m_sbTexti[m_sbTexti.Length - 1] != ' ' && stafur.Value[0] != ' '
+                             && WhitespaceSizeStatistics.IsProbablyWhitespace(stafur.StartBaseLine.X - fyrri.EndBaseLine.X, fyrri))
+                    {
+                        m_sbTexti.Append(' ');
+                    }
+                }
+                m_sbTexti.Append(stafur.Value);
+                fyrri = stafur;
+            }
         }
 
         public string GetResultantText()
