@@ -144,7 +144,7 @@ namespace Geymsluskra.Tests
         /// Bíður eftir glugga með titlinum strTitill og smellir á hnappinn strHnappur; skilar
         /// falli sem gefur texta gluggans.
         /// </summary>
-        static Func<string> svaraGlugga(string strTitill, string strHnappur)
+        internal static Func<string> svaraGlugga(string strTitill, string strHnappur)
         {
             string strTexti = null;
             Timer tímamælir = new Timer { Interval = 50 };

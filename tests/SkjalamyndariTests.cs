@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using ClassLibrary;
@@ -47,7 +46,7 @@ namespace Geymsluskra.Tests
                 Assert.Equal("Langanesvegi 2, 680 Þórshöfn", Prufugluggi.stýring<TextBox>(ucl, "m_tboStaðsetning").Text);
                 Assert.Contains("Afhendingaraðili:\tSkrifstofa Langanesbyggðar", Prufugluggi.svið<Label>(frm, "m_lblAfhending").Text);
 
-                Func<string> texti = svaraGlugga("Skráning skjalamyndara", "Yes");
+                Func<string> texti = AfhendingaSkjairTests.svaraGlugga("Skráning skjalamyndara", "Yes");
                 Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
                 Assert.Contains("Upplýsingar vistaðar", texti());
                 Assert.False(frm.Visible);
@@ -128,7 +127,7 @@ namespace Geymsluskra.Tests
                 flytjaInn(frm, strSkrá);
                 Assert.StartsWith("Stofnun /Afhendingarskyldur aðili: \tMenntaskólinn á Ísafirði (6101700109)\r\nHeimilisfang: Torfnesi, 400 Ísafjarðarbær",
                     Prufugluggi.svið<Label>(frm, "m_lblAfhending").Text.Replace(Environment.NewLine, "\r\n"));
-                svaraGlugga("Skráning skjalamyndara", "No");
+                AfhendingaSkjairTests.svaraGlugga("Skráning skjalamyndara", "No");
                 Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
                 Assert.True(frm.Visible);
                 id = frm.skjalagaur.ID;
@@ -152,13 +151,13 @@ namespace Geymsluskra.Tests
             using (frmSkraSkjalamyndara frm = new frmSkraSkjalamyndara(new cSkjalamyndari()))
             {
                 frm.Show();
-                Func<string> texti = svaraGlugga("", "OK");
+                Func<string> texti = AfhendingaSkjairTests.svaraGlugga("", "OK");
                 flytjaInn(frm, strSkrá);
                 Assert.Contains("upplýsingar um skjalaflokka", texti());
                 Assert.False(Prufugluggi.svið<Button>(frm, "m_btnHreinsa").Enabled);
 
                 // Ekkert heiti (5.1.2): ekkert vistast og glugginn spyr ekki um lokun.
-                texti = svaraGlugga("Villa!", "OK");
+                texti = AfhendingaSkjairTests.svaraGlugga("Villa!", "OK");
                 Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
                 Assert.Contains("Vantar opinbert heiti", texti());
                 Assert.Equal(0, frm.skjalagaur.ID);
@@ -212,27 +211,6 @@ namespace Geymsluskra.Tests
         {
             Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "openFileDialog1"), strSkrá);
             Prufugluggi.svið<Button>(frm, "m_btnOpnaPdf").PerformClick();
-        }
-
-        /// <summary>
-        /// Bíður eftir glugga með titlinum strTitill og smellir á hnappinn strHnappur; skilar falli sem
-        /// gefur texta gluggans. (Eins og í AfhendingaSkjairTests.)
-        /// </summary>
-        static Func<string> svaraGlugga(string strTitill, string strHnappur)
-        {
-            string strTexti = null;
-            Timer tímamælir = new Timer { Interval = 50 };
-            tímamælir.Tick += (s, e) =>
-            {
-                Form glugginn = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == strTitill && f.Visible);
-                if (glugginn == null) return;
-                tímamælir.Stop();
-                FieldInfo fi = glugginn.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                strTexti = fi != null ? (string)fi.GetValue(glugginn) : string.Join(" ", Prufugluggi.allar(glugginn).Select(c => c.Text));
-                Prufugluggi.allar(glugginn).OfType<Button>().First(b => b.Text == strHnappur).PerformClick();
-            };
-            tímamælir.Start();
-            return () => strTexti;
         }
 
         public void Dispose()
