@@ -12,6 +12,7 @@ namespace Geymsluskrá
         /// </summary>
         private static String strLast = "";
         private uclStillingar m_uclStillingar;
+        private uclSkráning m_uclSkráning;
 
         public frmGluggi()
         {
@@ -67,6 +68,30 @@ namespace Geymsluskrá
             }
             stjórn.Show();
             stjórn.BringToFront();
+        }
+
+        /// <summary>
+        /// Shows register record iID (its internal id) in the content panel, in the copy and mode
+        /// strRitskoðun names ("læst", "opið", "skoða", "ritskoðað", "ritskoðað-skoða").
+        /// </summary>
+        public void sýnaSkráningu(int iID, string strRitskoðun)
+        {
+            if (m_uclSkráning == null)
+            {
+                m_uclSkráning = new uclSkráning();
+                m_uclSkráning.sýnaBotnsláTexta = sýnaBotnsláTexta;
+            }
+            sýnaStjórn(m_uclSkráning);
+            m_uclSkráning.Sýna(iID, strRitskoðun);
+        }
+
+        /// <summary>
+        /// Shows register record iFærsla in the internal copy ("læst"); the shape of the controls'
+        /// SkráningNavDelegate.
+        /// </summary>
+        public void sýnaSkráningu(int iFærsla)
+        {
+            sýnaSkráningu(iFærsla, "læst");
         }
 
         private void m_trwValmynd_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

@@ -14,15 +14,54 @@ namespace Geymsluskrá
 
     public partial class uclSkráning : UserControl
     {
+        /// <summary>The record shown; festaBreytingar writes the editors into it.</summary>
+        public cSkráning Skráning { get; set; }
+        /// <summary>Shows a text in the host's status bar.</summary>
+        public sýnaBotnsláTextaDelegate sýnaBotnsláTexta;
+
+        // The record's ancestors, for the title
+        cSkráning Skráning_afhending, Skráning_yfirskjalaflokkur, Skráning_Skjalaflokkur, Skráning_Kassi, Skráning_Ork;
+        cStaðsetning Staðsetning;
+        DataTable m_dtbStaðsetningar;
+        DataTable m_dtSkrárUndir;
+        string m_strRitskoðað = string.Empty;
+        string m_strStaðsetningar = string.Empty;
+        string m_strTimabilOld = string.Empty, m_strTimabilNew = string.Empty;
+        string m_strAfhending = string.Empty, m_strYfirskjalaflokkur = string.Empty, m_strSkjalaflokkur = string.Empty;
+        string m_strKassi = string.Empty, m_strÖrk = string.Empty;
+        /// <summary>The editor that last had the focus, for m_btnFinnaBreyta.</summary>
+        string m_strReitur = string.Empty;
+        // The open height of each section
+        int m_Kennisvæði_Hæð, m_Staðsetningarsvæði_Hæð, m_Samhengissvæði_Hæð, m_Innihaldssvæði_Hæð;
+        int m_Aðgengissvæði_Hæð, m_Tengslasvæði_Hæð, m_Athugasemdir_Hæð, m_Stjórnsvæði_Hæð;
+        bool m_bReadOnly;
+
+        public uclSkráning()
+        {
+            InitializeComponent();
+            Skráning = new cSkráning();
+            Skráning_afhending = new cSkráning();
+            Skráning_yfirskjalaflokkur = new cSkráning();
+            Skráning_Skjalaflokkur = new cSkráning();
+            Skráning_Kassi = new cSkráning();
+            Skráning_Ork = new cSkráning();
+            Staðsetning = new cStaðsetning(string.Empty);
+            // Until the host points it at its status bar, the texts go nowhere.
+            sýnaBotnsláTexta = delegate { };
+            fyllaVallista();
+            aðlagaTöflur();
+        }
+
         // VIÐMIÐ FYRIR BREYTINGU Á FORM-I
         public void Sýna(int iSkráning, string strRitskoðun)
         {
             m_strRitskoðað = strRitskoðun;
+            int iSkráningInnri = iSkráning; // iSkráning becomes the web id in the "ritskoðað" modes
             string strMynd = string.Empty;
 
             if (m_strRitskoðað == "ritskoðað" || m_strRitskoðað == "ritskoðað-skoða")
             {
-                strMynd = cSkráning.sækjaEinindiVefur(iSkráning, "tilvist_afrita");
+                strMynd = cSkráning.sækjaEinindiVefur(cSkráning.sækjaEinindi(iSkráning, "auðkenni"), "tilvist_afrita");
             }
             else
             {
@@ -79,31 +118,31 @@ namespace Geymsluskrá
                 }
 
 
-                string str = cSkráning.sækjaEinindi(Skráning.ID, "dagsetningar");
+                string str = cSkráning.sækjaEinindi(iSkráningInnri, "dagsetningar");
                 if (!str.Contains("Innflutt"))
                 {
                     sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
                     method("Skráð af : " + string.Format("{1} ( {0} )", Skráning.Dags_skráð,
                         cNotandi.sækjaEinindi(Skráning.Hver_skráði, "nafn")) + "  -  " + string.Format("Breytt af : {1} ( {0} )",
-                        cSkráning.sækjaEinindi(Skráning.ID, "dags_breytt"), cNotandi.sækjaEinindi(Skráning.Hver_breytti, "nafn")));
+                        cSkráning.sækjaEinindi(iSkráningInnri, "dags_breytt"), cNotandi.sækjaEinindi(Skráning.Hver_breytti, "nafn")));
                 }
                 else
                 {
                     sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
                     method("Innflutt af : " + string.Format("{1} ( {0} )", Skráning.Dags_skráð,
                         cNotandi.sækjaEinindi(Skráning.Hver_skráði, "nafn")) + "  -  " + string.Format("Breytt af : {1} ( {0} )",
-                        cSkráning.sækjaEinindi(Skráning.ID, "dags_breytt"), cNotandi.sækjaEinindi(Skráning.Hver_breytti, "nafn")));
+                        cSkráning.sækjaEinindi(iSkráningInnri, "dags_breytt"), cNotandi.sækjaEinindi(Skráning.Hver_breytti, "nafn")));
                 }
 
                 m_strTimabilOld = Skráning.Tímabil;
                 m_strTimabilNew = Skráning.Tímabil;
 
-                m_dtbStaðsetningar = cStaðsetning.sækjaStaðsetningar(Skráning.ID);
+                m_dtbStaðsetningar = cStaðsetning.sækjaStaðsetningar(iSkráningInnri);
                 if (m_dtbStaðsetningar.Rows.Count > 0)
                     Staðsetning = new cStaðsetning(m_dtbStaðsetningar.Rows[0]["staðsetning"].ToString());
                 else
                     Staðsetning.hreinsaHlut();
-                m_strStaðsetningar = cStaðsetning.sækjaStaðsetningastreng(Skráning.ID);
+                m_strStaðsetningar = cStaðsetning.sækjaStaðsetningastreng(iSkráningInnri);
 
 
                 //------- REIKNA HVAÐA FÆRSLU SKRÁ(SKJAL) ER Í----------------------------
@@ -185,23 +224,20 @@ namespace Geymsluskrá
             }
 
             string strAuðkenni = Skráning.Auðkenni;
-            string[] strAuðkenniSundurlið = strAuðkenni.Split(' ');
+            string[] strAuðkenniSundurlið = strAuðkenni.Split('-');
 
             try //lendir í villu þegar sundurskipting strengs er gerð
             {
-                m_strAfhending = strAuðkenniSundurlið[0].ToString();
+                m_strAfhending = string.Join("-", strAuðkenniSundurlið, 0, 5);
                 if (Skráning.Upplýsingastig != "Afhending")
                 {
-                    string[] strSkjalaflokksningur = strAuðkenniSundurlið[1].ToString().Split('/');
-                    m_strAfhending = strAuðkenniSundurlið[0].ToString();
-                    m_strYfirskjalaflokkur = m_strAfhending + " " + strSkjalaflokksningur[0].ToString();
+                    m_strYfirskjalaflokkur = string.Join("-", strAuðkenniSundurlið, 0, 6);
                     if (Skráning.Upplýsingastig != "Yfirskjalaflokkur")
                     {
-                        m_strSkjalaflokkur = m_strYfirskjalaflokkur + "/" + strSkjalaflokksningur[1].ToString();
+                        m_strSkjalaflokkur = string.Join("-", strAuðkenniSundurlið, 0, 7);
                         if (Skráning.Upplýsingastig != "Skjalaflokkur")
                         {
-                            m_strKassi = strAuðkenniSundurlið[0].ToString() + " "
-                                + strAuðkenniSundurlið[1].ToString() + "  " + strAuðkenniSundurlið[3].ToString();
+                            m_strKassi = string.Join("-", strAuðkenniSundurlið, 0, 8);
                         }
                     }
                 }
@@ -583,6 +619,169 @@ namespace Geymsluskrá
             }
 
             return strReturn;
+        }
+
+        /// <summary>
+        /// Shows the record object skrá as it is (nothing is read from the database) and makes it the one
+        /// festaBreytingar writes into. A confirmed record (bStaðfest) is shown on green, as its tree node is.
+        /// </summary>
+        public void Sýna(cSkráning skrá, bool bStaðfest)
+        {
+            hreinsaForm();
+            Skráning = skrá;
+            BackColor = bStaðfest ? Color.LightGreen : Color.Empty;
+            lblTitill.Text = Skráning.Upplýsingastig;
+            fyllaForm();
+            this.Show();
+            this.BringToFront();
+            aðlagaTextabox();
+            tlpProperties.Focus();
+
+            sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
+            method("");
+        }
+
+        /// <summary>
+        /// Writes the editors back into Skráning, as fyllaForm filled them, so the host can queue or save
+        /// it; the location and date lists are not changed here. Auðkenni is written too, so a record
+        /// fetched for an identifier the web copy lacks is saved with it rather than blank. Who changed
+        /// the record is stamped by its Vista.
+        /// </summary>
+        public void festaBreytingar(int iNotandi, string strRitskoðun)
+        {
+            Skráning.Auðkenni = tboAuðkenni.Text;
+            Skráning.Heiti = tboHeiti.Text;
+            Skráning.Tímabil = tboTímabil.Text;
+            Skráning.Upplýsingastig = tboUpplýsingastig.Text;
+            Skráning.MagnLýsing = tboMagn_lýsing.Text;
+
+            Skráning.HeitiSkjalamyndara = tboHeiti_skjalamyndara.Text;
+            Skráning.SagaSkjalamyndara = tboSaga_skjalamyndara.Text;
+            Skráning.SagaSkjalanna = tboSaga_skjalanna.Text;
+            Skráning.AfhendingarOgTilfærslur = tboAfhendingar_tilfærslur.Text;
+
+            Skráning.YfirlitOgInnihald = tboYfirlit_innihald.Text;
+            Skráning.Tímaáætlanir = tboTímaáætlanir.Text;
+            Skráning.FyrirsjáanlegarViðbætur = tboFyrirsjáanlegar_viðbætur.Text;
+            Skráning.InnriSkipan = tboInnri_skipan.Text;
+
+            // The list shows nothing for a value it does not hold; such a value is kept.
+            if (tboSkilyrði_aðgengi.EditValue != null)
+                Skráning.SkilyrðiFyrirAðgengi = tboSkilyrði_aðgengi.Text;
+            Skráning.SkilyrðiUmEndurprentun = tboSkilyrði_endurprentun.Text;
+            Skráning.Tungumál = tboTungumál.Text;
+            Skráning.YtriEinkenniOgTæknilegSkilyrði = tboYtri_einkenni.Text;
+            Skráning.Hjálpargögn = tboHjálpargögn.Text;
+
+            Skráning.TilvistOgStaðsetningFrumrita = tboTilvist_frumrita.Text;
+            Skráning.TilvistOgStaðsetningAfrita = tboTilvist_afrita.Text;
+            Skráning.SkyldSkjöl = tboSkyld_skjöl.Text;
+            Skráning.Útgáfuupplýsingar = tboÚtgáfuupplýsingar.Text;
+
+            Skráning.Athugasemdir = tboAthugasemdir.Text;
+            Skráning.AthugasemdirSkjalavarðar = tboAthugasemdir_skjalavarðar.Text;
+            Skráning.ReglurOgVenjur = tboReglur_venjur.Text;
+        }
+
+        /// <summary>Set by the host: the editors can't be changed ("skoða" modes).</summary>
+        public bool ReadOnly
+        {
+            set { m_ReadOnly = value; }
+        }
+
+        /// <summary>Whether the editors are read-only; setting it sets each editor.</summary>
+        private bool m_ReadOnly
+        {
+            get { return m_bReadOnly; }
+            set
+            {
+                m_bReadOnly = value;
+                foreach (Control tlp in tlpProperties.Controls)
+                {
+                    foreach (Control reitur in tlp.Controls)
+                    {
+                        if (reitur is TextEdit)
+                            (reitur as TextEdit).Properties.ReadOnly = value;
+                        else if (reitur is LookUpEdit)
+                            reitur.Enabled = !value;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts the place (from 1) of record iSkráning among its siblings m_dtSkrárUndir in m_tboFærsla;
+        /// 0 when it is not among them.
+        /// </summary>
+        private void finnaFærsluNúmer(int iSkráning)
+        {
+            int iRöð = 0;
+            for (int i = 0; i < m_dtSkrárUndir.Rows.Count; i++)
+            {
+                if (Convert.ToInt32(m_dtSkrárUndir.Rows[i]["id"]) == iSkráning)
+                    iRöð = i + 1;
+            }
+            m_tboFærsla.Text = iRöð.ToString();
+        }
+
+        /// <summary>
+        /// Shows the sibling in row iRöð (from 0) of m_dtSkrárUndir in the same mode. Sýna takes the
+        /// internal id, so in the "ritskoðað" modes the web row's auðkenni gives it.
+        /// </summary>
+        private void sýnaSystkini(int iRöð)
+        {
+            DataRow dr = m_dtSkrárUndir.Rows[iRöð];
+            int iID = Convert.ToInt32(dr["id"]);
+            if (m_strRitskoðað.Contains("ritskoðað"))
+                iID = Convert.ToInt32(cSkráning.sækjaEinindiInnra(dr["auðkenni"].ToString(), "id", cNotandi.VirkurNotandi.ID));
+            Sýna(iID, m_strRitskoðað);
+        }
+
+        private void m_btnFyrsta_Click(object sender, EventArgs e)
+        {
+            sýnaSystkini(0);
+        }
+
+        private void m_btnSíðasta_Click(object sender, EventArgs e)
+        {
+            sýnaSystkini(m_dtSkrárUndir.Rows.Count - 1);
+        }
+
+        private void m_btnFyrri_Click(object sender, EventArgs e)
+        {
+            // The counter is 1-based, so the previous row is the counter minus 2.
+            sýnaSystkini(Convert.ToInt32(m_tboFærsla.Text) - 2);
+        }
+
+        private void m_btnNæsta_Click(object sender, EventArgs e)
+        {
+            // The 1-based counter is the index of the next row.
+            sýnaSystkini(Convert.ToInt32(m_tboFærsla.Text));
+        }
+
+        private void m_tboFærsla_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                // A typed number that is not a sibling's leaves the record shown.
+                sýnaSystkini(Convert.ToInt32(m_tboFærsla.Text) - 1);
+            }
+            catch { }
+        }
+
+        private void tboReitur_Enter(object sender, EventArgs e)
+        {
+            m_strReitur = ((Control)sender).Name;
+        }
+
+        /// <summary>
+        /// Opens find-and-replace over the record's delivery, in this copy, on the field that last had
+        /// the focus.
+        /// </summary>
+        private void m_btnFinnaBreyta_Click(object sender, EventArgs e)
+        {
+            frmFinnaBreyta frmFinna = new frmFinnaBreyta(string.Empty, string.Empty, m_strAfhending, m_strRitskoðað, finnaDalk(m_strReitur));
+            frmFinna.Show();
         }
     }
 
