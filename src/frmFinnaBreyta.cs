@@ -174,6 +174,9 @@ namespace Geymsluskrá
                m_tboFinna.Clear();
 
                m_tboFinna.Text = strInit;
+               // Mono's RichTextBox keeps the last selection's length through a new Text, so the
+               // selection is emptied before SelectionStart is set below.
+               m_tboFinna.Select(0, 0);
 
                // Each match is inserted again in red at its own index, and then the original
                // characters after it are deleted. The text length never changes, so the indices in
@@ -198,6 +201,7 @@ namespace Geymsluskrá
 
                 m_tboBreyta.Clear();
                 m_tboBreyta.Text = strInit;
+                m_tboBreyta.Select(0, 0);
 
                 // counter is the number of matches already replaced. The match indices refer to
                 // the unchanged text, so each replacement that differs in length shifts every

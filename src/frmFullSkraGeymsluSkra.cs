@@ -1707,9 +1707,6 @@ namespace Geymsluskrá
                 }
             }
         }
-        private void m_tboKassi_EditValueChanged(object sender, EventArgs e)
-        {
-        }
 
         /// <summary>
         /// Adds a box numbered one above the box in the given folder identifier, so box 0003 gives

@@ -38,6 +38,19 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Vörslustofnun", new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2});
+            System.Windows.Forms.TreeNode treeNode40 = new System.Windows.Forms.TreeNode("Skrá geymsluskrá");
+            System.Windows.Forms.TreeNode treeNode41 = new System.Windows.Forms.TreeNode("Reikna tímabil");
+            System.Windows.Forms.TreeNode treeNode42 = new System.Windows.Forms.TreeNode("Reikna tímabil allra");
+            System.Windows.Forms.TreeNode treeNode43 = new System.Windows.Forms.TreeNode("Finna og breyta");
+            System.Windows.Forms.TreeNode treeNode44 = new System.Windows.Forms.TreeNode("Setja á vef");
+            System.Windows.Forms.TreeNode treeNode45 = new System.Windows.Forms.TreeNode("Skrá stafrænt skjal");
+            System.Windows.Forms.TreeNode treeNode46 = new System.Windows.Forms.TreeNode("Geymsluskrár", new System.Windows.Forms.TreeNode[] {
+            treeNode40,
+            treeNode41,
+            treeNode42,
+            treeNode43,
+            treeNode44,
+            treeNode45});
             this.m_pnlVinstri = new System.Windows.Forms.Panel();
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
             this.m_dgvAfhendingar = new System.Windows.Forms.DataGridView();
@@ -82,8 +95,23 @@ namespace Geymsluskrá
             treeNode5.Text = "Tengja við aðalafhendingu";
             treeNode6.Name = "m_nodAfhendingar";
             treeNode6.Text = "Afhendingar";
+            treeNode40.Name = "m_nodFullSkra";
+            treeNode40.Text = "Skrá geymsluskrá";
+            treeNode41.Name = "m_nodTimabil";
+            treeNode41.Text = "Reikna tímabil";
+            treeNode42.Name = "m_nodTimabilAllt";
+            treeNode42.Text = "Reikna tímabil allra";
+            treeNode43.Name = "m_nodFinnaBreyta";
+            treeNode43.Text = "Finna og breyta";
+            treeNode44.Name = "m_nodSetjaAvef";
+            treeNode44.Text = "Setja á vef";
+            treeNode45.Name = "m_nodSkraSkjal";
+            treeNode45.Text = "Skrá stafrænt skjal";
+            treeNode46.Name = "m_nodGeymsluskrár";
+            treeNode46.Text = "Geymsluskrár";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode6,
+            treeNode46,
             treeNode3});
             this.m_trwValmynd.Size = new System.Drawing.Size(300, 300);
             this.m_trwValmynd.TabIndex = 0;

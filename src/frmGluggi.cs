@@ -1,6 +1,8 @@
 using ClassLibrary;
 using DevExpress.XtraEditors;
 using System;
+using System.Collections;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Geymsluskrá
@@ -45,6 +47,65 @@ namespace Geymsluskrá
         {
             if (m_dgvAfhendingar.CurrentRow == null) return 0;
             return Convert.ToInt32(m_dgvAfhendingar.CurrentRow.Cells["colID"].Value);
+        }
+
+        /// <summary>
+        /// The storage register identifier (skraning) of the chosen delivery; empty when none is
+        /// chosen or it has no register.
+        /// </summary>
+        private string valinGeymsluskrá()
+        {
+            if (m_dgvAfhendingar.CurrentRow == null) return string.Empty;
+            return m_dgvAfhendingar.CurrentRow.Cells["colAuðkenni"].Value.ToString();
+        }
+
+        /// <summary>
+        /// Opens the delivery's storage register for typing by hand; uclAfhendingar's i callback
+        /// points here. An existing register keeps its identifier, title and creator. A new one
+        /// takes the records creator named as the delivery's depositor (afhendingaraðili) and the
+        /// identifier IS-institution-creator-year-number, as frmForskoða builds it.
+        /// </summary>
+        public void skráGeymsluskrá(cAfhendingaskra afhending)
+        {
+            string strAuðkenni;
+            string strHeitiSafns = afhending.Heiti;
+            cSkjalamyndari skjalamyndari;
+            if (afhending.Geymsluskrár.Rows.Count != 0)
+            {
+                cSkráning skráning = new cSkráning(afhending.Geymsluskrár.Rows[0]["skraning"].ToString(), cNotandi.VirkurNotandi.ID);
+                strAuðkenni = skráning.Auðkenni;
+                strHeitiSafns = skráning.Heiti;
+                skjalamyndari = new cSkjalamyndari(skráning.Skjalamyndari);
+            }
+            else
+            {
+                string strID = cSkjalamyndari.sækjaIdEftirNafni(afhending.Afhendingaraðili);
+                if (strID == string.Empty)
+                {
+                    sýnaBotnsláTexta(string.Format("Skjalamyndarinn \"{0}\" er ekki skráður.", afhending.Afhendingaraðili));
+                    return;
+                }
+                skjalamyndari = new cSkjalamyndari(Convert.ToInt32(strID));
+                strAuðkenni = "IS-" + cVörslustofnun.sækjaEinindi(cNotandi.VirkurNotandi.VörslustofnunID, "auðkenni") + "-" + skjalamyndari.Auðkenni + "-" + afhending.Afhendingaár.ToString("0000") + "-" + afhending.Afhendinganúmer.ToString("000");
+            }
+            frmFullSkraGeymsluSkra frm = new frmFullSkraGeymsluSkra(strAuðkenni, skjalamyndari, strHeitiSafns, afhending, skjalamyndari.Heiti);
+            frm.FormClosed += new FormClosedEventHandler(afhendingarBreyttust);
+            frm.Show(this);
+        }
+
+        /// <summary>
+        /// Lists the folders (Örk) of the chosen delivery's register under the node, each named by
+        /// its identifier and holding its id; choosing one registers a digitised document under it.
+        /// </summary>
+        private void fyllaArkir(TreeNode nóða)
+        {
+            nóða.Nodes.Clear();
+            foreach (DataRow row in cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()).Select("upplýsingastig = 'Örk'"))
+            {
+                TreeNode nóðaArkar = nóða.Nodes.Add(row["auðkenni"].ToString(), row["heiti"] + " " + row["auðkenni"]);
+                nóðaArkar.Tag = Convert.ToInt32(row["id"]);
+            }
+            nóða.Expand();
         }
 
         /// <summary>
@@ -93,6 +154,66 @@ namespace Geymsluskrá
                     break;
                 case "m_nodApeEAG":
                     new frmApeEAG(cNotandi.VirkurNotandi.VörslustofnunID).Show(this);
+                    break;
+                case "m_nodFullSkra":
+                    if (valinAfhending() == 0)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingu í listanum.");
+                        break;
+                    }
+                    skráGeymsluskrá(new cAfhendingaskra(valinAfhending()));
+                    break;
+                case "m_nodTimabilAllt":
+                    new frmTimabilAllt().Show(this);
+                    break;
+                case "m_nodTimabil":
+                    if (valinGeymsluskrá() == string.Empty)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
+                        break;
+                    }
+                    new frmTimabil(valinGeymsluskrá()).Show(this);
+                    break;
+                case "m_nodFinnaBreyta":
+                    if (valinGeymsluskrá() == string.Empty)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
+                        break;
+                    }
+                    // Copy A, the locked internal one; the screen's button switches to B.
+                    new frmFinnaBreyta(string.Empty, string.Empty, valinGeymsluskrá(), "læst", string.Empty).Show(this);
+                    break;
+                case "m_nodSkraSkjal":
+                    if (valinGeymsluskrá() == string.Empty)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
+                        break;
+                    }
+                    fyllaArkir(e.Node);
+                    break;
+                case "m_nodSetjaAvef":
+                    // Every chosen delivery that has a register; those already on the web are also
+                    // listed apart.
+                    ArrayList arrValdar = new ArrayList();
+                    ArrayList arrKomið = new ArrayList();
+                    foreach (DataGridViewRow dgvRow in m_dgvAfhendingar.SelectedRows)
+                    {
+                        if (dgvRow.Cells["colAuðkenni"].Value.ToString() == string.Empty) continue;
+                        arrValdar.Add(dgvRow);
+                        if (cSkráning.sækjaIDListaEftirAuðkenniVefur(dgvRow.Cells["colAuðkenni"].Value.ToString()).Rows.Count != 0)
+                            arrKomið.Add(dgvRow);
+                    }
+                    if (arrValdar.Count == 0)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingar með geymsluskrá í listanum.");
+                        break;
+                    }
+                    new frmSetjaAvef(arrValdar, arrKomið).Show(this);
+                    break;
+                default:
+                    // A folder listed under "Skrá stafrænt skjal".
+                    if (e.Node.Parent != null && e.Node.Parent.Name == "m_nodSkraSkjal")
+                        new frmSkraSkjal((int)e.Node.Tag).Show(this);
                     break;
             }
         }

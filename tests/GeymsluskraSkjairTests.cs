@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLibrary;
+using DevExpress.XtraEditors;
+using Geymsluskrá;
+using Xunit;
+
+namespace Geymsluskra.Tests
+{
+    /// <summary>
+    /// Verk geymsluskránna gegnum skjáina eins og aðalglugginn opnar þá (flokkurinn "Geymsluskrár"):
+    /// fullskráning, tímabil, finna og breyta, setja á vef og stafræn skjöl. Hvert próf á sinn
+    /// skjalamyndara og afhendingar á ónotuðu ári og eyðir öllu undir auðkenni þeirra á eftir.
+    /// </summary>
+    public class GeymsluskraSkjairTests : IDisposable
+    {
+        readonly string m_strSkjalamyndari = "P" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+        readonly int m_iÁr = AfhendingarTests.óNotaðÁr();
+        readonly List<int> m_lstAfhendingar = new List<int>();
+        readonly List<string> m_lstBoð = new List<string>();
+        readonly Timer m_tmrBoð = new Timer { Interval = 50 };
+        int m_iSkjalamyndari;
+
+        public GeymsluskraSkjairTests()
+        {
+            AfhendingarTests.keyra("INSERT INTO `skjalamyndarar` (`auðkenni`, `heiti`) VALUES (@a, @b)", m_strSkjalamyndari, "Hreppur " + m_strSkjalamyndari);
+            m_iSkjalamyndari = Convert.ToInt32(cSkjalamyndari.sækjaIdEftirAuðkenni(m_strSkjalamyndari));
+            // Skilaboðagluggum skjánna er svarað játandi og texti þeirra geymdur.
+            m_tmrBoð.Tick += (s, e) =>
+            {
+                Form boð = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (boð == null) return;
+                m_lstBoð.Add((string)boð.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(boð));
+                Prufugluggi.allar(boð).OfType<Button>().First(b => b.Text == "OK" || b.Text == "Yes").PerformClick();
+            };
+            m_tmrBoð.Start();
+        }
+
+        [Fact]
+        public void GeymsluskráMeðTveimurÖrkumSkráðOgVistuðÍBáðumEintökum()
+        {
+            cAfhendingaskra afh = nýAfhending(1, null);
+            string strAuðkenni = auðkenni(1);
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodFullSkra");
+                frmFullSkraGeymsluSkra frm = frmGluggi.OwnedForms.OfType<frmFullSkraGeymsluSkra>().Single();
+                Assert.Contains(strAuðkenni, Prufugluggi.svið<Label>(frm, "m_lblHeitiSafns").Text);
+
+                Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "A - Bréf";
+                Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur").Text = "A - Innkomin bréf";
+                örk(frm, "1", "1950", "1960", "Bréf frá sýslumanni");
+                örk(frm, "2", "1955", "1972", "Bréf frá ráðuneyti");
+                Assert.Equal(2, Prufugluggi.svið<DataTable>(frm, "m_dtArkir").Rows.Count);
+
+                Prufugluggi.svið<SimpleButton>(frm, "m_btnVista").PerformClick();
+                Assert.Contains(m_lstBoð, b => b.Contains("Skráði 6 færslum á innri grunn") && b.Contains("Skráði 6 færslum á ytri grunn"));
+                frm.Close();
+            }
+
+            foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+            {
+                DataTable dt = Prufugrunnur.sækja(strTenging, "SELECT `auðkenni`, `upplýsingastig`, `yfirlit_innihald`, `tímabil` FROM `skráningar` " +
+                    "WHERE `auðkenni` LIKE CONCAT(@a, '%') ORDER BY `auðkenni`", ("@a", strAuðkenni));
+                Assert.Equal(new[] { "", "-A", "-A-A", "-A-A-0001", "-A-A-0001-01", "-A-A-0001-02" }.Select(s => strAuðkenni + s),
+                    dt.Rows.Cast<DataRow>().Select(r => r["auðkenni"].ToString()));
+                Assert.Equal("Bréf frá ráðuneyti", dt.Rows[5]["yfirlit_innihald"]);
+                Assert.Equal("1955-1972", dt.Rows[5]["tímabil"]);
+            }
+            Assert.Equal(strAuðkenni, new cAfhendingaskra(afh.ID).Geymsluskrár.Rows[0]["skraning"]);
+        }
+
+        [Fact]
+        public void TímabilAfhendingarReiknastÍBáðumEintökumOgHúnMerkistTilbúin()
+        {
+            cAfhendingaskra afh = nýAfhending(1, new[] { "1950-1960", "1955-1972" }, true);
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodTimabil");
+                frmTimabil frm = frmGluggi.OwnedForms.OfType<frmTimabil>().Single();
+                Prufugluggi.svið<SimpleButton>(frm, "simpleButton1").PerformClick();
+                Assert.False(frm.Visible);
+            }
+
+            foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+                Assert.Equal(new[] { "1950-1972", "1950-1972", "1950-1972", "1950-1972" }, tímabil(strTenging, auðkenni(1), "", "-A", "-A-A", "-A-A-0001"));
+            Assert.Equal(1, Convert.ToInt32(Prufugrunnur.gildi(Prufugrunnur.Innri, "SELECT `tilbuin` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", auðkenni(1)))));
+            cAfhendingaskra lesin = new cAfhendingaskra(afh.ID);
+            Assert.Equal("1950", lesin.FráÁr);
+            Assert.Equal("1972", lesin.TilÁr);
+        }
+
+        [Fact]
+        public void TímabilAllraSamþykktraAfhendingaReiknast()
+        {
+            nýAfhending(1, new[] { "1930", "1940-1945" }, true);
+            cSkráning.merkjaTilbúið(auðkenni(1), 1);
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                Prufugluggi.velja(frmGluggi, "m_nodTimabilAllt");
+                frmTimabilAllt frm = frmGluggi.OwnedForms.OfType<frmTimabilAllt>().Single();
+                Prufugluggi.svið<Button>(frm, "m_btnReikna").PerformClick();
+                Assert.Equal("Reikna", Prufugluggi.svið<Button>(frm, "m_btnReikna").Text);
+            }
+            foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+                Assert.Equal(new[] { "1930-1945", "1930-1945" }, tímabil(strTenging, auðkenni(1), "", "-A-A-0001"));
+        }
+
+        [Fact]
+        public void OrðiBreyttÍÖllumFærslumEintaksAEnEkkiÁVef()
+        {
+            cAfhendingaskra afh = nýAfhending(1, new[] { "1950", "1951" }, true);
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodFinnaBreyta");
+                frmFinnaBreyta frm = frmGluggi.OwnedForms.OfType<frmFinnaBreyta>().Single();
+                Prufugluggi.svið<TextBox>(frm, "m_tboFinnaFaerslur").Text = "bréf";
+                Prufugluggi.svið<TextBox>(frm, "m_tboBreytaFaerslur").Text = "skjöl";
+                Assert.Equal(auðkenni(1) + "-A - 1/3", Prufugluggi.svið<Label>(frm, "m_lblTitll").Text);
+                Prufugluggi.svið<Button>(frm, "m_btnBreytaOllum").PerformClick();
+                Assert.Equal("Engar færslur fundust", Prufugluggi.svið<Label>(frm, "m_lblTitll").Text);
+            }
+
+            string strSql = "SELECT `yfirlit_innihald` FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '-%') ORDER BY `auðkenni`";
+            Assert.Equal(new[] { "Skjöl hreppsins", "", "", "Skjöl hreppsnefndar nr. 1", "Skjöl hreppsnefndar nr. 2" },
+                Prufugrunnur.sækja(Prufugrunnur.Innri, strSql, ("@a", auðkenni(1))).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "Bréf hreppsins", "", "", "Bréf hreppsnefndar nr. 1", "Bréf hreppsnefndar nr. 2" },
+                Prufugrunnur.sækja(Prufugrunnur.Vefur, strSql, ("@a", auðkenni(1))).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void TværAfhendingarSettarÁVefOgHættVIðÞriðjuTekurHanaAfVef()
+        {
+            int[] arrID = Enumerable.Range(1, 3).Select(nr => nýAfhending(nr, new[] { "1960" }).ID).ToArray();
+            bool bHættVið = false;
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, arrID[0], arrID[1]);
+                Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
+                frmSetjaAvef frm = frmGluggi.OwnedForms.OfType<frmSetjaAvef>().Single();
+                Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
+                Assert.True(frm.IsDisposed);
+
+                // Hætt við þá þriðju þegar rót hennar er komin á vef.
+                velja(frmGluggi, arrID[2]);
+                Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
+                frm = frmGluggi.OwnedForms.OfType<frmSetjaAvef>().Single();
+                Button btnHætta = Prufugluggi.svið<Button>(frm, "m_btnHaettaVid");
+                Prufugluggi.svið<Label>(frm, "m_lblVefurHeitiSkraa").TextChanged += (s, e) => { bHættVið = true; btnHætta.PerformClick(); };
+                Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
+            }
+            Assert.True(bHættVið);
+
+            string strSql = "SELECT s.`auðkenni`, s.`tilheyrir_skráningu`, f.`auðkenni` FROM `skráningar` s " +
+                "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '%') ORDER BY s.`auðkenni`";
+            DataTable dt = Prufugrunnur.sækja(Prufugrunnur.Vefur, strSql, ("@a", auðkenni(1)));
+            Assert.Equal(new[] { "", "-A", "-A-A", "-A-A-0001", "-A-A-0001-01" }.Select(x => auðkenni(1) + x), dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            // Foreldri hverrar línu á vefnum er lína vefsins næst fyrir ofan.
+            Assert.Equal(new object[] { DBNull.Value, auðkenni(1), auðkenni(1) + "-A", auðkenni(1) + "-A-A", auðkenni(1) + "-A-A-0001" }, dt.Rows.Cast<DataRow>().Select(r => r[2]));
+            Assert.Equal(5, Prufugrunnur.sækja(Prufugrunnur.Vefur, strSql, ("@a", auðkenni(2))).Rows.Count);
+            Assert.Empty(Prufugrunnur.sækja(Prufugrunnur.Vefur, strSql, ("@a", auðkenni(3))).Rows);
+        }
+
+        /// <summary>Tímabil skráninga undir strAuðkenni (viðskeytin arrViðskeyti) í grunninum.</summary>
+        static IEnumerable<string> tímabil(string strTenging, string strAuðkenni, params string[] arrViðskeyti)
+        {
+            return arrViðskeyti.Select(x => Prufugrunnur.gildi(strTenging, "SELECT `tímabil` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", strAuðkenni + x)).ToString()).ToArray();
+        }
+
+        /// <summary>Skráir örk iÖrk með tímabili og innihaldi og bætir henni við (Ctrl+D).</summary>
+        static void örk(frmFullSkraGeymsluSkra frm, string strÖrk, string strFrá, string strTil, string strInnihald)
+        {
+            Prufugluggi.svið<TextEdit>(frm, "m_tboOrk").Text = strÖrk;
+            Prufugluggi.svið<TextEdit>(frm, "m_tboFraAr").Text = strFrá;
+            Prufugluggi.svið<TextEdit>(frm, "m_tboTilAr").Text = strTil;
+            MemoEdit memo = Prufugluggi.svið<MemoEdit>(frm, "m_tboYfirlit_innihald");
+            memo.Text = strInnihald;
+            typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)4) });
+        }
+
+        /// <summary>Auðkenni geymsluskrár afhendingar númer iNr prófsins.</summary>
+        string auðkenni(int iNr)
+        {
+            return "IS-PRF-" + m_strSkjalamyndari + "-" + m_iÁr.ToString("0000") + "-" + iNr.ToString("000");
+        }
+
+        /// <summary>
+        /// Afhending iNr prófsins, afhent af skjalamyndara þess. Með arrArkir fær hún geymsluskrá
+        /// í innri grunninum (og á vefnum ef bVefur): flokkur A, kassi 0001 og örk fyrir hvert tímabil.
+        /// </summary>
+        cAfhendingaskra nýAfhending(int iNr, string[] arrArkir, bool bVefur = false)
+        {
+            cAfhendingaskra afh = new cAfhendingaskra
+            {
+                Afhendingaár = m_iÁr, Afhendinganúmer = iNr, Heiti = "Skjalasafn " + m_strSkjalamyndari + " " + iNr,
+                Afhendingaraðili = "Hreppur " + m_strSkjalamyndari, Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID,
+            };
+            afh.Vista(cNotandi.VirkurNotandi.ID);
+            m_lstAfhendingar.Add(afh.ID);
+            if (arrArkir == null) return afh;
+
+            string strAuðkenni = auðkenni(iNr);
+            int iRót = 0;
+            List<string[]> lstLínur = new List<string[]>
+            {
+                new[] { "", "Afhending", afh.Heiti, "", "Skjalasafn hreppsins" },
+                new[] { "-A", "Yfirskjalaflokkur", "A - Bréf", "", "Bréf hreppsins" },
+                new[] { "-A-A", "Skjalaflokkur", "A - Innkomin bréf", "", "" },
+                new[] { "-A-A-0001", "Kassi", "Kassi: 0001", "", "" },
+            };
+            for (int i = 0; i < arrArkir.Length; i++)
+                lstLínur.Add(new[] { "-A-A-0001-" + (i + 1).ToString("00"), "Örk", "Örk: " + (i + 1).ToString("00"), arrArkir[i], "Bréf hreppsnefndar nr. " + (i + 1) });
+            int iForeldri = 0;
+            foreach (string[] lína in lstLínur)
+            {
+                cSkráning skrá = new cSkráning
+                {
+                    Auðkenni = strAuðkenni + lína[0], Upplýsingastig = lína[1], Heiti = lína[2], Tímabil = lína[3], YfirlitOgInnihald = lína[4],
+                    TilheyrirSkráningu = iForeldri, Skjalamyndari = m_iSkjalamyndari, HeitiSkjalamyndara = "Hreppur " + m_strSkjalamyndari,
+                    Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID, AfhendingarOgTilfærslur = m_iÁr + "-" + iNr.ToString("000"),
+                };
+                skrá.Vista(cNotandi.VirkurNotandi.ID, "læst");
+                if (bVefur)
+                {
+                    skrá.TilheyrirSkráningu = cSkráning.sækjaIDEftirAuðkenniVefur(strAuðkenni + lína[0].Substring(0, Math.Max(0, lína[0].LastIndexOf('-'))));
+                    skrá.VistaVefur(cNotandi.VirkurNotandi.ID);
+                }
+                if (lína[1] != "Örk") iForeldri = skrá.ID;
+                if (iRót == 0) iRót = skrá.ID;
+            }
+            cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(m_iÁr, iNr, strAuðkenni, iRót);
+            return afh;
+        }
+
+        /// <summary>Velur afhendinguna í lista aðalgluggans.</summary>
+        static void velja(frmGluggi frmGluggi, params int[] arrID)
+        {
+            DataGridView dgv = Prufugluggi.stýring<DataGridView>(frmGluggi, "m_dgvAfhendingar");
+            DataGridViewRow[] arrRaðir = dgv.Rows.Cast<DataGridViewRow>().Where(r => arrID.Contains((int)r.Cells["colID"].Value)).ToArray();
+            dgv.CurrentCell = arrRaðir[0].Cells["colHeiti"];
+            foreach (DataGridViewRow röð in arrRaðir)
+                röð.Selected = true;
+        }
+
+        public void Dispose()
+        {
+            m_tmrBoð.Dispose();
+            string strForskeyti = "IS-PRF-" + m_strSkjalamyndari + "-%";
+            foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+                Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE @a", ("@a", strForskeyti));
+            Prufugrunnur.keyra(Prufugrunnur.Vefur, "DELETE FROM `skjalamyndarar_afhendingar` WHERE `auðkenni` LIKE @a", ("@a", strForskeyti));
+            foreach (int id in m_lstAfhendingar)
+            {
+                AfhendingarTests.keyra("DELETE FROM `afhendingar_skraningar` WHERE `afhending` = @a", id);
+                AfhendingarTests.keyra("DELETE FROM `afhendingaskrá` WHERE `id` = @a", id);
+            }
+            AfhendingarTests.keyra("DELETE FROM `skjalamyndarar` WHERE `id` = @a", m_iSkjalamyndari);
+        }
+    }
+}
