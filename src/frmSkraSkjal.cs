@@ -120,9 +120,9 @@ namespace Geymsluskrá
 
         private void listView1_MouseClick(object sender, MouseEventArgs e)
         {
-            // The full path is rebuilt from the folder box and the item text. A selected item is
-            // required.
-            pictureBox1.Image = System.Drawing.Image.FromFile(m_tboSlodMynda.Text + "\\" + listView1.SelectedItems[0].Text);
+            // The full path is rebuilt from the folder box and the item text, joined with the
+            // system's separator (under Mono '\' is no separator). A selected item is required.
+            pictureBox1.Image = System.Drawing.Image.FromFile(Path.Combine(m_tboSlodMynda.Text, listView1.SelectedItems[0].Text));
             pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
         }
 
@@ -167,7 +167,7 @@ namespace Geymsluskrá
             int i = 0;
 			foreach(ListViewItem item in listView1.Items)
             {
-                string strSlodMyndLocalt = m_tboSlodMynda.Text + "\\" + item.Text;
+                string strSlodMyndLocalt = Path.Combine(m_tboSlodMynda.Text, item.Text);
                 String[] sl = strSlodMyndLocalt.Split('\\');
                 // The remote folder is creator name / record identifier, both passed through
                 // cMisc.geraUtlenskt.

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -24,6 +27,9 @@ namespace Geymsluskra.Tests
         readonly List<string> m_lstBoð = new List<string>();
         readonly Timer m_tmrBoð = new Timer { Interval = 50 };
         int m_iSkjalamyndari;
+        string m_strMappa;
+        /// <summary>Mappa myndaþjónsins (stubs/servers/myndaserver.py, ræstur af .ci/run).</summary>
+        const string strMyndir = "/tmp/geymsluskra-myndir";
 
         public GeymsluskraSkjairTests()
         {
@@ -168,6 +174,46 @@ namespace Geymsluskra.Tests
             Assert.Empty(Prufugrunnur.sækja(Prufugrunnur.Vefur, strSql, ("@a", auðkenni(3))).Rows);
         }
 
+        [Fact]
+        public void StafræntSkjalMeðTveimurMyndumSkráðUndirÖrk()
+        {
+            cAfhendingaskra afh = nýAfhending(1, new[] { "1950" }, true);
+            string strÖrk = auðkenni(1) + "-A-A-0001-01";
+            m_strMappa = Path.Combine(Path.GetTempPath(), "skjal_" + m_strSkjalamyndari);
+            Directory.CreateDirectory(m_strMappa);
+            foreach (string strMynd in new[] { "síða1.jpg", "síða2.jpg" })
+                using (Bitmap bmp = new Bitmap(40, 60))
+                    bmp.Save(Path.Combine(m_strMappa, strMynd), ImageFormat.Jpeg);
+
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodSkraSkjal");
+                Prufugluggi.velja(frmGluggi, strÖrk);
+                frmSkraSkjal frm = frmGluggi.OwnedForms.OfType<frmSkraSkjal>().Single();
+                // Mappan eins og "Sækja myndir" setur hana (skráarvali Mono er ekki treyst á möppu með myndum).
+                Prufugluggi.svið<TextBox>(frm, "m_tboSlodMynda").Text = m_strMappa;
+                Assert.Equal(2, Prufugluggi.svið<ListView>(frm, "listView1").Items.Count);
+                Prufugluggi.svið<TextBox>(frm, "m_tboHeitiSkjals").Text = "Bréf sýslumanns";
+                Prufugluggi.svið<TextBox>(frm, "m_tboInnhald").Text = "Tvær síður";
+                Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
+                Assert.Contains("Skráningu lokið", m_lstBoð);
+            }
+
+            string strSlóð = "geymsluskrar_stafraen_afrit/Hreppur_" + m_strSkjalamyndari + "/" + strÖrk + "/";
+            foreach (string strMynd in new[] { "sida1.jpg", "sida2.jpg" })
+                Assert.Equal(File.ReadAllBytes(Path.Combine(m_strMappa, strMynd.Replace("sida", "síða"))), File.ReadAllBytes(Path.Combine(strMyndir, strSlóð + strMynd)));
+            string strSql = "SELECT s.`upplýsingastig`, s.`heiti`, s.`tilvist_afrita`, f.`auðkenni` FROM `skráningar` s " +
+                "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` = @a";
+            foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
+            {
+                DataRow dr = Prufugrunnur.sækja(strTenging, strSql, ("@a", strÖrk + "-001")).Rows[0];
+                Assert.Equal(new object[] { "Skjal", "Bréf sýslumanns", strÖrk }, new[] { dr[0], dr[1], dr[3] });
+                Assert.Equal(new[] { "sida1.jpg", "sida2.jpg" }.Select(x => "http://127.0.0.1/myndir/" + strSlóð + x),
+                    dr[2].ToString().Split(new[] { " \r\n" }, StringSplitOptions.RemoveEmptyEntries));
+            }
+        }
+
         /// <summary>Tímabil skráninga undir strAuðkenni (viðskeytin arrViðskeyti) í grunninum.</summary>
         static IEnumerable<string> tímabil(string strTenging, string strAuðkenni, params string[] arrViðskeyti)
         {
@@ -253,6 +299,12 @@ namespace Geymsluskra.Tests
         public void Dispose()
         {
             m_tmrBoð.Dispose();
+            if (m_strMappa != null)
+            {
+                Directory.Delete(m_strMappa, true);
+                string strMyndaMappa = Path.Combine(strMyndir, "geymsluskrar_stafraen_afrit", "Hreppur_" + m_strSkjalamyndari);
+                if (Directory.Exists(strMyndaMappa)) Directory.Delete(strMyndaMappa, true);
+            }
             string strForskeyti = "IS-PRF-" + m_strSkjalamyndari + "-%";
             foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
                 Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE @a", ("@a", strForskeyti));
