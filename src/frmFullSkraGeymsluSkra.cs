@@ -611,9 +611,7 @@ namespace Geymsluskrá
                     DataRow rowInnaUpl2 = m_dtGrunnurInnri.NewRow();
                     rowInnaUpl2["ID"] = m_iID + 1;
                     m_iIDSkjal = m_iID + 1;
-                    // Stored in lower case. Filters on 'Skjalaflokkur' still match it while the
-                    // table compares case-insensitively, which is the DataTable default.
-                    rowInnaUpl2["upplýsingastig"] = "skjalaflokkur";
+                    rowInnaUpl2["upplýsingastig"] = "Skjalaflokkur";
 
                     // Needs a '-' in the text, or index 1 is out of range. Reformats "ab -
                     // minutes" to "AB - Minutes", and drops any text after a second '-'.

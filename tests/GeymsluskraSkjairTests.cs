@@ -75,6 +75,9 @@ namespace Geymsluskra.Tests
                     "WHERE `auðkenni` LIKE CONCAT(@a, '%') ORDER BY `auðkenni`", ("@a", strAuðkenni));
                 Assert.Equal(new[] { "", "-A", "-A-A", "-A-A-0001", "-A-A-0001-01", "-A-A-0001-02" }.Select(s => strAuðkenni + s),
                     dt.Rows.Cast<DataRow>().Select(r => r["auðkenni"].ToString()));
+                // Stigin eins og aðrir skjáir bera þau saman (frmSetjaAvef, uclSkráning).
+                Assert.Equal(new[] { "Afhending", "Yfirskjalaflokkur", "Skjalaflokkur", "Kassi", "Örk", "Örk" },
+                    dt.Rows.Cast<DataRow>().Select(r => r["upplýsingastig"].ToString()));
                 Assert.Equal("Bréf frá ráðuneyti", dt.Rows[5]["yfirlit_innihald"]);
                 Assert.Equal("1955-1972", dt.Rows[5]["tímabil"]);
             }
