@@ -223,6 +223,36 @@ namespace Geymsluskra.Tests
             return arrViðskeyti.Select(x => Prufugrunnur.gildi(strTenging, "SELECT `tímabil` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", strAuðkenni + x)).ToString()).ToArray();
         }
 
+        [Fact]
+        public void FullskráningOpnarSkráðaGeymsluskráEnEkkertÁnSkráðsSkjalamyndaraEðaSkrár()
+        {
+            cAfhendingaskra afh = nýAfhending(1, new[] { "1950", "1951" });
+            cAfhendingaskra án = nýAfhending(2, null);
+            AfhendingarTests.keyra("UPDATE `afhendingaskrá` SET `afhendingaradili` = 'Óskráður hreppur' WHERE `id` = @a", án.ID);
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                ToolStripStatusLabel tslBotnslá = Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá");
+                velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodFullSkra");
+                frmFullSkraGeymsluSkra frm = frmGluggi.OwnedForms.OfType<frmFullSkraGeymsluSkra>().Single();
+                Assert.Equal("Heiti safns: " + afh.Heiti + " (" + auðkenni(1) + ")", Prufugluggi.svið<Label>(frm, "m_lblHeitiSafns").Text);
+                Assert.Equal("Skjalamyndari: Hreppur " + m_strSkjalamyndari, Prufugluggi.svið<Label>(frm, "m_lblSkjalaMyndari").Text);
+                Assert.Equal("2/2", Prufugluggi.svið<Label>(frm, "m_lblFaerslaAf").Text);
+                frm.Close();
+
+                velja(frmGluggi, án.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodFullSkra");
+                Assert.Equal("Skjalamyndarinn \"Óskráður hreppur\" er ekki skráður.", tslBotnslá.Text);
+                foreach (string strNóða in new[] { "m_nodTimabil", "m_nodFinnaBreyta", "m_nodSetjaAvef", "m_nodSkraSkjal" })
+                {
+                    tslBotnslá.Text = "";
+                    Prufugluggi.velja(frmGluggi, strNóða);
+                    Assert.StartsWith("Veldu fyrst afhending", tslBotnslá.Text);
+                }
+                Assert.Empty(frmGluggi.OwnedForms);
+            }
+        }
+
         /// <summary>Skráir örk iÖrk með tímabili og innihaldi og bætir henni við (Ctrl+D).</summary>
         static void örk(frmFullSkraGeymsluSkra frm, string strÖrk, string strFrá, string strTil, string strInnihald)
         {
