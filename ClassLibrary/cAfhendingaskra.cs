@@ -211,6 +211,15 @@ namespace ClassLibrary
                 ("@notandi", notandiID));
         }
 
+        /// <summary>Afhendingar vörslustofnunar notandans af tegundinni (t.d. þrotabú): ID, heiti.</summary>
+        public static DataTable sækjaAfhendingarTegundar(string tegund, int notandiID)
+        {
+            return cTenging.sækja(cTenging.Innri,
+                "SELECT a.`id` AS `ID`, a.`heiti` FROM `afhendingaskrá` a WHERE a.`tegund` = @tegund " +
+                "AND a.`vörslustofnun` = (SELECT n.`vörslustofnun` FROM `notendur` n WHERE n.`id` = @notandi) ORDER BY a.`id`",
+                ("@tegund", tegund), ("@notandi", notandiID));
+        }
+
         /// <summary>
         /// Athugasemdir um það sem vantar á hillur, með staðsetningu hillunnar. s = "0000000000" tekur
         /// allar, annars þær sem skráðar eru á þá kennitölu; staða "" tekur allar stöður.

@@ -38,6 +38,19 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Vörslustofnun", new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2});
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Athugasemdir skjalavarða");
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Týndar öskjur");
+            System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Vantar skrá");
+            System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Fjöldi þrotabúa");
+            System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Skönnuð skjöl");
+            System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("Myndir");
+            System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("Listar", new System.Windows.Forms.TreeNode[] {
+            treeNode7,
+            treeNode8,
+            treeNode9,
+            treeNode10,
+            treeNode11,
+            treeNode12});
             this.m_pnlVinstri = new System.Windows.Forms.Panel();
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
             this.m_dgvAfhendingar = new System.Windows.Forms.DataGridView();
@@ -49,6 +62,7 @@ namespace Geymsluskrá
             this.m_pnlInnihald = new System.Windows.Forms.Panel();
             this.m_stsBotnslá = new System.Windows.Forms.StatusStrip();
             this.m_tslBotnslá = new System.Windows.Forms.ToolStripStatusLabel();
+            this.m_fbdMyndir = new System.Windows.Forms.FolderBrowserDialog();
             this.m_pnlVinstri.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvAfhendingar)).BeginInit();
             this.m_stsBotnslá.SuspendLayout();
@@ -82,9 +96,24 @@ namespace Geymsluskrá
             treeNode5.Text = "Tengja við aðalafhendingu";
             treeNode6.Name = "m_nodAfhendingar";
             treeNode6.Text = "Afhendingar";
+            treeNode7.Name = "m_nodAthugasemdir";
+            treeNode7.Text = "Athugasemdir skjalavarða";
+            treeNode8.Name = "m_nodTýndarÖskjur";
+            treeNode8.Text = "Týndar öskjur";
+            treeNode9.Name = "m_nodVantarSkrá";
+            treeNode9.Text = "Vantar skrá";
+            treeNode10.Name = "m_nodÞrotabú";
+            treeNode10.Text = "Fjöldi þrotabúa";
+            treeNode11.Name = "m_nodSkönnuðSkjöl";
+            treeNode11.Text = "Skönnuð skjöl";
+            treeNode12.Name = "m_nodMyndir";
+            treeNode12.Text = "Myndir";
+            treeNode13.Name = "m_nodListar";
+            treeNode13.Text = "Listar";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode6,
-            treeNode3});
+            treeNode3,
+            treeNode13});
             this.m_trwValmynd.Size = new System.Drawing.Size(300, 300);
             this.m_trwValmynd.TabIndex = 0;
             this.m_trwValmynd.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.m_trwValmynd_NodeMouseClick);
@@ -166,6 +195,11 @@ namespace Geymsluskrá
             this.m_tslBotnslá.Name = "m_tslBotnslá";
             this.m_tslBotnslá.Size = new System.Drawing.Size(0, 17);
             // 
+            // m_fbdMyndir
+            // 
+            this.m_fbdMyndir.Description = "Veldu möppu með myndum (jpg)";
+            this.m_fbdMyndir.ShowNewFolderButton = false;
+            // 
             // frmGluggi
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -200,5 +234,6 @@ namespace Geymsluskrá
         private System.Windows.Forms.Panel m_pnlInnihald;
         private System.Windows.Forms.StatusStrip m_stsBotnslá;
         private System.Windows.Forms.ToolStripStatusLabel m_tslBotnslá;
+        private System.Windows.Forms.FolderBrowserDialog m_fbdMyndir;
     }
 }

@@ -17,6 +17,7 @@ namespace Geymsluskrá
         {
             this.m_btnReikna = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.m_lblFjoldi = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // m_btnReikna
@@ -36,19 +37,30 @@ namespace Geymsluskrá
             this.progressBar1.Size = new System.Drawing.Size(514, 23);
             this.progressBar1.TabIndex = 1;
             // 
+            // m_lblFjoldi
+            // 
+            this.m_lblFjoldi.AutoSize = true;
+            this.m_lblFjoldi.Location = new System.Drawing.Point(56, 140);
+            this.m_lblFjoldi.Name = "m_lblFjoldi";
+            this.m_lblFjoldi.Size = new System.Drawing.Size(0, 13);
+            this.m_lblFjoldi.TabIndex = 2;
+            // 
             // frmThrottabu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(674, 273);
+            this.Controls.Add(this.m_lblFjoldi);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.m_btnReikna);
             this.Name = "frmThrottabu";
             this.Text = "frmThrottabu";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private System.Windows.Forms.Button m_btnReikna;
         private System.Windows.Forms.ProgressBar progressBar1;
+        private System.Windows.Forms.Label m_lblFjoldi;
     }
 }

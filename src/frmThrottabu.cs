@@ -23,6 +23,7 @@ namespace Geymsluskrá
             // There is one progress step per row.
             progressBar1.Maximum = m_dt.Rows.Count;
             progressBar1.Step = 1;
+            int iFjöldi = 0;
             foreach (DataRow dr in m_dt.Rows)
             {
                 ClassLibrary.cAfhendingaskra skra = new ClassLibrary.cAfhendingaskra(Convert.ToInt32(dr["ID"]));
@@ -46,10 +47,11 @@ namespace Geymsluskrá
                 {
                     if (eine != "Gjaldþrot / Þrotabú.")
                     {
-
+                        iFjöldi++;
                     }
                 }
             }
+            m_lblFjoldi.Text = String.Format("{0} þrotabú", iFjöldi);
         }
     }
 }

@@ -57,6 +57,27 @@ namespace Geymsluskra.Tests
             }
         }
 
+        [Fact]
+        public void VinnuskýrslaBindurSjöTöflurOgÁrin()
+        {
+            string[] arrNöfn = { "fjoldEftirAri", "hillumetrar", "geymslaafh", "afhendingarTegund", "skraningFjoldi", "tegundHillumetrar", "skraAdgangur" };
+            DataTable[] arrTöflur = arrNöfn.Select(strNafn => new DataTable(strNafn)).ToArray();
+
+            using (new Vinnumappa())
+            using (frmSkýrslaBirta frm = new frmSkýrslaBirta(arrTöflur[0], arrTöflur[1], arrTöflur[2], arrTöflur[3], arrTöflur[4], arrTöflur[5], arrTöflur[6], "Vinnuskýrsla", 28, "2019", "2021"))
+            {
+                frm.Show();
+                Application.DoEvents();
+
+                Assert.Contains(öllStýri(frm).OfType<Label>(), l => l.Text.Contains("fraAr: 2019"));
+                Assert.Contains(öllStýri(frm).OfType<Label>(), l => l.Text.Contains("tilAr: 2021"));
+                DataGridView[] arrGrindur = öllStýri(frm).OfType<DataGridView>().ToArray();
+                Assert.Equal(arrNöfn, arrGrindur.Select(g => g.Name));
+                Assert.Equal(arrTöflur, arrGrindur.Select(g => g.DataSource));
+                frm.Close();
+            }
+        }
+
         static IEnumerable<Control> öllStýri(Control stjórn)
         {
             foreach (Control c in stjórn.Controls)
