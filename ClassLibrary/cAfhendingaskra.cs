@@ -43,6 +43,8 @@ namespace ClassLibrary
         public int Gagnamagn { get; set; }
         /// <summary>Gerð vörsluútgáfu sem valin er (dálkurinn vorslugerd).</summary>
         public string VorsuGerd { get; set; } = string.Empty;
+        /// <summary>1 sé afhendingin merkt yfirlesin (merkjaYfirlesid), annars 0.</summary>
+        public int Yfirlesid { get; private set; }
 
         public cAfhendingaskra()
         {
@@ -83,6 +85,7 @@ namespace ClassLibrary
             Vörslunúmer = dr["vorslunumer"].ToString();
             Gagnamagn = tala(dr["gagnamagn"]);
             VorsuGerd = dr["vorslugerd"].ToString();
+            Yfirlesid = tala(dr["yfirlesid"]);
         }
 
         static int tala(object o)
@@ -281,6 +284,14 @@ namespace ClassLibrary
                 ("@notandi", notandiID.ToString()));
         }
 
+        /// <summary>Þrotabú afhendingarinnar: id, afhending, heiti, skiptalok, hillumetrar.</summary>
+        public static DataTable sækjaÞrotabú(int afhendingID)
+        {
+            return cTenging.sækja(cTenging.Innri,
+                "SELECT `id`, `afhending`, `heiti`, `skiptalok`, `hillumetrar` FROM `þrotabú` WHERE `afhending` = @afhending ORDER BY `id`",
+                ("@afhending", afhendingID));
+        }
+
         public static void eyðaÞrotabúumFráAfhendingu(int afhendingID)
         {
             cTenging.keyra(cTenging.Innri, "DELETE FROM `þrotabú` WHERE `afhending` = @afhending", ("@afhending", afhendingID));
@@ -299,6 +310,15 @@ namespace ClassLibrary
         {
             cTenging.keyra(cTenging.Innri, "DELETE FROM `afhendingar_skraningar` WHERE `skraning` = @skraning",
                 ("@skraning", skráningAuðkenni));
+        }
+
+        /// <summary>Viðgerðir afhendingarinnar: id, auðkenni, Upplysingastig, fj_skjala, medferd, framkvæmt_af, dags_skrað.</summary>
+        public static DataTable sækjaViðgerðir(int afhendingID)
+        {
+            return cTenging.sækja(cTenging.Innri,
+                "SELECT `id`, `auðkenni`, `Upplysingastig`, `fj_skjala`, `medferd`, `framkvæmt_af`, `dags_skrað` FROM `viðgerðir` " +
+                "WHERE `afhending` = @afhending ORDER BY `dags_skrað`, `id`",
+                ("@afhending", afhendingID));
         }
 
         public static void merkjaYfirlesid(int gildi, int afhendingID)

@@ -28,9 +28,13 @@ namespace Geymsluskrá
         /// </summary>
         private void InitializeComponent()
         {
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Ný afhending");
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Vista afhendingu");
             System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Flytja inn afhendingar");
             System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("Tengja við aðalafhendingu");
             System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Afhendingar", new System.Windows.Forms.TreeNode[] {
+            treeNode7,
+            treeNode8,
             treeNode4,
             treeNode5});
             System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Stillingar");
@@ -81,6 +85,10 @@ namespace Geymsluskrá
             treeNode5.Name = "m_nodTengslAfhendingar";
             treeNode5.Text = "Tengja við aðalafhendingu";
             treeNode6.Name = "m_nodAfhendingar";
+            treeNode7.Name = "m_nodNýAfhending";
+            treeNode7.Text = "Ný afhending";
+            treeNode8.Name = "m_nodVistaAfhendingu";
+            treeNode8.Text = "Vista afhendingu";
             treeNode6.Text = "Afhendingar";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode6,
@@ -108,6 +116,7 @@ namespace Geymsluskrá
             this.m_dgvAfhendingar.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.m_dgvAfhendingar.Size = new System.Drawing.Size(300, 347);
             this.m_dgvAfhendingar.TabIndex = 1;
+            this.m_dgvAfhendingar.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvAfhendingar_CellClick);
             // 
             // colID
             // 

@@ -1,6 +1,7 @@
 using ClassLibrary;
 using DevExpress.XtraEditors;
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Geymsluskrá
@@ -12,6 +13,7 @@ namespace Geymsluskrá
         /// </summary>
         private static String strLast = "";
         private uclStillingar m_uclStillingar;
+        private uclAfhendingar m_uclAfhendingar;
 
         public frmGluggi()
         {
@@ -69,6 +71,39 @@ namespace Geymsluskrá
             stjórn.BringToFront();
         }
 
+        /// <summary>
+        /// Shows the delivery iID (0: a new one) in the delivery screen, made once with the host's
+        /// callbacks.
+        /// </summary>
+        private void sýnaAfhendingu(int iID)
+        {
+            if (m_uclAfhendingar == null)
+            {
+                m_uclAfhendingar = new uclAfhendingar();
+                m_uclAfhendingar.h = prentaSkýrslu;
+                m_uclAfhendingar.g = opnaSkráningu;
+            }
+            sýnaStjórn(m_uclAfhendingar);
+            m_uclAfhendingar.sýna(iID, false);
+        }
+
+        private void m_dgvAfhendingar_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0) sýnaAfhendingu(valinAfhending());
+        }
+
+        /// <summary>Shows the report strSkýrsla (the .rdlc's name) with the data dtbGögn.</summary>
+        private void prentaSkýrslu(string strSkýrsla, DataTable dtbGögn)
+        {
+            new frmSkýrslaBirta(dtbGögn, strSkýrsla + ".rdlc", "").Show(this);
+        }
+
+        /// <summary>Opens the register record iFærsla; until the record screen comes, names it in the status bar.</summary>
+        private void opnaSkráningu(int iFærsla)
+        {
+            sýnaBotnsláTexta("Skráning " + iFærsla + ": " + cSkráning.sækjaEinindi(iFærsla, "auðkenni"));
+        }
+
         private void m_trwValmynd_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             switch (e.Node.Name)
@@ -90,6 +125,18 @@ namespace Geymsluskrá
                         break;
                     }
                     new frmTengslAfhendingar(valinAfhending()).Show(this);
+                    break;
+                case "m_nodNýAfhending":
+                    sýnaAfhendingu(0);
+                    break;
+                case "m_nodVistaAfhendingu":
+                    if (m_uclAfhendingar == null || !m_uclAfhendingar.Visible)
+                    {
+                        sýnaBotnsláTexta("Opnaðu fyrst afhendingu.");
+                        break;
+                    }
+                    m_uclAfhendingar.vistaBreytingar(cNotandi.VirkurNotandi.Notendanafn);
+                    fyllaAfhendingar();
                     break;
                 case "m_nodApeEAG":
                     new frmApeEAG(cNotandi.VirkurNotandi.VörslustofnunID).Show(this);

@@ -107,6 +107,12 @@ namespace Geymsluskrá
                 reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("staðsetningaSaga", dt));
             }
 
+            // Afhending og kvittun fyrir henni
+            if (strSKýrsla == "Afhending.rdlc" || strSKýrsla == "AfhendingKvittun.rdlc")
+            {
+                reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("afhending", dt));
+            }
+
             // Prenta út villulista fyrir innflutning
             if (strSKýrsla == "msrImportVillur.rdlc")
             {

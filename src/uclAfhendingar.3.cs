@@ -168,7 +168,7 @@ namespace Geymsluskrá
                 dblYfirlit.Columns.Add("skiptalok");
                 dblYfirlit.Columns.Add("hillumetrar");
 
-                m_dgvThrottabu.DataSource = dblYfirlit;
+                // Bound once filled (below): Mono's grid drops a row added to a bound table.
                 // Lets the grid repaint and the form respond while rows are read.
                 Application.DoEvents();
 

@@ -524,11 +524,11 @@ namespace Geymsluskrá
         {
 
             String output = string.Empty;
-            attachmentTree.Nodes.Clear();
+            m_trwFylgskjol.Nodes.Clear();
 
             TreeNode tn = new TreeNode("ENDURHLAÐA");
             tn.ForeColor = Color.Green;
-            attachmentTree.Nodes.Add(tn);
+            m_trwFylgskjol.Nodes.Add(tn);
 
 
 
@@ -549,7 +549,7 @@ namespace Geymsluskrá
 
                 newNode.Tag = strDrif;
 
-                attachmentTree.Nodes.Add(newNode);
+                m_trwFylgskjol.Nodes.Add(newNode);
 
 
                 foreach (FileInfo file in Files)
