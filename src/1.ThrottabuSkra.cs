@@ -179,7 +179,6 @@ namespace Geymsluskrá
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.Teal;
             this.m_dgvListi.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             this.m_dgvListi.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.m_dgvListi.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.m_dgvListi.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.m_dgvListi.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -197,6 +196,7 @@ namespace Geymsluskrá
             this.colHeiti,
             this.colSkiptalok,
             this.colHillumetrar});
+            this.m_dgvListi.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
