@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ClassLibrary;
 
@@ -73,7 +74,9 @@ namespace Geymsluskrá
             m_tboAdgengi.Text = skra.Adgangur;
             m_tboInniHald.Text = skra.Innihald;
             m_tboAthugasemdir.Text = skra.Athugasemdir;
-            m_tboHilluMetrar.Text = skra.Hillumetrar;
+            // Stored as vistaBreytingar writes it (Icelandic "N"); shown as it reads it (current culture).
+            double dHillumetrar;
+            m_tboHilluMetrar.Text = double.TryParse(skra.Hillumetrar, NumberStyles.Number, CultureInfo.GetCultureInfo("is-IS"), out dHillumetrar) ? dHillumetrar.ToString() : skra.Hillumetrar;
             m_tboVorsluNumer.Text = skra.Vörslunúmer;
             m_tboGagnastaerd.Text = skra.Gagnamagn == 0 ? string.Empty : skra.Gagnamagn.ToString();
             m_chbYfirlesid.Checked = skra.Yfirlesid == 1;

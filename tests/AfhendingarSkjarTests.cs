@@ -91,7 +91,7 @@ namespace Geymsluskra.Tests
             Assert.True(s<RadioButton>("m_rdbEinka").Checked && s<RadioButton>("m_rdbPappir").Checked);
             s<TextEdit>("m_tboHeitiSafns").Text = "Skjalasafn Þórunnar " + m_strMerki;
             Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
-            Assert.Equal("Skjalasafn Þórunnar " + m_strMerki, new cAfhendingaskra(iID).Heiti);
+            Assert.Equal(new[] { "Skjalasafn Þórunnar " + m_strMerki, "2,50" }, new[] { new cAfhendingaskra(iID).Heiti, new cAfhendingaskra(iID).Hillumetrar });
             Assert.True(Directory.Exists(@"fylgiskjol\Skjalasafn Þórunnar " + m_strMerki + " " + m_iÁr + "_1"));
             Assert.False(Directory.Exists(@"fylgiskjol\" + strHeiti + " " + m_iÁr + "_1"));
         }
