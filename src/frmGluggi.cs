@@ -22,6 +22,7 @@ namespace Geymsluskrá
         private frmAthaSkjal m_frmTýndarÖskjur;
         private frmVantarSkrá m_frmVantarSkrá;
         private uclSkjal m_uclSkjal;
+        private uclAfhendingar m_uclAfhendingar;
 
         public frmGluggi()
         {
@@ -139,6 +140,34 @@ namespace Geymsluskrá
         }
 
         /// <summary>
+        /// Shows the delivery iID (0: a new one) in the delivery screen, made once with the host's
+        /// callbacks.
+        /// </summary>
+        private void sýnaAfhendingu(int iID, bool bReadOnly)
+        {
+            if (m_uclAfhendingar == null)
+            {
+                m_uclAfhendingar = new uclAfhendingar();
+                m_uclAfhendingar.h = prentaSkýrslu;
+                m_uclAfhendingar.g = sýnaSkráningu;
+                m_uclAfhendingar.i = skráGeymsluskrá;
+            }
+            sýnaStjórn(m_uclAfhendingar);
+            m_uclAfhendingar.sýna(iID, bReadOnly);
+        }
+
+        private void m_dgvAfhendingar_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0) sýnaAfhendingu(valinAfhending(), false);
+        }
+
+        /// <summary>Shows the report strSkýrsla (the .rdlc's name) with the data dtbGögn.</summary>
+        private void prentaSkýrslu(string strSkýrsla, DataTable dtbGögn)
+        {
+            new frmSkýrslaBirta(dtbGögn, strSkýrsla + ".rdlc", "").Show(this);
+        }
+
+        /// <summary>
         /// Shows register record iID (its internal id) in the content panel, in the copy and mode
         /// strRitskoðun names ("læst", "opið", "skoða", "ritskoðað", "ritskoðað-skoða").
         /// </summary>
@@ -169,7 +198,7 @@ namespace Geymsluskrá
         private frmAthaSkjal búaTilAthugasemdalista(string strGerð)
         {
             frmAthaSkjal frm = new frmAthaSkjal(strGerð);
-            frm.afhendingOpnuð += new frmAthaSkjal.AfhendinggOpnuðDelegate(opnaAfhendingu);
+            frm.afhendingOpnuð += new frmAthaSkjal.AfhendinggOpnuðDelegate(sýnaAfhendingu);
             frm.skráningOpnuð += new frmAthaSkjal.SkráningOpnuðDelegate(sýnaSkráningu);
             frm.skráningNav += new frmAthaSkjal.SkráningNavDelegate(veljaSkráningu);
             frm.telja += new frmAthaSkjal.SkráningTeljaDelegate(teljaAthugasemdir);
@@ -181,15 +210,6 @@ namespace Geymsluskrá
             frm.Show();
             frm.Activate();
             frm.sýnaAthugsemdir();
-        }
-
-        /// <summary>
-        /// Opens a delivery. Until the delivery screen (uclAfhendingar) is here, the status bar
-        /// tells which one.
-        /// </summary>
-        private void opnaAfhendingu(int iFærsluID, bool bReadOnly)
-        {
-            sýnaBotnsláTexta(string.Format("Afhending {0} opnuð: {1}", iFærsluID, new cAfhendingaskra(iFærsluID).Heiti));
         }
 
         private void veljaSkráningu(int iFærsla)
@@ -253,6 +273,18 @@ namespace Geymsluskrá
                         break;
                     }
                     new frmTengslAfhendingar(valinAfhending()).Show(this);
+                    break;
+                case "m_nodNýAfhending":
+                    sýnaAfhendingu(0, false);
+                    break;
+                case "m_nodVistaAfhendingu":
+                    if (m_uclAfhendingar == null || !m_uclAfhendingar.Visible)
+                    {
+                        sýnaBotnsláTexta("Opnaðu fyrst afhendingu.");
+                        break;
+                    }
+                    m_uclAfhendingar.vistaBreytingar(cNotandi.VirkurNotandi.Notendanafn);
+                    fyllaAfhendingar();
                     break;
                 case "m_nodSkjalamyndari":
                     new frmSkraSkjalamyndara(new cSkjalamyndari()).Show(this);

@@ -46,7 +46,10 @@ namespace Geymsluskra.Tests
 
                     Prufugluggi.stýring<CheckBox>(frm, "m_chbAfgreitt").Checked = true;
                     smella(dgv, röð(dgv, "id", iAth), "Athugasemd", "m_dgvAthugasemdir_CellDoubleClick");
-                    Assert.Equal("Afhending " + iAfh + " opnuð: Bréfasafn Ásu " + m_strMerki, Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá").Text);
+                    // Afhendingin opnast í afhendingaskjá aðalgluggans.
+                    uclAfhendingar ucl = Prufugluggi.svið<uclAfhendingar>(frmGluggi, "m_uclAfhendingar");
+                    Assert.True(ucl.Visible);
+                    Assert.Equal("Bréfasafn Ásu " + m_strMerki, Prufugluggi.stýring<Control>(ucl, "m_tboHeitiSafns").Text);
 
                     // Lokun felur listann; næsta val sýnir sama lista aftur.
                     frm.Close();
