@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Linq;
 using ClassLibrary;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Geymsluskra.Tests
@@ -170,42 +168,20 @@ namespace Geymsluskra.Tests
             }
         }
 
-        internal static string Tengistrengur
-        {
-            get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStr"].ConnectionString; }
-        }
-
-        /// <summary>Keyrir SQL með gildunum arrGildi sem @a, @b, @c …</summary>
+        /// <summary>Keyrir SQL á innri grunni með gildunum arrGildi sem @a, @b, @c …</summary>
         internal static DataTable sækja(string strSql, params object[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(Tengistrengur))
-            using (MySqlCommand cmd = new MySqlCommand(strSql, tenging))
-            using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
-            {
-                for (int i = 0; i < arrGildi.Length; i++)
-                    cmd.Parameters.AddWithValue("@" + (char)('a' + i), arrGildi[i]);
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                return dt;
-            }
+            return Prufugrunnur.sækja(Prufugrunnur.Innri, strSql, Prufugrunnur.röð(arrGildi));
         }
 
         internal static object gildi(string strSql, params object[] arrGildi)
         {
-            DataTable dt = sækja(strSql, arrGildi);
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+            return Prufugrunnur.gildi(Prufugrunnur.Innri, strSql, Prufugrunnur.röð(arrGildi));
         }
 
         internal static void keyra(string strSql, params object[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(Tengistrengur))
-            using (MySqlCommand cmd = new MySqlCommand(strSql, tenging))
-            {
-                for (int i = 0; i < arrGildi.Length; i++)
-                    cmd.Parameters.AddWithValue("@" + (char)('a' + i), arrGildi[i]);
-                tenging.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Prufugrunnur.keyra(Prufugrunnur.Innri, strSql, Prufugrunnur.röð(arrGildi));
         }
 
         public void Dispose()

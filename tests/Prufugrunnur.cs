@@ -1,50 +1,37 @@
-using System.Configuration;
 using System.Data;
-using MySql.Data.MySqlClient;
+using System.Linq;
+using ClassLibrary;
 
 namespace Geymsluskra.Tests
 {
-    /// <summary>Bein SQL í prófunum (uppsetning og athugun gagna) gegn grunnum forritsins.</summary>
+    /// <summary>
+    /// Bein SQL í prófunum (uppsetning og athugun gagna) gegn grunnum forritsins, um tengingar
+    /// gagnasafnsins sjálfs.
+    /// </summary>
     static class Prufugrunnur
     {
-        internal static string Innri { get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStr"].ConnectionString; } }
-        internal static string Vefur { get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStrVefur"].ConnectionString; } }
+        internal static string Innri { get { return cTenging.Innri; } }
+        internal static string Vefur { get { return cTenging.Vefur; } }
 
         internal static DataTable sækja(string strTenging, string strSql, params (string, object)[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(strTenging))
-            using (MySqlDataAdapter da = new MySqlDataAdapter(skipun(tenging, strSql, arrGildi)))
-            {
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                return dt;
-            }
+            return cTenging.sækja(strTenging, strSql, arrGildi);
         }
 
         internal static object gildi(string strTenging, string strSql, params (string, object)[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(strTenging))
-            {
-                tenging.Open();
-                return skipun(tenging, strSql, arrGildi).ExecuteScalar();
-            }
+            return cTenging.gildi(strTenging, strSql, arrGildi);
         }
 
         internal static int keyra(string strTenging, string strSql, params (string, object)[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(strTenging))
-            {
-                tenging.Open();
-                return skipun(tenging, strSql, arrGildi).ExecuteNonQuery();
-            }
+            return cTenging.keyra(strTenging, strSql, arrGildi);
         }
 
-        static MySqlCommand skipun(MySqlConnection tenging, string strSql, (string, object)[] arrGildi)
+        /// <summary>Gildin arrGildi sem færibreyturnar @a, @b, @c …</summary>
+        internal static (string, object)[] röð(object[] arrGildi)
         {
-            MySqlCommand cmd = new MySqlCommand(strSql, tenging);
-            foreach (var g in arrGildi)
-                cmd.Parameters.AddWithValue(g.Item1, g.Item2);
-            return cmd;
+            return arrGildi.Select((g, i) => ("@" + (char)('a' + i), g)).ToArray();
         }
     }
 }

@@ -1,9 +1,7 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Linq;
 using ClassLibrary;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Geymsluskra.Tests
@@ -381,41 +379,22 @@ namespace Geymsluskra.Tests
             return dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
         }
 
-        static string Innri { get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStr"].ConnectionString; } }
-        static string Vefur { get { return ConfigurationManager.ConnectionStrings["Geymsluskrá.Properties.Settings.connStrVefur"].ConnectionString; } }
-
-        static MySqlCommand skipun(MySqlConnection tenging, string strSql, object[] arrGildi)
-        {
-            MySqlCommand cmd = new MySqlCommand(strSql, tenging);
-            for (int i = 0; i < arrGildi.Length; i++)
-                cmd.Parameters.AddWithValue("@" + (char)('a' + i), arrGildi[i]);
-            return cmd;
-        }
+        static string Innri { get { return Prufugrunnur.Innri; } }
+        static string Vefur { get { return Prufugrunnur.Vefur; } }
 
         static DataTable sækja(string strTenging, string strSql, params object[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(strTenging))
-            using (MySqlDataAdapter da = new MySqlDataAdapter(skipun(tenging, strSql, arrGildi)))
-            {
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                return dt;
-            }
+            return Prufugrunnur.sækja(strTenging, strSql, Prufugrunnur.röð(arrGildi));
         }
 
         static object gildi(string strTenging, string strSql, params object[] arrGildi)
         {
-            DataTable dt = sækja(strTenging, strSql, arrGildi);
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+            return Prufugrunnur.gildi(strTenging, strSql, Prufugrunnur.röð(arrGildi));
         }
 
         static void keyra(string strTenging, string strSql, params object[] arrGildi)
         {
-            using (MySqlConnection tenging = new MySqlConnection(strTenging))
-            {
-                tenging.Open();
-                skipun(tenging, strSql, arrGildi).ExecuteNonQuery();
-            }
+            Prufugrunnur.keyra(strTenging, strSql, Prufugrunnur.röð(arrGildi));
         }
 
         public void Dispose()
