@@ -647,8 +647,9 @@ namespace Geymsluskrá
                 m_lblSkjalNafnFra.Text = "Ath - nafn skjalamyndara er ekki í þessari skrá";
             }
             // The identifier is built as IS-institution-creator-year-number, with the year padded
-            // to four digits and the number to three, e.g. 2021 and 7 give "-2021-007".
-            m_strAuðkenni = "IS-" + cVörslustofnun.sækjaEinindi(cNotandi.VirkurNotandi.VörslustofnunID, "auðkenni") + "-" + Creator.Auðkenni + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._ár"]).ToString("0000") + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._nr"]).ToString("000");
+            // to four digits and the number to three, e.g. 2021 and 7 give "-2021-007". An EAD
+            // table has no year and number columns; its root row carries the identifier.
+            m_strAuðkenni = EadTable.TableName == "EAD" ? EadTable.Rows[0]["auðkenni"].ToString() : "IS-" + cVörslustofnun.sækjaEinindi(cNotandi.VirkurNotandi.VörslustofnunID, "auðkenni") + "-" + Creator.Auðkenni + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._ár"]).ToString("0000") + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._nr"]).ToString("000");
             m_lblAuðkenni.Text = m_strAuðkenni;
             m_btnSkraSkjalamynara.Text = "Breyta skjalamyndara";
             // The creator only counts as set when it has an ID and the imported name matched one

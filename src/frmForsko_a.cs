@@ -11,6 +11,431 @@ namespace Geymsluskrá
 {
     public partial class frmForskoða : Form
     {
+        /// <summary>The imported table: "EAD" from ImportControl, any other name a register (FileMaker or spreadsheet).</summary>
+        public DataTable EadTable;
+        /// <summary>The delivery the register belongs to.</summary>
+        public cAfhendingaskra Handover;
+        /// <summary>The records creator, chosen in frmSkraSkjalamyndara.</summary>
+        public cSkjalamyndari Creator = new cSkjalamyndari();
+
+        private bool m_bHætta = false;
+        private bool m_bVillur = false;
+        private bool m_bExcell = false;
+        private string m_strRitskoðun = "opið";
+        private string m_strSlod = string.Empty;
+        private string m_strMappa = string.Empty;
+        private string m_strAuðkenni = string.Empty;
+        private string m_strHeitiSkjalamyndara = string.Empty;
+        private string m_strSkjalamyndari = string.Empty;
+        private int m_iID;
+        private int m_iIDYtri;
+        private int m_iArkarFjoldi = 0;
+        // The register rows built by the check, for the internal and the web copy; the box list reads them as m_dtGrunnur*.
+        private DataTable m_dtVerdur;
+        private DataTable m_dtVerdurYtri;
+        private DataTable m_dtGrunnur;
+        private DataTable m_dtGrunnurYtri;
+        private DataTable m_dtSkjol = new DataTable();
+        private DataTable m_dtStadGeymsla = new DataTable();
+        private DataTable m_dtPantanir = new DataTable();
+        private DataTable m_dtViðgerðir = new DataTable();
+        private DataTable m_dtVillur = new DataTable();
+
+        /// <summary>
+        /// Opens the check of an imported register for the delivery afh. strSlod is the imported
+        /// file, bExcell marks a spreadsheet, strRitskoðun ("opið", "læst", "ritskoðað") the copies
+        /// that are written.
+        /// </summary>
+        public frmForskoða(DataTable eadTable, cAfhendingaskra afh, string strSlod, bool bExcell, string strRitskoðun)
+        {
+            InitializeComponent();
+            EadTable = eadTable;
+            Handover = afh;
+            m_strSlod = strSlod;
+            m_bExcell = bExcell;
+            m_strRitskoðun = strRitskoðun;
+
+            m_dtVerdur = cSkráning.sækjaTomaGeymsluskra();
+            m_dtVerdurYtri = m_dtVerdur.Clone();
+            m_dtGrunnur = m_dtVerdur;
+            m_dtGrunnurYtri = m_dtVerdurYtri;
+            foreach (string strDálkur in new[] { "auðkenni", "upplýsingastig", "heiti" })
+                m_dtSkjol.Columns.Add(strDálkur);
+            // Columns as the bulk load reads them: the locations by name, the orders in the order of the pontun table
+            foreach (string strDálkur in new[] { "skráning", "auðkenni", "staðsetning", "virk", "hver_skráði", "dags_skráð" })
+                m_dtStadGeymsla.Columns.Add(strDálkur);
+            foreach (string strDálkur in new[] { "id", "auðkenni", "lýsing", "fjöldi", "hver_skráði", "dags_skráð" })
+                m_dtPantanir.Columns.Add(strDálkur);
+            foreach (string strDálkur in new[] { "id", "auðkenni", "beidni" })
+                m_dtViðgerðir.Columns.Add(strDálkur);
+            foreach (string strDálkur in new[] { "auðkenni", "upplysingastig", "heiti", "villa" })
+                m_dtVillur.Columns.Add(strDálkur);
+
+            // The delivery's folder, named as flytjaSkra names it
+            string strHeiti = Handover.Heiti.Replace(":", "").Replace("\"", "").Replace("/", "_");
+            if (strHeiti == string.Empty) { strHeiti = "[Vantar heiti]"; }
+            m_strMappa = new cVörslustofnun(cNotandi.VirkurNotandi.VörslustofnunID).Fylgiskjol + "\\" + strHeiti + " " + Handover.Afhendingaár + "_" + Handover.Afhendinganúmer;
+
+            if (EadTable.Rows.Count != 0)
+            {
+                if (EadTable.TableName == "EAD")
+                {
+                    m_strHeitiSkjalamyndara = EadTable.Rows[0]["heiti_skjalamyndara"].ToString();
+                    m_tboHeitiSafns.Text = EadTable.Rows[0]["heiti"].ToString();
+                }
+                else
+                {
+                    m_strHeitiSkjalamyndara = cMisc.convertCharsMacToWin(EadTable.Rows[0]["Skjalamyndari"].ToString());
+                    m_tboHeitiSafns.Text = Handover.Heiti;
+                }
+            }
+            m_lblSkjalamyndari.Text = m_strHeitiSkjalamyndara;
+            m_lblAfhHeiti.Text = string.Format("{0} {1}/{2}", Handover.Heiti, Handover.Afhendingaár, Handover.Afhendinganúmer.ToString("000"));
+            m_dgvAfhGeymsluSkrar.DataSource = Handover.Geymsluskrár;
+            m_dgvAfhStaðsetningar.DataSource = Handover.Staðsetningar;
+            this.Text = "Forskoða geymsluskrá: " + System.IO.Path.GetFileName(strSlod);
+            stillaViðmót("m_flpAfhending");
+        }
+
+        /// <summary>
+        /// The identifier of a child: the parent's identifier, a dash and the number; an empty
+        /// number gives "?", as frmFullSkraGeymsluSkra.buaTilAuðkenni does.
+        /// </summary>
+        private string strBuaTilAuðkenni(string strAuðkenniYfir, string strNúmer)
+        {
+            if (string.IsNullOrEmpty(strNúmer))
+                return strAuðkenniYfir + "-?";
+            return strAuðkenniYfir + "-" + strNúmer;
+        }
+
+        /// <summary>
+        /// Adds a row to the error list. Box and folder rows of a register are titled by their box
+        /// and series ("Kassi: 12 Bréf"), an EAD folder by its box and itself, so the box list
+        /// (m_btnPrentaKassaLista_Click) reads the box number first.
+        /// </summary>
+        private void skraVillur(string strStig, DataRow dr, string strVilla, string strAuðkenni)
+        {
+            string strHeiti;
+            if (dr.Table.Columns.Contains("kassanúmer"))
+            {
+                strHeiti = "Kassi: " + cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim()) + " " + cMisc.convertCharsMacToWin(dr[m_bExcell ? "Heiti_skjalafl#" : "Heiti_skjalafl."].ToString().Trim());
+            }
+            else
+            {
+                strHeiti = dr["heiti"].ToString();
+                if (strStig == "Örk" && strAuðkenni.LastIndexOf('-') > 0)
+                {
+                    DataRow[] arrKassi = EadTable.Select("auðkenni = '" + strAuðkenni.Substring(0, strAuðkenni.LastIndexOf('-')).Replace("'", "''") + "'");
+                    if (arrKassi.Length != 0)
+                        strHeiti = arrKassi[0]["heiti"] + " " + strHeiti;
+                }
+            }
+            m_dtVillur.Rows.Add(strAuðkenni, strStig, strHeiti, strVilla);
+            m_lblFjVilla.Text = "Villur: " + m_dtVillur.Select("villa like 'Villa:%'").Length;
+        }
+
+        /// <summary>Adds the internal register row for strAuðkenni, with id m_iID under the row with id strIDYfir.</summary>
+        private void skraFaerslur(DataRow dr, string strIDYfir, string strAuðkenni, string strStig, string strTímabil)
+        {
+            m_dtVerdur.Rows.Add(búaTilFærslu(m_dtVerdur, m_iID, dr, strIDYfir, strAuðkenni, strStig, strTímabil));
+        }
+
+        /// <summary>Adds the web copy's row for strAuðkenni, with id m_iIDYtri.</summary>
+        private void skraFaerslurYtri(DataRow dr, string strIDYfir, string strAuðkenni, string strStig, string strTímabil)
+        {
+            m_dtVerdurYtri.Rows.Add(búaTilFærslu(m_dtVerdurYtri, m_iIDYtri, dr, strIDYfir, strAuðkenni, strStig, strTímabil));
+        }
+
+        /// <summary>
+        /// A register row from an imported row: the columns both share by name (all of an EAD row
+        /// or a web row), titles by level for a register row (as frmFullSkraGeymsluSkra names
+        /// them), then its place, the creator and the import's stamp (as fyllaSkraningar there).
+        /// </summary>
+        private DataRow búaTilFærslu(DataTable dt, int iID, DataRow dr, string strIDYfir, string strAuðkenni, string strStig, string strTímabil)
+        {
+            DataRow drNý = dt.NewRow();
+            // Names are matched exactly: a register's "Skjalamyndari" (a name) is not the column skjalamyndari (an id)
+            foreach (DataColumn dc in dr.Table.Columns)
+            {
+                if (dt.Columns.Cast<DataColumn>().Any(d => d.ColumnName == dc.ColumnName) && dr[dc] != DBNull.Value)
+                    drNý[dc.ColumnName] = dr[dc];
+            }
+            if (dr.Table.Columns.Contains("kassanúmer"))
+            {
+                switch (strStig)
+                {
+                    case "Yfirskjalaflokkur":
+                        drNý["heiti"] = cMisc.convertCharsMacToWin(dr["Yfirskjalafl"].ToString().Trim());
+                        break;
+                    case "Skjalaflokkur":
+                        drNý["heiti"] = cMisc.convertCharsMacToWin(dr[m_bExcell ? "Heiti_skjalafl#" : "Heiti_skjalafl."].ToString().Trim());
+                        break;
+                    case "Kassi":
+                        drNý["heiti"] = "Kassi: " + cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim());
+                        break;
+                    case "Örk":
+                        drNý["heiti"] = "Örk: " + cMisc.convertCharsMacToWin(dr["Örk"].ToString().Trim());
+                        drNý["yfirlit_innihald"] = cMisc.convertCharsMacToWin(dr["efni"].ToString());
+                        drNý["tímabil"] = cMisc.geraTímabil(dr["frá_ár"].ToString(), dr["til_ár"].ToString());
+                        break;
+                    case "skjal":
+                        drNý["heiti"] = (dr["efni"] + " " + dr["Hreppur"] + " " + dr["Sýsla"]).Trim();
+                        drNý["tímabil"] = cMisc.geraTímabil(dr["frá_ár"].ToString(), dr["til_ár"].ToString());
+                        break;
+                }
+            }
+            if (strStig == "Afhending")
+                drNý["heiti"] = m_tboHeitiSafns.Text;
+
+            drNý["id"] = iID;
+            drNý["tilheyrir_skráningu"] = strIDYfir == string.Empty ? 0 : Convert.ToInt32(strIDYfir);
+            drNý["auðkenni"] = strAuðkenni;
+            drNý["upplýsingastig"] = strStig;
+            if (strTímabil != string.Empty)
+                drNý["tímabil"] = strTímabil;
+            drNý["ritskoðun"] = m_strRitskoðun;
+            drNý["vörslustofnun"] = cNotandi.VirkurNotandi.VörslustofnunID;
+            if (Creator.ID != 0)
+            {
+                drNý["skjalamyndari"] = Creator.ID;
+                drNý["heiti_skjalamyndara"] = Creator.Heiti;
+            }
+            if (drNý["skjalamyndari"] == DBNull.Value)
+                drNý["skjalamyndari"] = 0;
+            if (drNý["heiti_skjalamyndara"].ToString() == string.Empty)
+                drNý["heiti_skjalamyndara"] = m_strHeitiSkjalamyndara;
+            if (drNý["afhendingar_tilfærslur"].ToString() == string.Empty)
+                drNý["afhendingar_tilfærslur"] = Handover.Afhendingaár + "-" + Handover.Afhendinganúmer.ToString("000");
+            drNý["dagsetningar"] = cMisc.strAddLine(drNý["dagsetningar"].ToString(), string.Format("Innflutt: {0} - {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), cNotandi.VirkurNotandi.Nafn));
+            drNý["hver_skráði"] = cNotandi.VirkurNotandi.ID;
+            drNý["dags_skráð"] = DateTime.Now;
+            drNý["tilbuin"] = 1;
+            drNý["tekkad"] = 0;
+            return drNý;
+        }
+
+        /// <summary>
+        /// Advances both id counters and writes the row of strAuðkenni under its parent
+        /// strAuðkenniYfir (none for the root) into the copies the censorship mode names, as
+        /// fyllaKassa does for a box.
+        /// </summary>
+        private void skraFærslurUndir(DataRow dr, string strAuðkenniYfir, string strAuðkenni, string strStig, string strTímabil)
+        {
+            string strIDYfir = "0";
+            string strIDYfirYtri = "0";
+            if (!m_bVillur && strAuðkenniYfir != string.Empty)
+            {
+                if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                    strIDYfir = m_dtVerdur.Select("auðkenni = '" + strAuðkenniYfir.Replace("'", "''") + "'")[0]["id"].ToString();
+                if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                    strIDYfirYtri = m_dtVerdurYtri.Select("auðkenni = '" + strAuðkenniYfir.Replace("'", "''") + "'")[0]["id"].ToString();
+            }
+            m_iID++;
+            m_iIDYtri++;
+            if (m_strRitskoðun == "opið" || m_strRitskoðun == "læst")
+                skraFaerslur(dr, strIDYfir, strAuðkenni, strStig, strTímabil);
+            if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
+                skraFaerslurYtri(dr, strIDYfirYtri, strAuðkenni, strStig, strTímabil);
+        }
+
+        /// <summary>Clears an earlier check and takes the next free ids of both copies.</summary>
+        private void hreinsaAthugun()
+        {
+            m_trwForskoða.Nodes.Clear();
+            m_dtVerdur.Clear();
+            m_dtVerdurYtri.Clear();
+            m_dtVillur.Clear();
+            // The counters go up before each row is written, so they start one below the next free id
+            m_iID = cSkráning.sækjaMaxID() - 1;
+            m_iIDYtri = cSkráning.sækjaMaxIDYtri() - 1;
+            m_iArkarFjoldi = 0;
+            m_prgBuaTil.Value = 0;
+            m_lblBuaTil.ForeColor = Color.Black;
+        }
+
+        /// <summary>Ends a check: a finished one can be saved and explained, a stopped one not (button1_Click).</summary>
+        private void ljúkaAthugun()
+        {
+            m_btnTre.Text = "Athuga skrá";
+            m_btnVista.Enabled = !m_bHætta;
+            m_btnGreinGerd.Enabled = !m_bHætta;
+            if (m_trwForskoða.Nodes.Count != 0)
+                m_trwForskoða.Nodes[0].Expand();
+            sýnaViðvaranir();
+        }
+
+        /// <summary>Period of the rows' four-digit years (frá_ár, til_ár), as fyllaKassa finds a box's.</summary>
+        private string finnaTímabil(DataRow[] arrLínur)
+        {
+            int iFromÁr = 3000;
+            int iToÁr = 0;
+            Regex rgx = new Regex(@"^\d{4}$");
+            foreach (DataRow dr in arrLínur)
+            {
+                if (rgx.IsMatch(dr["frá_ár"].ToString().Trim()) && Convert.ToInt32(dr["frá_ár"].ToString().Trim()) < iFromÁr)
+                    iFromÁr = Convert.ToInt32(dr["frá_ár"].ToString().Trim());
+                if (rgx.IsMatch(dr["til_ár"].ToString().Trim()) && Convert.ToInt32(dr["til_ár"].ToString().Trim()) > iToÁr)
+                    iToÁr = Convert.ToInt32(dr["til_ár"].ToString().Trim());
+            }
+            return cMisc.geraTímabil(iFromÁr.ToString(), iToÁr.ToString());
+        }
+
+        /// <summary>
+        /// Builds the tree of a register (FileMaker, or a spreadsheet when m_bExcell): the
+        /// collection under the identifier made when the creator was chosen, a series per
+        /// Yfirskjalafl, a record group per series title, whose code is the text before the first
+        /// '-' (as in frmFullSkraGeymsluSkra), and the boxes, folders and documents through
+        /// fyllaKassa.
+        /// </summary>
+        private void buaTilTré()
+        {
+            if (m_strAuðkenni == string.Empty)
+            {
+                MessageBox.Show("Skráðu fyrst skjalamyndara, auðkenni safnsins er myndað af honum.", "Athuga skrá");
+                m_btnTre.Text = "Athuga skrá";
+                return;
+            }
+            hreinsaAthugun();
+            string strDálkurSkjal = m_bExcell ? "Heiti_skjalafl#" : "Heiti_skjalafl.";
+            m_prgBuaTil.Maximum = EadTable.Rows.Count;
+
+            m_trwForskoða.Nodes.Add(m_strAuðkenni, m_tboHeitiSafns.Text + " [" + m_strAuðkenni + "]");
+            skraFærslurUndir(EadTable.Rows[0], string.Empty, m_strAuðkenni, "Afhending", finnaTímabil(EadTable.Select()));
+
+            foreach (DataRow drYfir in EadTable.DefaultView.ToTable(true, "Yfirskjalafl").Rows)
+            {
+                if (m_bHætta)
+                    break;
+                string strYfir = drYfir["Yfirskjalafl"].ToString();
+                DataRow[] arrYfir = EadTable.Select("Yfirskjalafl = '" + strYfir.Replace("'", "''") + "'");
+                string strAuðkenniYfir = strBuaTilAuðkenni(m_strAuðkenni, cMisc.convertCharsMacToWin(strYfir).Split('-')[0].Trim().ToUpper());
+                TreeNode tnYfir = m_trwForskoða.Nodes[0].Nodes.Add(strAuðkenniYfir, cMisc.convertCharsMacToWin(strYfir).Trim() + " [" + strAuðkenniYfir + "]");
+                skraFærslurUndir(arrYfir[0], m_strAuðkenni, strAuðkenniYfir, "Yfirskjalaflokkur", finnaTímabil(arrYfir));
+
+                DataView dvYfir = new DataView(EadTable);
+                dvYfir.RowFilter = "Yfirskjalafl = '" + strYfir.Replace("'", "''") + "'";
+                foreach (DataRow drSkjal in dvYfir.ToTable(true, strDálkurSkjal).Rows)
+                {
+                    if (m_bHætta)
+                        break;
+                    string strSkjal = drSkjal[strDálkurSkjal].ToString();
+                    DataView dvSkjal = new DataView(EadTable);
+                    dvSkjal.RowFilter = dvYfir.RowFilter + " and [" + strDálkurSkjal + "] = '" + strSkjal.Replace("'", "''") + "'";
+                    DataTable dtSkjal = dvSkjal.ToTable();
+                    string strAuðkenniSkjal = strBuaTilAuðkenni(strAuðkenniYfir, cMisc.convertCharsMacToWin(strSkjal).Split('-')[0].Trim().ToUpper());
+                    TreeNode tnSkjal = tnYfir.Nodes.Add(strAuðkenniSkjal, cMisc.convertCharsMacToWin(strSkjal).Trim() + " [" + strAuðkenniSkjal + "]");
+                    skraFærslurUndir(dtSkjal.Rows[0], strAuðkenniYfir, strAuðkenniSkjal, "Skjalaflokkur", finnaTímabil(dtSkjal.Select()));
+
+                    fyllaKassa(tnSkjal.Index, tnYfir.Index, strYfir, strSkjal, dtSkjal, strAuðkenniSkjal);
+                }
+            }
+            ljúkaAthugun();
+        }
+
+        /// <summary>
+        /// Builds the tree of an EAD table (ImportControl), whose rows carry their identifiers:
+        /// each row goes under the row one identifier part shorter. Boxes and folders are checked
+        /// by the rules of fyllaKassa and fyllaArkir: the number is the last part, expected to be
+        /// one more than the siblings before it; the first miss is an error, the misses after it
+        /// warnings until the numbers are back in step; a repeated identifier is an error.
+        /// </summary>
+        private void buaTilTréEAD()
+        {
+            hreinsaAthugun();
+            m_prgBuaTil.Maximum = EadTable.Select("upplýsingastig = 'Örk'").Length;
+            Regex rgxK = new Regex(@"^\d+$");
+
+            foreach (DataRow dr in EadTable.Rows)
+            {
+                if (m_bHætta == true)
+                {
+                    break;
+                }
+                string strAuðkenni = dr["auðkenni"].ToString();
+                string strStig = dr["upplýsingastig"].ToString();
+                string strAuðkenniYfir = strAuðkenni.LastIndexOf('-') > 0 ? strAuðkenni.Substring(0, strAuðkenni.LastIndexOf('-')) : string.Empty;
+                string strNúmer = strAuðkenni.Substring(strAuðkenni.LastIndexOf('-') + 1);
+
+                TreeNode[] f = m_trwForskoða.Nodes.Find(strAuðkenni, true);
+                TreeNode tnYfir = null;
+                TreeNodeCollection nodes = m_trwForskoða.Nodes;
+                if (strStig == "Afhending")
+                {
+                    m_strAuðkenni = strAuðkenni;
+                    m_lblAuðkenni.Text = strAuðkenni;
+                    strAuðkenniYfir = string.Empty;
+                }
+                else
+                {
+                    TreeNode[] arrYfir = m_trwForskoða.Nodes.Find(strAuðkenniYfir, true);
+                    if (arrYfir.Length == 0)
+                    {
+                        skraVillur(strStig, dr, "Villa: Yfirfærsla finnst ekki", strAuðkenni);
+                        continue;
+                    }
+                    tnYfir = arrYfir[0];
+                    nodes = tnYfir.Nodes;
+                }
+
+                int iÍtrekun = nodes.Count;
+                TreeNode treeNode = nodes.Add(strAuðkenni, dr["heiti"].ToString().Trim() + " [" + strAuðkenni + "]");
+
+                if (strStig == "Kassi" || strStig == "Örk")
+                {
+                    string strNúmerHeiti = strStig == "Kassi" ? "Kassarnúmer" : "Arkarnúmer";
+                    int iMNr = 0;
+                    if (rgxK.IsMatch(strNúmer))
+                    {
+                        iMNr = Convert.ToInt32(strNúmer);
+                    }
+                    else
+                    {
+                        treeNode.BackColor = Color.LightPink;
+                        skraVillur(strStig, dr, "Villa: Númer autt eða ekki tala", strAuðkenni);
+                    }
+
+                    // The parent's Tag holds whether the next miss among its children is an error (null: yes)
+                    bool bHliðranaVilla = tnYfir.Tag == null || (bool)tnYfir.Tag;
+                    if (iÍtrekun + 1 != iMNr && bHliðranaVilla)
+                    {
+                        treeNode.BackColor = Color.LightBlue;
+                        skraVillur(strStig, dr, string.Format("Villa: {0} bjóst við {1} fékk {2}", strNúmerHeiti, iÍtrekun + 1, iMNr), strAuðkenni);
+                        tnYfir.Tag = false;
+                    }
+                    else if (iÍtrekun + 1 != iMNr)
+                    {
+                        treeNode.BackColor = Color.LightYellow;
+                        skraVillur(strStig, dr, string.Format("Viðvörun: {0} bjóst við {1} fékk {2}", strNúmerHeiti, iÍtrekun + 1, iMNr), strAuðkenni);
+                    }
+                    else
+                    {
+                        tnYfir.Tag = true;
+                    }
+                }
+
+                if (f.Length != 0)
+                {
+                    treeNode.BackColor = Color.LightPink;
+                    foreach (TreeNode treeNodeÞið in f)
+                    {
+                        treeNodeÞið.BackColor = Color.LightPink;
+                        skraVillur(strStig, dr, "Villa: Ekki einhvæmt", strAuðkenni);
+                    }
+                }
+
+                skraFærslurUndir(dr, strAuðkenniYfir, strAuðkenni, strStig, string.Empty);
+
+                if (strStig == "Örk")
+                {
+                    m_prgBuaTil.PerformStep();
+                    m_iArkarFjoldi++;
+                    m_lblBuaTil.Text = string.Format("{0}/{1}", m_iArkarFjoldi, m_prgBuaTil.Maximum);
+                    Application.DoEvents();
+                }
+            }
+            ljúkaAthugun();
+        }
+
         /// <summary>
         /// Walks the register rows for one series and adds a box node each time the box number
         /// changes. Rows must arrive grouped by box number, because a box that reappears after

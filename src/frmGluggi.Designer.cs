@@ -41,6 +41,9 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode90 = new System.Windows.Forms.TreeNode("Skrá skjalamyndara");
             System.Windows.Forms.TreeNode treeNode91 = new System.Windows.Forms.TreeNode("Skjalamyndarar", new System.Windows.Forms.TreeNode[] {
             treeNode90});
+            System.Windows.Forms.TreeNode treeNode120 = new System.Windows.Forms.TreeNode("Flytja inn geymsluskrá (EAD)");
+            System.Windows.Forms.TreeNode treeNode121 = new System.Windows.Forms.TreeNode("Geymsluskrár", new System.Windows.Forms.TreeNode[] {
+            treeNode120});
             this.m_pnlVinstri = new System.Windows.Forms.Panel();
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
             this.m_dgvAfhendingar = new System.Windows.Forms.DataGridView();
@@ -89,8 +92,13 @@ namespace Geymsluskrá
             treeNode90.Text = "Skrá skjalamyndara";
             treeNode91.Name = "m_nodSkjalamyndarar";
             treeNode91.Text = "Skjalamyndarar";
+            treeNode120.Name = "m_nodFlytjaInnGeymsluskra";
+            treeNode120.Text = "Flytja inn geymsluskrá (EAD)";
+            treeNode121.Name = "m_nodGeymsluskrar";
+            treeNode121.Text = "Geymsluskrár";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode6,
+            treeNode121,
             treeNode91,
             treeNode3});
             this.m_trwValmynd.Size = new System.Drawing.Size(300, 300);

@@ -13,6 +13,7 @@ namespace Geymsluskrá
         private static String strLast = "";
         private uclStillingar m_uclStillingar;
         private uclSkráning m_uclSkráning;
+        private ImportControl m_uclImport;
 
         public frmGluggi()
         {
@@ -115,6 +116,14 @@ namespace Geymsluskrá
                         break;
                     }
                     new frmTengslAfhendingar(valinAfhending()).Show(this);
+                    break;
+                case "m_nodFlytjaInnGeymsluskra":
+                    if (m_uclImport == null)
+                    {
+                        m_uclImport = new ImportControl();
+                        m_uclImport.sýnaBotnsláTexta = sýnaBotnsláTexta;
+                    }
+                    sýnaStjórn(m_uclImport);
                     break;
                 case "m_nodSkjalamyndari":
                     new frmSkraSkjalamyndara(new cSkjalamyndari()).Show(this);

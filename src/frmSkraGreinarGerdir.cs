@@ -924,7 +924,7 @@ namespace Geymsluskrá
                     erFlokkurHer[0]["tilvist_afrita"] = skrá.TilvistOgStaðsetningAfrita;
                     erFlokkurHer[0]["skyld_skjöl"] = skrá.SkyldSkjöl;
                     erFlokkurHer[0]["útgáfuupplýsingar"] = skrá.Útgáfuupplýsingar;
-                    erFlokkurHer[0]["ytri_einkenni"] = skrá.YtriEinkenniOgTæknilegSkilyrði;
+                    erFlokkurHer[0]["tungumál"] = skrá.Tungumál;
                     erFlokkurHer[0]["athugasemdir_skjalavarðar"] = skrá.AthugasemdirSkjalavarðar;
                     erFlokkurHer[0]["reglur_venjur"] = skrá.ReglurOgVenjur;
                 }
@@ -949,7 +949,7 @@ namespace Geymsluskrá
                     erFlokkurHer[0]["tilvist_afrita"] = skrá.TilvistOgStaðsetningAfrita;
                     erFlokkurHer[0]["skyld_skjöl"] = skrá.SkyldSkjöl;
                     erFlokkurHer[0]["útgáfuupplýsingar"] = skrá.Útgáfuupplýsingar;
-                    erFlokkurHer[0]["ytri_einkenni"] = skrá.YtriEinkenniOgTæknilegSkilyrði;
+                    erFlokkurHer[0]["tungumál"] = skrá.Tungumál;
                     erFlokkurHer[0]["athugasemdir_skjalavarðar"] = skrá.AthugasemdirSkjalavarðar;
                     erFlokkurHer[0]["reglur_venjur"] = skrá.ReglurOgVenjur;
                     
@@ -969,7 +969,7 @@ namespace Geymsluskrá
                     erFlokkurHerYtri[0]["tilvist_afrita"] = skrá.TilvistOgStaðsetningAfrita;
                     erFlokkurHerYtri[0]["skyld_skjöl"] = skrá.SkyldSkjöl;
                     erFlokkurHerYtri[0]["útgáfuupplýsingar"] = skrá.Útgáfuupplýsingar;
-                    erFlokkurHerYtri[0]["ytri_einkenni"] = skrá.YtriEinkenniOgTæknilegSkilyrði;
+                    erFlokkurHerYtri[0]["tungumál"] = skrá.Tungumál;
                     erFlokkurHerYtri[0]["athugasemdir_skjalavarðar"] = skrá.AthugasemdirSkjalavarðar;
                     erFlokkurHerYtri[0]["reglur_venjur"] = skrá.ReglurOgVenjur;
                 }
@@ -992,7 +992,7 @@ namespace Geymsluskrá
                     erFlokkurHer[0]["tilvist_afrita"] = skrá.TilvistOgStaðsetningAfrita;
                     erFlokkurHer[0]["skyld_skjöl"] = skrá.SkyldSkjöl;
                     erFlokkurHer[0]["útgáfuupplýsingar"] = skrá.Útgáfuupplýsingar;
-                    erFlokkurHer[0]["ytri_einkenni"] = skrá.YtriEinkenniOgTæknilegSkilyrði;
+                    erFlokkurHer[0]["tungumál"] = skrá.Tungumál;
                     erFlokkurHer[0]["athugasemdir_skjalavarðar"] = skrá.AthugasemdirSkjalavarðar;
                     erFlokkurHer[0]["reglur_venjur"] = skrá.ReglurOgVenjur;
                 }
