@@ -388,7 +388,7 @@ namespace Geymsluskrá
             this.m_trwForskoða.HideSelection = false;
             this.m_trwForskoða.Location = new System.Drawing.Point(3, 293);
             this.m_trwForskoða.Name = "m_trwForskoða";
-            this.m_trwForskoða.Size = new System.Drawing.Size(430, 534);
+            this.m_trwForskoða.Size = new System.Drawing.Size(380, 454);
             this.m_trwForskoða.TabIndex = 13;
             this.m_trwForskoða.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.m_trwForskoða_AfterSelect);
             // 
@@ -396,10 +396,10 @@ namespace Geymsluskrá
             // 
             this.m_libFærslur.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.m_libFærslur.Location = new System.Drawing.Point(439, 293);
+            this.m_libFærslur.Location = new System.Drawing.Point(389, 293);
             this.m_libFærslur.Name = "m_libFærslur";
             this.m_libFærslur.ReadOnly = true;
-            this.m_libFærslur.Size = new System.Drawing.Size(360, 534);
+            this.m_libFærslur.Size = new System.Drawing.Size(300, 454);
             this.m_libFærslur.TabIndex = 14;
             this.m_libFærslur.Text = "";
             // 
@@ -410,13 +410,13 @@ namespace Geymsluskrá
             this.m_dgvVillur.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.m_dgvVillur.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.m_dgvVillur.Location = new System.Drawing.Point(805, 293);
+            this.m_dgvVillur.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.m_dgvVillur.Location = new System.Drawing.Point(695, 293);
             this.m_dgvVillur.Name = "m_dgvVillur";
             this.m_dgvVillur.ReadOnly = true;
             this.m_dgvVillur.RowHeadersVisible = false;
             this.m_dgvVillur.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.m_dgvVillur.Size = new System.Drawing.Size(462, 534);
+            this.m_dgvVillur.Size = new System.Drawing.Size(395, 454);
             this.m_dgvVillur.TabIndex = 15;
             this.m_dgvVillur.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvVillur_CellContentClick);
             // 
@@ -424,7 +424,7 @@ namespace Geymsluskrá
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1270, 830);
+            this.ClientSize = new System.Drawing.Size(1093, 750);
             this.Controls.Add(this.m_dgvVillur);
             this.Controls.Add(this.m_libFærslur);
             this.Controls.Add(this.m_trwForskoða);
@@ -444,6 +444,7 @@ namespace Geymsluskrá
             this.Name = "frmForskoða";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Forskoða geymsluskrá";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.m_grbAfhending.ResumeLayout(false);
             this.m_flpAfhending.ResumeLayout(false);
             this.m_flpAfhending.PerformLayout();

@@ -370,7 +370,7 @@ namespace Geymsluskrá
                     TreeNode[] arrYfir = m_trwForskoða.Nodes.Find(strAuðkenniYfir, true);
                     if (arrYfir.Length == 0)
                     {
-                        skraVillur(strStig, dr, "Villa: Yfirfærsla finnst ekki", strAuðkenni);
+                        skraVillur(strStig, dr, "Villa: Foreldri finnst ekki", strAuðkenni);
                         continue;
                     }
                     tnYfir = arrYfir[0];
