@@ -45,6 +45,7 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode90 = new System.Windows.Forms.TreeNode("Skrá skjalamyndara");
             System.Windows.Forms.TreeNode treeNode91 = new System.Windows.Forms.TreeNode("Skjalamyndarar", new System.Windows.Forms.TreeNode[] {
             treeNode90});
+            System.Windows.Forms.TreeNode treeNode120 = new System.Windows.Forms.TreeNode("Flytja inn geymsluskrá (EAD)");
             System.Windows.Forms.TreeNode treeNode40 = new System.Windows.Forms.TreeNode("Skrá geymsluskrá");
             System.Windows.Forms.TreeNode treeNode41 = new System.Windows.Forms.TreeNode("Reikna tímabil");
             System.Windows.Forms.TreeNode treeNode42 = new System.Windows.Forms.TreeNode("Reikna tímabil allra");
@@ -52,6 +53,7 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode44 = new System.Windows.Forms.TreeNode("Setja á vef");
             System.Windows.Forms.TreeNode treeNode45 = new System.Windows.Forms.TreeNode("Skrá stafrænt skjal");
             System.Windows.Forms.TreeNode treeNode46 = new System.Windows.Forms.TreeNode("Geymsluskrár", new System.Windows.Forms.TreeNode[] {
+            treeNode120,
             treeNode40,
             treeNode41,
             treeNode42,
@@ -124,6 +126,8 @@ namespace Geymsluskrá
             treeNode90.Text = "Skrá skjalamyndara";
             treeNode91.Name = "m_nodSkjalamyndarar";
             treeNode91.Text = "Skjalamyndarar";
+            treeNode120.Name = "m_nodFlytjaInnGeymsluskra";
+            treeNode120.Text = "Flytja inn geymsluskrá (EAD)";
             treeNode40.Name = "m_nodFullSkra";
             treeNode40.Text = "Skrá geymsluskrá";
             treeNode41.Name = "m_nodTimabil";
@@ -158,7 +162,7 @@ namespace Geymsluskrá
             treeNode91,
             treeNode13,
             treeNode3});
-            this.m_trwValmynd.Size = new System.Drawing.Size(300, 300);
+            this.m_trwValmynd.Size = new System.Drawing.Size(300, 410);
             this.m_trwValmynd.TabIndex = 0;
             this.m_trwValmynd.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.m_trwValmynd_NodeMouseClick);
             // 
@@ -174,12 +178,12 @@ namespace Geymsluskrá
             this.colÁr,
             this.colNr});
             this.m_dgvAfhendingar.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_dgvAfhendingar.Location = new System.Drawing.Point(0, 300);
+            this.m_dgvAfhendingar.Location = new System.Drawing.Point(0, 410);
             this.m_dgvAfhendingar.Name = "m_dgvAfhendingar";
             this.m_dgvAfhendingar.ReadOnly = true;
             this.m_dgvAfhendingar.RowHeadersVisible = false;
             this.m_dgvAfhendingar.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.m_dgvAfhendingar.Size = new System.Drawing.Size(300, 347);
+            this.m_dgvAfhendingar.Size = new System.Drawing.Size(300, 237);
             this.m_dgvAfhendingar.TabIndex = 1;
             this.m_dgvAfhendingar.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvAfhendingar_CellClick);
             // 

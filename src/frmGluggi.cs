@@ -23,6 +23,7 @@ namespace Geymsluskrá
         private frmVantarSkrá m_frmVantarSkrá;
         private uclSkjal m_uclSkjal;
         private uclAfhendingar m_uclAfhendingar;
+        private ImportControl m_uclImport;
 
         public frmGluggi()
         {
@@ -285,6 +286,14 @@ namespace Geymsluskrá
                     }
                     m_uclAfhendingar.vistaBreytingar(cNotandi.VirkurNotandi.Notendanafn);
                     fyllaAfhendingar();
+                    break;
+                case "m_nodFlytjaInnGeymsluskra":
+                    if (m_uclImport == null)
+                    {
+                        m_uclImport = new ImportControl();
+                        m_uclImport.sýnaBotnsláTexta = sýnaBotnsláTexta;
+                    }
+                    sýnaStjórn(m_uclImport);
                     break;
                 case "m_nodSkjalamyndari":
                     new frmSkraSkjalamyndara(new cSkjalamyndari()).Show(this);
