@@ -356,11 +356,6 @@ namespace Geymsluskrá
                     }
                     new frmSetjaAvef(arrValdar, arrKomið).Show(this);
                     break;
-                default:
-                    // A folder listed under "Skrá stafrænt skjal".
-                    if (e.Node.Parent != null && e.Node.Parent.Name == "m_nodSkraSkjal")
-                        new frmSkraSkjal((int)e.Node.Tag).Show(this);
-                    break;
                 case "m_nodAthugasemdir":
                     if (m_frmAthugasemdir == null) m_frmAthugasemdir = búaTilAthugasemdalista("skjal");
                     sýnaAthugasemdalista(m_frmAthugasemdir);
@@ -391,6 +386,11 @@ namespace Geymsluskrá
                     foreach (DataRow dr in dtMyndir.Rows)
                         arrMyndir.Add(Image.FromFile(dr[4].ToString()));
                     new frmItemSkoda(arrMyndir, 0).Show(this);
+                    break;
+                default:
+                    // A folder listed under "Skrá stafrænt skjal".
+                    if (e.Node.Parent != null && e.Node.Parent.Name == "m_nodSkraSkjal")
+                        new frmSkraSkjal((int)e.Node.Tag).Show(this);
                     break;
             }
         }
