@@ -630,15 +630,7 @@ namespace Geymsluskrá
             hreinsaForm();
             Skráning = skrá;
             BackColor = bStaðfest ? Color.LightGreen : Color.Empty;
-            lblTitill.Text = Skráning.Upplýsingastig;
-            fyllaForm();
-            this.Show();
-            this.BringToFront();
-            aðlagaTextabox();
-            tlpProperties.Focus();
-
-            sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
-            method("");
+            Sýna();
         }
 
         /// <summary>
