@@ -16,3 +16,14 @@ ON DUPLICATE KEY UPDATE `réttindi` = VALUES(`réttindi`);
 
 -- Gildið sem forritið setur sjálft í aðgang afhendinga.
 INSERT IGNORE INTO `aðgengi` (`heiti`) VALUES ('Vegna laga');
+
+-- Staðsetningarnar sem kóðinn nefnir: móttökurnar tvær (00 000 og 02 216), eitt vinnusvæði og
+-- nokkrar hillur í húsi 02, herbergi 104 (frágangur).
+INSERT IGNORE INTO `staðsetningar` (`vörslustofnun`, `staðsetning`, `hús`, `herbergi`, `stæða_svæði`, `hilla`, `hillumetrar`, `laust`, `tegund`)
+VALUES
+  (1, '00 000 000 0000', '00', '000', '000', '0000', 0, 0, 'móttaka'),
+  (1, '02 216 000 0000', '02', '216', '000', '0000', 0, 0, 'móttaka'),
+  (1, '02 215 000 0000', '02', '215', '000', '0000', 0, 0, 'vinnusvæði'),
+  (1, '02 104 001 0001', '02', '104', '001', '0001', 1, 1, 'hilla'),
+  (1, '02 104 001 0002', '02', '104', '001', '0002', 1, 1, 'hilla'),
+  (1, '02 104 002 0001', '02', '104', '002', '0001', 1, 1, 'hilla');

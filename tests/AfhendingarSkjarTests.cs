@@ -22,6 +22,7 @@ namespace Geymsluskra.Tests
     public class AfhendingarSkjarTests : IDisposable
     {
         readonly string m_strFyrriMappa = Environment.CurrentDirectory;
+        // The spreadsheet import sets the thread's culture to en-US (uclAfhendingar.3.cs); put back after each test.
         readonly CultureInfo m_menningFyrri = Thread.CurrentThread.CurrentCulture;
         readonly string m_strMerki = Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly List<int> m_lstAfhendingar = new List<int>();
@@ -33,7 +34,6 @@ namespace Geymsluskra.Tests
         public AfhendingarSkjarTests()
         {
             Environment.CurrentDirectory = Path.GetDirectoryName(new Uri(typeof(AfhendingarSkjarTests).Assembly.CodeBase).LocalPath);
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
         }
 
         [Fact]
@@ -47,7 +47,7 @@ namespace Geymsluskra.Tests
             s<TextEdit>("m_tboAfhendingár").Text = m_iÁr.ToString();
             Assert.Equal("001", s<TextEdit>("m_tboAfhendingNumer").Text);
             s<TextEdit>("m_tboAfhendingarAdili").Text = "Sigríður Þórðardóttir";
-            s<TextEdit>("m_tboHilluMetrar").Text = "2.5";
+            s<TextEdit>("m_tboHilluMetrar").Text = "2,5";
             s<MemoEdit>("m_tboInniHald").Text = "Bréf og dagbækur";
             s<RadioButton>("m_rdbPappir").Checked = true;
             s<RadioButton>("m_rdbOfragengid").Checked = true;
@@ -86,9 +86,10 @@ namespace Geymsluskra.Tests
 
             // Valin í listanum sýnist hún eins og hún var vistuð; nýtt heiti flytur möppuna.
             velja(iID);
-            Assert.Equal(new[] { strHeiti, m_iÁr.ToString(), "001", "Bréf og dagbækur" },
-                new[] { s<TextEdit>("m_tboHeitiSafns").Text, s<TextEdit>("m_tboAfhendingár").Text, s<TextEdit>("m_tboAfhendingNumer").Text, s<MemoEdit>("m_tboInniHald").Text });
+            Assert.Equal(new[] { strHeiti, m_iÁr.ToString(), "001", "Bréf og dagbækur", "2,5" },
+                new[] { s<TextEdit>("m_tboHeitiSafns").Text, s<TextEdit>("m_tboAfhendingár").Text, s<TextEdit>("m_tboAfhendingNumer").Text, s<MemoEdit>("m_tboInniHald").Text, s<TextEdit>("m_tboHilluMetrar").Text });
             Assert.True(s<RadioButton>("m_rdbEinka").Checked && s<RadioButton>("m_rdbPappir").Checked);
+            Assert.Equal(new[] { "móttaka 02 216" }, s<CheckedListBox>("m_chlStaðsetningar").CheckedItems.Cast<string>());
             s<TextEdit>("m_tboHeitiSafns").Text = "Skjalasafn Þórunnar " + m_strMerki;
             Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
             Assert.Equal(new[] { "Skjalasafn Þórunnar " + m_strMerki, "2,50" }, new[] { new cAfhendingaskra(iID).Heiti, new cAfhendingaskra(iID).Hillumetrar });
@@ -138,15 +139,15 @@ namespace Geymsluskra.Tests
             þegarOpnast(f => f is frmThrottabuSkra, f =>
             {
                 DataGridView dgv = Prufugluggi.svið<DataGridView>(f, "m_dgvListi");
-                dgv.Rows.Add("0", "", "Þrotabú Íshússins hf.", "15.03.2010", "1.5");
+                dgv.Rows.Add("0", "", "Þrotabú Íshússins hf.", "15.03.2010", "1,5");
                 dgv.Rows.Add("0", "", "Þrotabú Ölgerðarinnar ehf.", "01.02.2003", "2");
                 Prufugluggi.svið<SimpleButton>(f, "m_btnSkraGjaldThrott").PerformClick();
             });
             s<Button>("m_btnSkraGjaldThrott").PerformClick();
-            Assert.Equal("3.5", s<TextEdit>("m_tboHilluMetrar").Text);
+            Assert.Equal("3,5", s<TextEdit>("m_tboHilluMetrar").Text);
             Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
             Assert.Equal(new[] { "Þrotabú Íshússins hf.", "Þrotabú Ölgerðarinnar ehf." }, þrotabú(iID));
-            Assert.StartsWith("Heiti þrotabús \t Skiptalok \t hillumetrar \r\n\r\nÞrotabú Íshússins hf. \t 15.03.2010 \t 1.5", new cAfhendingaskra(iID).Innihald);
+            Assert.StartsWith("Heiti þrotabús \t Skiptalok \t hillumetrar \r\n\r\nÞrotabú Íshússins hf. \t 15.03.2010 \t 1,5", new cAfhendingaskra(iID).Innihald);
 
             // Töflureiknir með þremur þrotabúum kemur í stað þeirra.
             string strMappa = Path.Combine(Path.GetTempPath(), "throtabu_" + m_strMerki);
