@@ -66,13 +66,15 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Fjöldi þrotabúa");
             System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Skönnuð skjöl");
             System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("Myndir");
+            System.Windows.Forms.TreeNode treeNode14 = new System.Windows.Forms.TreeNode("Vinnuskýrsla");
             System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("Listar", new System.Windows.Forms.TreeNode[] {
             treeNode7,
             treeNode8,
             treeNode9,
             treeNode10,
             treeNode11,
-            treeNode12});
+            treeNode12,
+            treeNode14});
             this.m_pnlVinstri = new System.Windows.Forms.Panel();
             this.m_trwValmynd = new System.Windows.Forms.TreeView();
             this.m_dgvAfhendingar = new System.Windows.Forms.DataGridView();
@@ -154,6 +156,8 @@ namespace Geymsluskrá
             treeNode11.Text = "Skönnuð skjöl";
             treeNode12.Name = "m_nodMyndir";
             treeNode12.Text = "Myndir";
+            treeNode14.Name = "m_nodVinnuskýrsla";
+            treeNode14.Text = "Vinnuskýrsla";
             treeNode13.Name = "m_nodListar";
             treeNode13.Text = "Listar";
             this.m_trwValmynd.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {

@@ -1,10 +1,12 @@
 using ClassLibrary;
 using DevExpress.XtraEditors;
+using Microsoft.VisualBasic;
 using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Geymsluskrá
@@ -253,6 +255,23 @@ namespace Geymsluskrá
             return dt;
         }
 
+        /// <summary>
+        /// Shows the work report (Vinnuskýrsla) on the institution's deliveries from year strFrá to
+        /// strTil; a year that is not a number is refused.
+        /// </summary>
+        private void sýnaVinnuskýrslu(string strFrá, string strTil)
+        {
+            int iFrá, iTil;
+            if (!int.TryParse(strFrá, out iFrá) || !int.TryParse(strTil, out iTil))
+            {
+                MessageBox.Show("Ártal verður að vera tala", "Villa", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            DataTable[] arrTöflur = cSkýrslur.sækjaVinnuskýrslu(cNotandi.VirkurNotandi.VörslustofnunID, iFrá, iTil);
+            int iFjoldiAlls = arrTöflur[0].Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["fjöldi"]));
+            new frmSkýrslaBirta(arrTöflur[0], arrTöflur[1], arrTöflur[2], arrTöflur[3], arrTöflur[4], arrTöflur[5], arrTöflur[6], "Vinnuskýrsla", iFjoldiAlls, strFrá, strTil).Show(this);
+        }
+
         private void m_trwValmynd_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             switch (e.Node.Name)
@@ -386,6 +405,9 @@ namespace Geymsluskrá
                     foreach (DataRow dr in dtMyndir.Rows)
                         arrMyndir.Add(Image.FromFile(dr[4].ToString()));
                     new frmItemSkoda(arrMyndir, 0).Show(this);
+                    break;
+                case "m_nodVinnuskýrsla":
+                    sýnaVinnuskýrslu(Interaction.InputBox("Frá ári:", "Vinnuskýrsla", ""), Interaction.InputBox("Til árs:", "Vinnuskýrsla", ""));
                     break;
                 default:
                     // A folder listed under "Skrá stafrænt skjal".
