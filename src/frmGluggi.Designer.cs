@@ -52,6 +52,8 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode43 = new System.Windows.Forms.TreeNode("Finna og breyta");
             System.Windows.Forms.TreeNode treeNode44 = new System.Windows.Forms.TreeNode("Setja á vef");
             System.Windows.Forms.TreeNode treeNode45 = new System.Windows.Forms.TreeNode("Skrá stafrænt skjal");
+            System.Windows.Forms.TreeNode treeNode47 = new System.Windows.Forms.TreeNode("Greinargerðir skjalamyndara");
+            System.Windows.Forms.TreeNode treeNode48 = new System.Windows.Forms.TreeNode("Breyta skráningu");
             System.Windows.Forms.TreeNode treeNode46 = new System.Windows.Forms.TreeNode("Geymsluskrár", new System.Windows.Forms.TreeNode[] {
             treeNode120,
             treeNode40,
@@ -59,7 +61,9 @@ namespace Geymsluskrá
             treeNode42,
             treeNode43,
             treeNode44,
-            treeNode45});
+            treeNode45,
+            treeNode47,
+            treeNode48});
             System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Athugasemdir skjalavarða");
             System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Týndar öskjur");
             System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Vantar skrá");
@@ -142,6 +146,10 @@ namespace Geymsluskrá
             treeNode44.Text = "Setja á vef";
             treeNode45.Name = "m_nodSkraSkjal";
             treeNode45.Text = "Skrá stafrænt skjal";
+            treeNode47.Name = "m_nodGreinargerðir";
+            treeNode47.Text = "Greinargerðir skjalamyndara";
+            treeNode48.Name = "m_nodBreytaSkráningu";
+            treeNode48.Text = "Breyta skráningu";
             treeNode46.Name = "m_nodGeymsluskrár";
             treeNode46.Text = "Geymsluskrár";
             treeNode7.Name = "m_nodAthugasemdir";

@@ -19,6 +19,8 @@ namespace Geymsluskrá
         private static String strLast = "";
         private uclStillingar m_uclStillingar;
         private uclSkráning m_uclSkráning;
+        // The mode the record screen was last shown in (sýnaSkráningu's strRitskoðun).
+        private string m_strRitskoðunSkráningar;
         // The lists hide on closing, so each is made once and shown again.
         private frmAthaSkjal m_frmAthugasemdir;
         private frmAthaSkjal m_frmTýndarÖskjur;
@@ -182,6 +184,7 @@ namespace Geymsluskrá
                 m_uclSkráning.sýnaBotnsláTexta = sýnaBotnsláTexta;
             }
             sýnaStjórn(m_uclSkráning);
+            m_strRitskoðunSkráningar = strRitskoðun;
             m_uclSkráning.Sýna(iID, strRitskoðun);
         }
 
@@ -355,6 +358,23 @@ namespace Geymsluskrá
                         break;
                     }
                     fyllaArkir(e.Node);
+                    break;
+                case "m_nodGreinargerðir":
+                    if (valinGeymsluskrá() == string.Empty)
+                    {
+                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
+                        break;
+                    }
+                    new frmSkraGreinarGerdir(cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()), cSkráning.sækjaAllaAfhendinguYtri(valinGeymsluskrá()),
+                        cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()), cSkráning.sækjaAllaAfhendinguYtri(valinGeymsluskrá()), "læst", true).Show(this);
+                    break;
+                case "m_nodBreytaSkráningu":
+                    if (m_uclSkráning == null || !m_uclSkráning.Visible)
+                    {
+                        sýnaBotnsláTexta("Opnaðu fyrst skráningu.");
+                        break;
+                    }
+                    new frmSkraGreinarGerdir(m_uclSkráning.Skráning, new cAfhendingaskra(), m_strRitskoðunSkráningar).Show(this);
                     break;
                 case "m_nodSetjaAvef":
                     // Every chosen delivery that has a register; those already on the web are also

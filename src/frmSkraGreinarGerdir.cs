@@ -814,6 +814,17 @@ namespace Geymsluskrá
         private void m_btnStaðfesta_Click(object sender, EventArgs e)
         {
             uclSkráning1.festaBreytingar(cNotandi.VirkurNotandi.ID, m_strRitskoðun);
+            // Single-record mode: "Vista" saves the record in the copy it was shown from
+            // (m_strskraVefur holds the record screen's mode).
+            if (m_strskraVefur != string.Empty)
+            {
+                if (m_strskraVefur.Contains("ritskoðað"))
+                    skrá.VistaVefur(cNotandi.VirkurNotandi.ID);
+                else
+                    skrá.Vista(cNotandi.VirkurNotandi.ID, m_strRitskoðun);
+                MessageBox.Show("Skráningu lokið");
+                return;
+            }
             if (m_bErSKráð)
             {
                 Boolean breytt = false;

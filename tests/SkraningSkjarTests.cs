@@ -21,6 +21,7 @@ namespace Geymsluskra.Tests
         readonly string m_strAfh = "IS-PRF-" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper() + "-2024-001";
         readonly int[] m_arrInnri = new int[3];
         string m_strMappa;
+        int m_iAfhending;
 
         public SkraningSkjarTests()
         {
@@ -131,11 +132,17 @@ namespace Geymsluskra.Tests
             string strPdf = Path.Combine(m_strMappa, "greinargerd_A2.pdf");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "greinargerd_A2.pdf"), strPdf);
 
-            using (frmSkraGreinarGerdir frm = new frmSkraGreinarGerdir(cSkráning.sækjaAllaAfhendinguSkrá(m_strAfh),
-                cSkráning.sækjaAllaAfhendinguYtri(m_strAfh), cSkráning.sækjaAllaAfhendinguSkrá(m_strAfh),
-                cSkráning.sækjaAllaAfhendinguYtri(m_strAfh), "læst", true))
+            // Afhending með geymsluskránni, valin í lista aðalgluggans.
+            cAfhendingaskra afh = new cAfhendingaskra { Afhendingaár = AfhendingarTests.óNotaðÁr(), Afhendinganúmer = 1, Heiti = m_strAfh, Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID };
+            afh.Vista(cNotandi.VirkurNotandi.ID);
+            m_iAfhending = afh.ID;
+            Prufugrunnur.keyra(Prufugrunnur.Innri, "INSERT INTO `afhendingar_skraningar` (`afhending`, `skraning`) VALUES (@a, @b)", ("@a", afh.ID), ("@b", m_strAfh));
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
-                frm.Show();
+                DataGridView dgvAfhendingar = Prufugluggi.stýring<DataGridView>(frmGluggi, "m_dgvAfhendingar");
+                dgvAfhendingar.CurrentCell = dgvAfhendingar.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colID"].Value == afh.ID).Cells["colHeiti"];
+                Prufugluggi.velja(frmGluggi, "m_nodGreinargerðir");
+                frmSkraGreinarGerdir frm = frmGluggi.OwnedForms.OfType<frmSkraGreinarGerdir>().Single();
                 Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "openFileDialog1"), strPdf);
                 Prufugluggi.svið<Button>(frm, "m_btnSækja").PerformClick();
 
@@ -163,6 +170,38 @@ namespace Geymsluskra.Tests
                 Assert.Equal("Bréf til og frá hreppsnefnd Ölfushrepps.", skrá.YfirlitOgInnihald);
                 Assert.Equal("íslenska og danska", skrá.Tungumál);
             }
+            Assert.Equal(m_arrInnri[1], innri.ID);
+            Assert.Single(cSkráning.sækjaIDListaEftirAuðkenniVefur(m_strAfh + "-A-2").Rows);
+        }
+
+        [Fact]
+        public void SýndSkráningBreyttOgVistuðÍSínuEintaki()
+        {
+            using (frmGluggi frm = Prufugluggi.opna())
+            {
+                Prufugluggi.velja(frm, "m_nodBreytaSkráningu");
+                Assert.Equal("Opnaðu fyrst skráningu.", Prufugluggi.svið<ToolStripStatusLabel>(frm, "m_tslBotnslá").Text);
+                Assert.Empty(frm.OwnedForms);
+
+                // Innri skráningin ("læst") og vefskráningin ("ritskoðað") hvor í sínum grunni.
+                foreach (string strRitskoðun in new[] { "læst", "ritskoðað" })
+                {
+                    frm.sýnaSkráningu(m_arrInnri[1], strRitskoðun);
+                    Prufugluggi.velja(frm, "m_nodBreytaSkráningu");
+                    using (frmSkraGreinarGerdir frmBreyta = frm.OwnedForms.OfType<frmSkraGreinarGerdir>().Single())
+                    {
+                        uclSkráning ucl = Prufugluggi.svið<uclSkráning>(frmBreyta, "uclSkráning1");
+                        Assert.Equal(strRitskoðun == "læst" ? "Innra yfirlit 2" : "Ritskoðað yfirlit 2", Prufugluggi.stýring<MemoEdit>(ucl, "tboYfirlit_innihald").Text);
+                        Prufugluggi.stýring<MemoEdit>(ucl, "tboTungumál").Text = "færeyska " + strRitskoðun;
+                        svaraGlugga("", "OK");
+                        Prufugluggi.svið<Button>(frmBreyta, "m_btnStaðfesta").PerformClick();
+                    }
+                }
+            }
+            cSkráning innri = new cSkráning(), vef = new cSkráning();
+            innri.sækjaSkráningu(m_strAfh + "-A-2");
+            vef.sækjaSkráninguVefur(m_strAfh + "-A-2");
+            Assert.Equal(new[] { "færeyska læst", "færeyska ritskoðað" }, new[] { innri.Tungumál, vef.Tungumál });
             Assert.Equal(m_arrInnri[1], innri.ID);
             Assert.Single(cSkráning.sækjaIDListaEftirAuðkenniVefur(m_strAfh + "-A-2").Rows);
         }
@@ -214,6 +253,8 @@ namespace Geymsluskra.Tests
             Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `skráningar_staðsetningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", m_strAfh));
             foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
                 Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", m_strAfh));
+            Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `afhendingar_skraningar` WHERE `afhending` = @a", ("@a", m_iAfhending));
+            Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `afhendingaskrá` WHERE `id` = @a", ("@a", m_iAfhending));
         }
     }
 }
