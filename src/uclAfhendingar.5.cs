@@ -81,7 +81,10 @@ namespace Geymsluskrá
             m_tboGagnastaerd.Text = skra.Gagnamagn == 0 ? string.Empty : skra.Gagnamagn.ToString();
             m_chbYfirlesid.Checked = skra.Yfirlesid == 1;
 
-            m_dgvThrottabu.DataSource = cAfhendingaskra.sækjaÞrotabú(skra.ID);
+            // A new delivery's estates are typed into the grid unbound: bound to a table, Mono's grid
+            // adds a blank row when typing starts in its new row.
+            m_dgvThrottabu.DataSource = skra.ID == 0 ? null : cAfhendingaskra.sækjaÞrotabú(skra.ID);
+            if (skra.ID == 0) m_dgvThrottabu.Rows.Clear();
             m_lblThrottabuFjoldi.Text = string.Empty;
             m_dtVidgerdir = cAfhendingaskra.sækjaViðgerðir(skra.ID);
             m_dgvGeymsluSkrar.DataSource = skra.Geymsluskrár;
