@@ -43,7 +43,7 @@ namespace Geymsluskrá
             this.m_lblTitill.Location = new System.Drawing.Point(12, 12);
             this.m_lblTitill.Name = "m_lblTitill";
             this.m_lblTitill.TabIndex = 0;
-            this.m_lblTitill.Text = "Flytja inn geymsluskrá (EAD)";
+            this.m_lblTitill.Text = "Flytja inn geymsluskrá (EAD, FileMaker XML eða Excel)";
             // 
             // m_lblRitskoðun
             // 
@@ -71,7 +71,7 @@ namespace Geymsluskrá
             this.m_btnVeljaSkra.Name = "m_btnVeljaSkra";
             this.m_btnVeljaSkra.Size = new System.Drawing.Size(160, 25);
             this.m_btnVeljaSkra.TabIndex = 3;
-            this.m_btnVeljaSkra.Text = "Velja EAD skrá...";
+            this.m_btnVeljaSkra.Text = "Velja skrá...";
             this.m_btnVeljaSkra.UseVisualStyleBackColor = true;
             this.m_btnVeljaSkra.Click += new System.EventHandler(this.m_btnVeljaSkra_Click);
             // 
@@ -86,8 +86,8 @@ namespace Geymsluskrá
             // 
             // m_opdSkra
             // 
-            this.m_opdSkra.Filter = "EAD skrár (*.xml)|*.xml|Allar skrár (*.*)|*.*";
-            this.m_opdSkra.Title = "Velja EAD skrá";
+            this.m_opdSkra.Filter = "Geymsluskrár (*.xml;*.xls;*.xlsx)|*.xml;*.xls;*.xlsx|Allar skrár (*.*)|*.*";
+            this.m_opdSkra.Title = "Velja geymsluskrá";
             // 
             // ImportControl
             // 

@@ -15,7 +15,7 @@ namespace Geymsluskrá
         public DataTable EadTable;
         /// <summary>The delivery the register belongs to.</summary>
         public cAfhendingaskra Handover;
-        /// <summary>The records creator, chosen in frmSkraSkjalamyndara.</summary>
+        /// <summary>The records creator: the registered one an EAD import names, else chosen in frmSkraSkjalamyndara.</summary>
         public cSkjalamyndari Creator = new cSkjalamyndari();
 
         private bool m_bHætta = false;
@@ -82,6 +82,8 @@ namespace Geymsluskrá
                 {
                     m_strHeitiSkjalamyndara = EadTable.Rows[0]["heiti_skjalamyndara"].ToString();
                     m_tboHeitiSafns.Text = EadTable.Rows[0]["heiti"].ToString();
+                    // The rows carry the id of the registered creator their identifier names (0: none)
+                    Creator = new cSkjalamyndari(Convert.ToInt32(EadTable.Rows[0]["skjalamyndari"]));
                 }
                 else
                 {

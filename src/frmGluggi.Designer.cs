@@ -127,7 +127,7 @@ namespace Geymsluskrá
             treeNode91.Name = "m_nodSkjalamyndarar";
             treeNode91.Text = "Skjalamyndarar";
             treeNode120.Name = "m_nodFlytjaInnGeymsluskra";
-            treeNode120.Text = "Flytja inn geymsluskrá (EAD)";
+            treeNode120.Text = "Flytja inn geymsluskrá";
             treeNode40.Name = "m_nodFullSkra";
             treeNode40.Text = "Skrá geymsluskrá";
             treeNode41.Name = "m_nodTimabil";

@@ -13,9 +13,9 @@ using Xunit;
 namespace Geymsluskra.Tests
 {
     /// <summary>
-    /// Innflutningur geymsluskrár: EAD-skrá lesin í ImportControl úr valmynd aðalgluggans, athuguð og
-    /// vistuð í frmForskoða, og geymsluskrá úr töflureikni athuguð. Hvert próf á sína afhendingu (ár og
-    /// númer af handahófi) og sitt auðkenni og eyðir öllu á eftir.
+    /// Innflutningur geymsluskrár: EAD-skrá, FileMaker XML-skrá og Excel-skrá lesnar í ImportControl úr
+    /// valmynd aðalgluggans, athugaðar og vistaðar í frmForskoða. Hvert próf á sína afhendingu (ár og
+    /// númer af handahófi) og sitt auðkenni skjalamyndara og eyðir öllu á eftir.
     /// </summary>
     public class GeymsluskraInnflutningurTests : IDisposable
     {
@@ -24,7 +24,6 @@ namespace Geymsluskra.Tests
         readonly string m_strSkjalamyndari = "T" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
         readonly cAfhendingaskra m_afh;
         readonly string m_strRót;
-        int m_iSkjalamyndari;
 
         public GeymsluskraInnflutningurTests()
         {
@@ -55,17 +54,20 @@ namespace Geymsluskra.Tests
                                 c(5, R + "-B-B1-0001-01-001", "Bréf sýslumanns um vegagerð", "1961", null, ""))))) +
                 "</dsc></archdesc></ead>", System.Text.Encoding.UTF8);
 
+            // Skjalamyndarinn sem auðkennið nefnir er skráður: skref hans sýnir hann og vistar hann ekki aftur.
+            cSkjalamyndari skjm = new cSkjalamyndari { Heiti = "Prófunarhreppur", Auðkenni = m_strSkjalamyndari };
+            skjm.Vista(cNotandi.VirkurNotandi.ID);
+
             using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
-                Prufugluggi.velja(frmGluggi, "m_nodFlytjaInnGeymsluskra");
-                ImportControl ucl = Prufugluggi.stýring<Panel>(frmGluggi, "m_pnlInnihald").Controls.OfType<ImportControl>().Single();
-                Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(ucl, "m_opdSkra"), strSkrá);
-                Prufugluggi.svið<Button>(ucl, "m_btnVeljaSkra").PerformClick();
+                velja(frmGluggi, strSkrá);
                 Assert.Equal("geymsluskra.xml: 13 færslur lesnar fyrir afhendingu " + m_afh.Afhendingaár + "/" + m_afh.Afhendinganúmer.ToString("000") + ".",
                     Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá").Text);
 
                 using (frmForskoða frm = Application.OpenForms.OfType<frmForskoða>().Single())
                 {
+                    skráSkjalamyndara(frm, true);
+                    Assert.Equal(skjm.ID, frm.Creator.ID);
                     Prufugluggi.svið<Button>(frm, "m_btnTre").PerformClick();
                     TreeView trw = Prufugluggi.svið<TreeView>(frm, "m_trwForskoða");
                     Assert.Equal(new[] { R, R + "-A", R + "-A-A1", R + "-A-A1-0001", R + "-A-A1-0001-01", R + "-A-A1-0001-02",
@@ -106,11 +108,8 @@ namespace Geymsluskra.Tests
                 // Hvort eintak ber tréð með foreldrum eftir id; afhendingin fær heiti og tímabil safnsins.
                 foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
                 {
-                    DataTable dt = Prufugrunnur.sækja(strTenging, "SELECT s.`auðkenni`, s.`upplýsingastig`, IFNULL(f.`auðkenni`, '') AS `foreldri` FROM `skráningar` s " +
-                        "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '%') ORDER BY s.`auðkenni`", ("@a", R));
-                    Assert.Equal(13, dt.Rows.Count);
+                    Assert.Equal(13, færslur(strTenging, R, skjm.ID).Length);
                     Assert.Equal("íslenska", Prufugrunnur.gildi(strTenging, "SELECT `tungumál` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", R + "-A-A1")));
-                    Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(r["auðkenni"].ToString() == R ? "" : r["auðkenni"].ToString().Substring(0, r["auðkenni"].ToString().LastIndexOf('-')), r["foreldri"]));
                 }
                 cAfhendingaskra afh = new cAfhendingaskra(m_afh.ID);
                 Assert.Equal(new[] { "Skjalasafn Prófunarhrepps", "1950", "1972" }, new[] { afh.Heiti, afh.FráÁr, afh.TilÁr });
@@ -126,39 +125,145 @@ namespace Geymsluskra.Tests
         }
 
         [Fact]
-        public void TöflureiknisskráMeðGatiÍArkarnúmerum()
+        public void FileMakerSkráFluttInnAthuguðOgVistuð()
         {
-            cSkjalamyndari skjm = new cSkjalamyndari { Heiti = "Prófunarhreppur", Auðkenni = m_strSkjalamyndari };
-            skjm.Vista(cNotandi.VirkurNotandi.ID);
-            m_iSkjalamyndari = skjm.ID;
-            DataTable dt = new DataTable("Sheet1");
-            foreach (string strDálkur in new[] { "Yfirskjalafl", "Heiti_skjalafl#", "kassanúmer", "Örk", "efni", "frá_ár", "til_ár", "Hreppur", "Sýsla", "Skjalamyndari", "Afh._ár", "Afh._nr" })
-                dt.Columns.Add(strDálkur);
-            foreach (string[] röð in new[] { new[] { "1", "1", "Jarðabók", "1901" }, new[] { "1", "3", "Manntal", "1910" }, new[] { "2", "1", "Kort", "1920" } })
-                dt.Rows.Add("A - Jarðir", "A1 - Jarðabækur", röð[0], röð[1], röð[2], röð[3], röð[3], "Ölfushreppur", "Árnessýsla", "Prófunarhreppur", m_afh.Afhendingaár, m_afh.Afhendinganúmer);
+            string strSkrá = Path.Combine(m_strMappa, "geymsluskra_fm.xml");
+            string[][] arr = línur("Heiti_skjalafl.");
+            File.WriteAllText(strSkrá, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><FMPDSORESULT xmlns=\"http://www.filemaker.com/fmpdsoresult\"><ERRORCODE>0</ERRORCODE>" +
+                string.Concat(arr.Skip(1).Select(l => "<ROW MODID=\"0\">" + string.Concat(l.Select((g, i) => "<" + arr[0][i] + ">" + g + "</" + arr[0][i] + ">")) + "</ROW>")) +
+                "</FMPDSORESULT>", System.Text.Encoding.UTF8);
+            flytjaInnOgVista(strSkrá, "");
+        }
 
-            using (frmForskoða frm = new frmForskoða(dt, m_afh, Path.Combine(m_strMappa, "skra.xlsx"), true, "opið"))
+        /// <summary>Excel-skrá: fyrsta lína blaðsins ber dálkaheitin; hver örk fær eitt skjal (-001), aðeins í innri grunn.</summary>
+        [Fact]
+        public void TöflureiknisskráFluttInnAthuguðOgVistuð()
+        {
+            string strXlsx = Path.Combine(m_strMappa, "xlsx");
+            Directory.CreateDirectory(Path.Combine(strXlsx, "_rels"));
+            Directory.CreateDirectory(Path.Combine(strXlsx, "xl", "_rels"));
+            Directory.CreateDirectory(Path.Combine(strXlsx, "xl", "worksheets"));
+            const string Tengsl = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
+            File.WriteAllText(Path.Combine(strXlsx, "[Content_Types].xml"), "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/>" +
+                "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+            File.WriteAllText(Path.Combine(strXlsx, "_rels", ".rels"), Tengsl + "officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+            File.WriteAllText(Path.Combine(strXlsx, "xl", "_rels", "workbook.xml.rels"), Tengsl + "worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+            File.WriteAllText(Path.Combine(strXlsx, "xl", "workbook.xml"), "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">" +
+                "<sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+            // Tölur sem tölur, annað sem texti í reitnum
+            File.WriteAllText(Path.Combine(strXlsx, "xl", "worksheets", "sheet1.xml"), "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" +
+                string.Concat(línur("Heiti_skjalafl#").Select(l => "<row>" + string.Concat(l.Select(g => g.All(char.IsDigit) ? "<c><v>" + g + "</v></c>" : "<c t=\"inlineStr\"><is><t>" + g + "</t></is></c>")) + "</row>")) +
+                "</sheetData></worksheet>");
+            string strSkrá = Path.Combine(m_strMappa, "geymsluskra.xlsx");
+            System.IO.Compression.ZipFile.CreateFromDirectory(strXlsx, strSkrá);
+            flytjaInnOgVista(strSkrá, "-001");
+        }
+
+        /// <summary>Afhending sem fyrsta lína nefnir en er ekki til, og skrá sem ekki verður lesin: ImportControl segir frá því.</summary>
+        [Fact]
+        public void InnflutningurSegirFráAfhendinguSemFinnstEkkiOgÓlæsilegriSkrá()
+        {
+            string strSkrá = Path.Combine(m_strMappa, "onnur.xml");
+            File.WriteAllText(strSkrá, "<FMPDSORESULT><ROW><Afh._ár>" + m_afh.Afhendingaár + "</Afh._ár><Afh._nr>" + (m_afh.Afhendinganúmer + 1000) + "</Afh._nr></ROW></FMPDSORESULT>");
+            string strÓlæsileg = Path.Combine(m_strMappa, "ekki.xlsx");
+            File.WriteAllText(strÓlæsileg, "ekki vinnubók");
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
-                frm.Show();
-                frm.Creator = skjm;
-                viðGlugga<frmSkraSkjalamyndara>(glugginn => { });
-                Prufugluggi.svið<Button>(frm, "m_btnSkraSkjalamynara").PerformClick();
-                string R = Prufugluggi.svið<Label>(frm, "m_lblAuðkenni").Text;
-                Assert.Equal(m_strRót, R);
-
-                Prufugluggi.svið<Button>(frm, "m_btnTre").PerformClick();
-                TreeView trw = Prufugluggi.svið<TreeView>(frm, "m_trwForskoða");
-                Assert.Equal(new[] { R, R + "-A", R + "-A-A1", R + "-A-A1-0001", R + "-A-A1-0001-01", R + "-A-A1-0001-01-001",
-                    R + "-A-A1-0001-03", R + "-A-A1-0001-03-001", R + "-A-A1-0002", R + "-A-A1-0002-01", R + "-A-A1-0002-01-001" },
-                    nóður(trw.Nodes).Select(n => n.Name));
-                DataGridViewRow villa = Prufugluggi.svið<DataGridView>(frm, "m_dgvVillur").Rows.Cast<DataGridViewRow>().Single();
-                Assert.Equal(new object[] { R + "-A-A1-0001-03", "Örk", "Kassi: 1 A1 - Jarðabækur", "Villa: Arkarnúmer bjóst við 2 fékk 3" },
-                    villa.Cells.Cast<DataGridViewCell>().Select(x => x.Value));
-
-                trw.SelectedNode = trw.Nodes.Find(R + "-A-A1-0001-03-001", true).Single();
-                Assert.Contains("heiti:\n Manntal Ölfushreppur Árnessýsla", Prufugluggi.svið<RichTextBox>(frm, "m_libFærslur").Text.Replace("\r", ""));
-                Assert.True(Prufugluggi.svið<Button>(frm, "m_btnVista").Enabled);
+                TextBox txtVilluboð = Prufugluggi.svið<TextBox>(velja(frmGluggi, strSkrá), "txtVilluboð");
+                Assert.Equal("Afhending " + m_afh.Afhendingaár + "/" + (m_afh.Afhendinganúmer + 1000) + " finnst ekki.", txtVilluboð.Text);
+                velja(frmGluggi, strÓlæsileg);
+                Assert.StartsWith("Villa í skránni: ", txtVilluboð.Text);
+                Assert.Empty(Application.OpenForms.OfType<frmForskoða>());
             }
+        }
+
+        /// <summary>
+        /// Geymsluskrá (skjalaflokkur, tveir kassar, þrjár arkir, gat í arkarnúmerum kassa 1) í skránni
+        /// strSkrá flutt inn úr valmynd aðalgluggans: skjalamyndarinn skráður í skrefi hans, skráin
+        /// athuguð og vistuð, færslurnar lesnar úr báðum eintökum. strSkjal er endir skjals hverrar arkar.
+        /// </summary>
+        void flytjaInnOgVista(string strSkrá, string strSkjal)
+        {
+            string R = m_strRót;
+            string[] arrTré = new[] { R, R + "-A", R + "-A-A1", R + "-A-A1-0001", R + "-A-A1-0001-01", R + "-A-A1-0001-01" + strSkjal, R + "-A-A1-0001-03",
+                R + "-A-A1-0001-03" + strSkjal, R + "-A-A1-0002", R + "-A-A1-0002-01", R + "-A-A1-0002-01" + strSkjal }.Distinct().ToArray();
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, strSkrá);
+                Assert.Equal(Path.GetFileName(strSkrá) + ": 3 færslur lesnar fyrir afhendingu " + m_afh.Afhendingaár + "/" + m_afh.Afhendinganúmer.ToString("000") + ".",
+                    Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá").Text);
+                using (frmForskoða frm = Application.OpenForms.OfType<frmForskoða>().Single())
+                {
+                    skráSkjalamyndara(frm, false);
+                    Assert.Equal(R, Prufugluggi.svið<Label>(frm, "m_lblAuðkenni").Text);
+
+                    Prufugluggi.svið<Button>(frm, "m_btnTre").PerformClick();
+                    TreeView trw = Prufugluggi.svið<TreeView>(frm, "m_trwForskoða");
+                    Assert.Equal(arrTré, nóður(trw.Nodes).Select(n => n.Name));
+                    DataGridViewRow villa = Prufugluggi.svið<DataGridView>(frm, "m_dgvVillur").Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal(new object[] { R + "-A-A1-0001-03", "Örk", "Kassi: 1 A1 - Jarðabækur", "Villa: Arkarnúmer bjóst við 2 fékk 3" },
+                        villa.Cells.Cast<DataGridViewCell>().Select(x => x.Value));
+
+                    AfhendingaSkjairTests.svaraGlugga("Vista skjalaskrá", "OK");
+                    Func<string> niðurstaða = AfhendingaSkjairTests.svaraGlugga("", "OK");
+                    Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
+                    Assert.StartsWith("Skráði " + arrTré.Length + " færslum á innri grunn \r\n Skráði 8 færslum á ytri grunn", niðurstaða());
+                }
+            }
+            int iSkjalamyndari = Convert.ToInt32(cSkjalamyndari.sækjaIdEftirAuðkenni(m_strSkjalamyndari));
+            Assert.Equal(arrTré, færslur(Prufugrunnur.Innri, R, iSkjalamyndari));
+            Assert.Equal(arrTré.Where(a => strSkjal == "" || !a.EndsWith(strSkjal)), færslur(Prufugrunnur.Vefur, R, iSkjalamyndari));
+            Assert.Equal("Manntal", Prufugrunnur.gildi(Prufugrunnur.Vefur, "SELECT `yfirlit_innihald` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", R + "-A-A1-0001-03")));
+        }
+
+        /// <summary>Fyrsta lína: dálkaheitin (heiti skjalaflokks strHeitiSkjalafl eins og heimildin nefnir það); hinar: arkirnar.</summary>
+        string[][] línur(string strHeitiSkjalafl)
+        {
+            string[][] arr = { new[] { "Yfirskjalafl", strHeitiSkjalafl, "kassanúmer", "Örk", "efni", "frá_ár", "til_ár", "Hreppur", "Sýsla", "Skjalamyndari", "Afh._ár", "Afh._nr" },
+                new[] { "1", "1", "Jarðabók", "1901" }, new[] { "1", "3", "Manntal", "1910" }, new[] { "2", "1", "Kort", "1920" } };
+            for (int i = 1; i < arr.Length; i++)
+                arr[i] = new[] { "A - Jarðir", "A1 - Jarðabækur", arr[i][0], arr[i][1], arr[i][2], arr[i][3], arr[i][3], "Ölfushreppur", "Árnessýsla", "Prófunarhreppur", m_afh.Afhendingaár.ToString(), m_afh.Afhendinganúmer.ToString() };
+            return arr;
+        }
+
+        /// <summary>Velur skrána strSkrá í ImportControl úr valmynd aðalgluggans.</summary>
+        static ImportControl velja(frmGluggi frmGluggi, string strSkrá)
+        {
+            Prufugluggi.velja(frmGluggi, "m_nodFlytjaInnGeymsluskra");
+            ImportControl ucl = Prufugluggi.stýring<Panel>(frmGluggi, "m_pnlInnihald").Controls.OfType<ImportControl>().Single();
+            Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(ucl, "m_opdSkra"), strSkrá);
+            Prufugluggi.svið<Button>(ucl, "m_btnVeljaSkra").PerformClick();
+            return ucl;
+        }
+
+        /// <summary>
+        /// Skref skjalamyndarans: skráður (bSkráður) er sýndur með auðkenni sínu, nýr fær auðkenni
+        /// prófsins; vistað í glugganum.
+        /// </summary>
+        void skráSkjalamyndara(frmForskoða frm, bool bSkráður)
+        {
+            string[] arrSýnt = null;
+            viðGlugga<frmSkraSkjalamyndara>(glugginn =>
+            {
+                uclSkjalamyndari ucl = Prufugluggi.svið<uclSkjalamyndari>(glugginn, "uclSkjalamyndari1");
+                TextBox tboAuðkenni = Prufugluggi.stýring<TextBox>(ucl, "m_tboAuðkenni");
+                arrSýnt = new[] { Prufugluggi.stýring<TextBox>(ucl, "m_tboHeiti").Text, tboAuðkenni.Text };
+                tboAuðkenni.Text = m_strSkjalamyndari;
+                AfhendingaSkjairTests.svaraGlugga("Skráning skjalamyndara", "Yes");
+                Prufugluggi.svið<Button>(glugginn, "m_btnVista").PerformClick();
+            });
+            Prufugluggi.svið<Button>(frm, "m_btnSkraSkjalamynara").PerformClick();
+            Assert.Equal(new[] { "Prófunarhreppur", bSkráður ? m_strSkjalamyndari : "" }, arrSýnt);
+        }
+
+        /// <summary>Auðkenni færslna safnsins strRót í eintakinu strTenging; hver er undir foreldri sínu og ber skjalamyndarann iSkjalamyndari.</summary>
+        static string[] færslur(string strTenging, string strRót, int iSkjalamyndari)
+        {
+            DataTable dt = Prufugrunnur.sækja(strTenging, "SELECT s.`auðkenni`, s.`skjalamyndari`, IFNULL(f.`auðkenni`, '') AS `foreldri` FROM `skráningar` s " +
+                "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '%')", ("@a", strRót));
+            Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(r["auðkenni"].ToString() == strRót ? "" : r["auðkenni"].ToString().Substring(0, r["auðkenni"].ToString().LastIndexOf('-')), r["foreldri"]));
+            Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(iSkjalamyndari, Convert.ToInt32(r["skjalamyndari"])));
+            return dt.Rows.Cast<DataRow>().Select(r => r["auðkenni"].ToString()).OrderBy(a => a, StringComparer.Ordinal).ToArray();
         }
 
         /// <summary>Eining EAD-skrárinnar á stiginu iStig (c01 er afhendingin) með börnum sínum.</summary>
@@ -201,7 +306,7 @@ namespace Geymsluskra.Tests
                 Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", m_strRót));
             Prufugrunnur.keyra(Prufugrunnur.Vefur, "DELETE FROM `skjalamyndarar_afhendingar` WHERE `auðkenni` = @a", ("@a", m_strRót));
             Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `skráningar_staðsetningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", m_strRót));
-            Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `skjalamyndarar` WHERE `id` = @a", ("@a", m_iSkjalamyndari));
+            Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `skjalamyndarar` WHERE `auðkenni` = @a", ("@a", m_strSkjalamyndari));
             foreach (string strTafla in new[] { "afhendingar_skraningar", "afhendingar_staðsetningar" })
                 Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `" + strTafla + "` WHERE `afhending` = @a", ("@a", m_afh.ID));
             Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `afhendingaskrá` WHERE `id` = @a", ("@a", m_afh.ID));
