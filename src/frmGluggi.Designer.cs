@@ -45,7 +45,7 @@ namespace Geymsluskrá
             System.Windows.Forms.TreeNode treeNode90 = new System.Windows.Forms.TreeNode("Skrá skjalamyndara");
             System.Windows.Forms.TreeNode treeNode91 = new System.Windows.Forms.TreeNode("Skjalamyndarar", new System.Windows.Forms.TreeNode[] {
             treeNode90});
-            System.Windows.Forms.TreeNode treeNode120 = new System.Windows.Forms.TreeNode("Flytja inn geymsluskrá (EAD)");
+            System.Windows.Forms.TreeNode treeNode120 = new System.Windows.Forms.TreeNode("Flytja inn geymsluskrá");
             System.Windows.Forms.TreeNode treeNode40 = new System.Windows.Forms.TreeNode("Skrá geymsluskrá");
             System.Windows.Forms.TreeNode treeNode41 = new System.Windows.Forms.TreeNode("Reikna tímabil");
             System.Windows.Forms.TreeNode treeNode42 = new System.Windows.Forms.TreeNode("Reikna tímabil allra");

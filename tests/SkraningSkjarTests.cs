@@ -159,6 +159,7 @@ namespace Geymsluskra.Tests
                 svaraGlugga("Taktu til við að tvista", "Yes");
                 svaraGlugga("", "OK");
                 Prufugluggi.svið<Button>(frm, "m_btnStaðfestaAllt").PerformClick();
+                frm.Close();
             }
 
             cSkráning innri = new cSkráning(), vef = new cSkráning();
