@@ -47,7 +47,8 @@ namespace Geymsluskrá
                 {
                     if (eine != "Gjaldþrot / Þrotabú.")
                     {
-                        iFjöldi++;
+                        // The delivery screen's estate table starts with its header line.
+                        if (!eine.StartsWith("Heiti þrotabús \t")) iFjöldi++;
                     }
                 }
             }

@@ -90,7 +90,9 @@ namespace Geymsluskra.Tests
         public void ÞrotabúTveggjaAfhendingaTalin()
         {
             int iFyrri = nýAfhending("Þrotabú I " + m_strMerki, "þrotabú", "Gjaldþrot / Þrotabú.\nBú Ása ehf.\nBú Óla hf.");
-            int iSeinni = nýAfhending("Þrotabú II " + m_strMerki, "þrotabú", "Gjaldþrot / Þrotabú.\r\nÞrotabú Æsu\r\n\r\nÞrotabú Íshússins\r\nÞrotabú Össu");
+            // Sú seinni eins og afhendingaskjárinn skrifar hana: hauslína, svo lína hvers þrotabús.
+            int iSeinni = nýAfhending("Þrotabú II " + m_strMerki, "þrotabú",
+                "Heiti þrotabús \t Skiptalok \t hillumetrar \r\n\r\nÞrotabú Æsu \t 01.02.2003 \t 0,5\r\nÞrotabú Íshússins \t 15.03.2010 \t 1,5\r\nÞrotabú Össu \t 02.05.2011 \t 0\r\n");
             int iAnnað = nýAfhending("Ekki þrotabú " + m_strMerki, "einkaskjalasafn", "Bréf\nDagbækur");
 
             using (frmGluggi frmGluggi = Prufugluggi.opna())
