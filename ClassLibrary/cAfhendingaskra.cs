@@ -107,15 +107,21 @@ namespace ClassLibrary
             }
         }
 
-        /// <summary>Virkar staðsetningar afhendingarinnar: id, Staðsetning, Brettanúmer.</summary>
+        /// <summary>
+        /// Virkar staðsetningar afhendingarinnar: id, Staðsetning, Brettanúmer og auðkenni þeirrar
+        /// skráningar í geymsluskrá afhendingarinnar sem er þar (annars tómt).
+        /// </summary>
         public DataTable Staðsetningar
         {
             get
             {
                 if (m_dtStaðsetningar == null)
                     m_dtStaðsetningar = cTenging.sækja(cTenging.Innri,
-                        "SELECT `id`, `staðsetning` AS `Staðsetning`, `brettanúmer` AS `Brettanúmer` FROM `afhendingar_staðsetningar` " +
-                        "WHERE `afhending` = @id AND `virk` = 1 ORDER BY `staðsetning`",
+                        "SELECT a.`id`, a.`staðsetning` AS `Staðsetning`, a.`brettanúmer` AS `Brettanúmer`, " +
+                        "(SELECT MIN(ss.`auðkenni`) FROM `skráningar_staðsetningar` ss JOIN `afhendingar_skraningar` r ON r.`afhending` = a.`afhending` " +
+                        "AND (ss.`auðkenni` = r.`skraning` OR ss.`auðkenni` LIKE CONCAT(r.`skraning`, '-%')) " +
+                        "WHERE ss.`staðsetning` = a.`staðsetning` AND ss.`virk` = 1) AS `auðkenni` FROM `afhendingar_staðsetningar` a " +
+                        "WHERE a.`afhending` = @id AND a.`virk` = 1 ORDER BY a.`staðsetning`",
                         ("@id", ID));
                 return m_dtStaðsetningar;
             }

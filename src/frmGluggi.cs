@@ -284,8 +284,12 @@ namespace Geymsluskrá
                         sýnaBotnsláTexta("Opnaðu fyrst afhendingu.");
                         break;
                     }
-                    m_uclAfhendingar.vistaBreytingar(cNotandi.VirkurNotandi.Notendanafn);
+                    // A saved delivery is shown again as it now stands, with its row chosen in the list.
+                    bool bVistuð = m_uclAfhendingar.vistaBreytingar(cNotandi.VirkurNotandi.Notendanafn);
                     fyllaAfhendingar();
+                    foreach (DataGridViewRow dgvRöð in m_dgvAfhendingar.Rows)
+                        if (Convert.ToInt32(dgvRöð.Cells["colID"].Value) == m_uclAfhendingar.RecordId) m_dgvAfhendingar.CurrentCell = dgvRöð.Cells["colHeiti"];
+                    if (bVistuð) sýnaAfhendingu(m_uclAfhendingar.RecordId, false);
                     break;
                 case "m_nodFlytjaInnGeymsluskra":
                     if (m_uclImport == null)

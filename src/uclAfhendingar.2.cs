@@ -619,6 +619,8 @@ namespace Geymsluskrá
             if (e.RowIndex != -1 && tbl.Columns.Count != 3)
             {
                 string NR = ((DataTable)m_dgvStadsetningar.DataSource).DefaultView[e.RowIndex]["auðkenni"].ToString();
+                // A location that holds no register record of the delivery opens nothing.
+                if (NR == string.Empty) return;
                 cSkráning tmpSkráning = new cSkráning();
                 tmpSkráning.sækjaSkráningu(NR);
                 this.g.Invoke(tmpSkráning.ID);

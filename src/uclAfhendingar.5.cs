@@ -11,7 +11,8 @@ namespace Geymsluskrá
     public partial class uclAfhendingar : UserControl
     {
         private cAfhendingaskra skra = new cAfhendingaskra();
-        private int RecordId;
+        /// <summary>The id of the delivery shown (0: a new one not saved yet).</summary>
+        public int RecordId { get; private set; }
         private bool m_bReadOnly;
         private Color m_currentColor;
         /// <summary>The delivery's locations as they are now, and as they were when it was shown.</summary>

@@ -212,6 +212,22 @@ namespace Geymsluskra.Tests
                 s<Button>("m_btnFrágengið").PerformClick();
                 CheckedListBox chl = s<CheckedListBox>("m_chlStaðsetningar");
                 Assert.Equal(arrHillur, chl.CheckedItems.Cast<string>());
+                hakaVið("móttaka 02 216");
+                Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
+                string[] arrAllar = arrHillur.Concat(new[] { "02 216 000 0000" }).ToArray();
+                Assert.Equal(arrAllar, new cAfhendingaskra(iID).Staðsetningar.Rows.Cast<DataRow>().Select(r => r["Staðsetning"].ToString()));
+                // Vistuð afhending sýnist aftur eins og hún er nú, valin í listanum.
+                DataGridView dgvBretti = s<DataGridView>("m_dgvStadsetningar");
+                Assert.Equal(arrAllar, ((DataTable)dgvBretti.DataSource).Rows.Cast<DataRow>().Select(r => r["Staðsetning"].ToString()));
+                Assert.Equal(iID, Prufugluggi.stýring<DataGridView>(m_frm, "m_dgvAfhendingar").CurrentRow.Cells["colID"].Value);
+
+                // Skráning geymsluskrár afhendingarinnar á fyrri hillunni; móttakan tekin af og vistað aftur.
+                cSkráning rót = new cSkráning { Auðkenni = "IS-PRF-T" + m_strMerki + "-" + m_iÁr + "-001", Upplýsingastig = "Afhending", Heiti = "Skjalasafn Ásgeirs", Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID };
+                rót.Vista(cNotandi.VirkurNotandi.ID, "læst");
+                Prufugrunnur.keyra(Prufugrunnur.Innri, "INSERT INTO `afhendingar_skraningar` (`afhending`, `skraning`, `skraning_id`) VALUES (@a, @s, @i)", ("@a", iID), ("@s", rót.Auðkenni), ("@i", rót.ID));
+                new cStaðsetning(arrHillur[0]).Skráning_Add(rót.ID);
+                chl.Focus();
+                chl.SetItemChecked(chl.Items.IndexOf("móttaka 02 216"), false);
                 Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
                 Assert.Equal(arrHillur, new cAfhendingaskra(iID).Staðsetningar.Rows.Cast<DataRow>().Select(r => r["Staðsetning"].ToString()));
 
@@ -222,13 +238,24 @@ namespace Geymsluskra.Tests
                     f.Close();
                 });
                 s<Button>("m_btnStaðsetingaSaga").PerformClick();
-                Assert.Equal(arrHillur, arrSaga.Select(r => r.Cells["staðsetning"].Value.ToString()));
+                Assert.Equal(arrAllar, arrSaga.Select(r => r.Cells["staðsetning"].Value.ToString()));
                 Assert.All(arrSaga, r => Assert.Equal(cNotandi.VirkurNotandi.Nafn, r.Cells["hver_skráði"].Value));
+
+                // Tvísmellt á bretti: hilla án skráningar opnar ekkert, hin opnar skráninguna.
+                s<Button>("m_btnStaðsetningarChangeView").PerformClick();
+                MethodInfo tvísmella = typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                tvísmella.Invoke(dgvBretti, new object[] { new DataGridViewCellEventArgs(0, 1) });
+                Assert.Null(Prufugluggi.svið<uclSkráning>(m_frm, "m_uclSkráning"));
+                tvísmella.Invoke(dgvBretti, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                uclSkráning uclSkráning = Prufugluggi.svið<uclSkráning>(m_frm, "m_uclSkráning");
+                Assert.Equal(rót.ID, uclSkráning?.Skráning.ID);
+                Assert.Same(uclSkráning, m_ucl.Parent.Controls[0]);
             }
             finally
             {
                 foreach (string strHilla in arrHillur)
-                    Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `staðsetningar` WHERE `staðsetning` = @s", ("@s", strHilla));
+                    foreach (string strTafla in new[] { "staðsetningar", "skráningar_staðsetningar" })
+                        Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `" + strTafla + "` WHERE `staðsetning` = @s", ("@s", strHilla));
             }
         }
 
