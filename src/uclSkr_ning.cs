@@ -718,10 +718,12 @@ namespace Geymsluskrá
 
         /// <summary>
         /// Shows the sibling in row iRöð (from 0) of m_dtSkrárUndir in the same mode. Sýna takes the
-        /// internal id, so in the "ritskoðað" modes the web row's auðkenni gives it.
+        /// internal id, so in the "ritskoðað" modes the web row's auðkenni gives it. A row that isn't
+        /// there (before the first, e.g. "Fyrri" on the root, counted 0) shows nothing.
         /// </summary>
         private void sýnaSystkini(int iRöð)
         {
+            if (iRöð < 0 || iRöð >= m_dtSkrárUndir.Rows.Count) return;
             DataRow dr = m_dtSkrárUndir.Rows[iRöð];
             int iID = Convert.ToInt32(dr["id"]);
             if (m_strRitskoðað.Contains("ritskoðað"))

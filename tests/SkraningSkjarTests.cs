@@ -12,7 +12,7 @@ namespace Geymsluskra.Tests
 {
     /// <summary>
     /// Skráningarskjárinn (uclSkráning) í aðalglugganum og í frmSkraGreinarGerdir. Hvert próf býr til
-    /// afhendingu með eigin auðkenni, A (yfirskjalaflokkur) og skjalaflokkana A1-A3 í innri grunninum og
+    /// afhendingu með eigin auðkenni, A (yfirskjalaflokkur) og skjalaflokkana A1-A3 í innri grunninum (og B) og
     /// á vefnum (systkinin sett inn í öfugri röð þar, svo id vefsins fylgi ekki röð auðkenna), og eyðir
     /// öllu með auðkenninu á eftir.
     /// </summary>
@@ -29,6 +29,7 @@ namespace Geymsluskra.Tests
             for (int i = 0; i < 3; i++)
                 m_arrInnri[i] = innri(m_strAfh + "-A-" + (i + 1), "Skjalaflokkur", iA, "A" + (i + 1) + " - Flokkur " + (i + 1), "Innra yfirlit " + (i + 1));
             new cStaðsetning("02 216 000 0002").Skráning_Add(m_arrInnri[1]);
+            innri(m_strAfh + "-B", "Yfirskjalaflokkur", iAfh, "B - Fjármál", "");
 
             int iVefAfh = vefur(m_strAfh, "Afhending", 0, "Skjalasafn hreppsnefndar Ölfushrepps", "");
             int iVefA = vefur(m_strAfh + "-A", "Yfirskjalaflokkur", iVefAfh, "A - Stjórnun", "");
@@ -84,6 +85,14 @@ namespace Geymsluskra.Tests
                 ((Button)stýring("m_btnFyrsta")).PerformClick();
                 Assert.Equal("Ritskoðað yfirlit 1", texti("tboYfirlit_innihald"));
                 Assert.Equal("1", texti("m_tboFærsla"));
+
+                // Rótin telst 0 af börnum sínum (A, B): "Fyrri" biður ekki um línu sem er ekki til.
+                cSkráning rót = new cSkráning();
+                rót.sækjaSkráningu(m_strAfh);
+                frm.sýnaSkráningu(rót.ID);
+                Assert.Equal(new[] { "0", "/2" }, new[] { texti("m_tboFærsla"), texti("m_lblFaerslaAf") });
+                ((Button)stýring("m_btnFyrri")).PerformClick();
+                Assert.Equal(rót.ID, ucl.Skráning.ID);
                 frm.Close();
             }
         }
