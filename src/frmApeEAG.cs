@@ -272,7 +272,7 @@ namespace Geymsluskrá
 
 
             strXml += "<automation ";
-            if (m_rdbFjolJa.Checked)
+            if (radioButton2.Checked)
             {
                 strXml += "question=\"yes\"/>";
             }

@@ -27,6 +27,8 @@ namespace Geymsluskra.Tests
                     Assert.Equal(vs.Tolvupostur, Prufugluggi.stýring<TextBox>(frm, "m_tboNetfang").Text);
                     Assert.Equal(vs.ErlentHeiti, Prufugluggi.stýring<TextBox>(frm, "m_tboErlentHeiti").Text);
                     Prufugluggi.stýring<TextBox>(frm, "m_tboSimi").Text = "555 1234";
+                    // Fjölföldunarþjónusta já, sjálfvirk upplýsingamiðlun nei.
+                    Prufugluggi.stýring<RadioButton>(frm, "m_rdbFjolJa").Checked = true;
 
                     // Vistunarglugginn fær skráarnafnið og "Save" er smellt.
                     Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<SaveFileDialog>(frm, "m_sfdVistaXml"), strSkrá);
@@ -50,6 +52,7 @@ namespace Geymsluskra.Tests
                 Assert.Equal(arrAðsetur[2], texti("//e:country"));
                 Assert.Equal(vs.Tolvupostur, xd.SelectSingleNode("//e:email/@href", ns).Value);
                 Assert.Equal("555 1234", texti("//e:telephone"));
+                Assert.Equal(new[] { "yes", "no" }, new[] { "reproductionser", "automation" }.Select(x => xd.SelectSingleNode("//e:" + x + "/@question", ns).Value));
                 Assert.Equal(" " + vs.Dags_skráð.ToString("yyyy-MM-dd"),
                     xd.SelectSingleNode("//e:mainevent[@maintype='create']/e:date/@normal", ns).Value);
             }
