@@ -498,7 +498,7 @@ namespace ClassLibrary
         {
             const string strHvar = "a.`týnt` = @tynt AND (@afgreitt = '' OR a.`afgreitt` = @afgreitt)";
             return cTenging.sækja(cTenging.Innri,
-                "SELECT a.`id`, a.`auðkenni`, r.`heiti`, s.`afhendingar_tilfærslur` AS `afhar_nr`, s.`heiti` AS `gagn`, " +
+                "SELECT a.`id`, a.`auðkenni`, r.`heiti`, r.`afhendingar_tilfærslur` AS `afhar_nr`, s.`heiti` AS `gagn`, " +
                 "a.`athugasemd`, a.`skrad_af`, a.`skra` AS `Skra`, a.`dags_skrad`, a.`afgreitt`, s.`athugasemdir_skjalavarðar` AS `athugasemdir_oll` " +
                 "FROM `athugasemdir_skjalavarða` a " +
                 "LEFT JOIN `skráningar` s ON s.`auðkenni` = a.`auðkenni` " +

@@ -240,6 +240,8 @@ namespace Geymsluskra.Tests
         {
             nýSkráning(m_strAfh, "Afhending", 0, "");
             nýSkráning(m_strAfh + "-A-1-0001", "Kassi", 0, "");
+            // Afhendingarár-númer ber rótin ein.
+            keyra(Innri, "UPDATE `skráningar` SET `afhendingar_tilfærslur` = '2999-001' WHERE `auðkenni` = @a", m_strAfh);
             keyra(Innri, "INSERT INTO `afhendingaskrá` (`afhendingaar`, `afhendinganr`, `heiti`, `athugasemdir`) VALUES (2999, 7, @a, 'Allar athugasemdir')", m_strAfh);
             int iAfh = Convert.ToInt32(gildi(Innri, "SELECT MAX(`id`) FROM `afhendingaskrá` WHERE `heiti` = @a", m_strAfh));
             int iSkrá = athugasemd("Geymsluskra", 0, m_strAfh + "-A-1-0001", 0, "Vantar miða");
@@ -252,6 +254,7 @@ namespace Geymsluskra.Tests
                 Assert.Equal(m_strAfh + "-A-1-0001", drSkrá["auðkenni"]);
                 Assert.Equal("Heiti " + m_strAfh, drSkrá["heiti"]);
                 Assert.Equal("Heiti " + m_strAfh + "-A-1-0001", drSkrá["gagn"]);
+                Assert.Equal("2999-001", drSkrá["afhar_nr"]);
                 DataRow drAfh = lína(cSkráning.sækjaAthugasemdirSkjalavarða("Óafgreitt"), iAfhAth);
                 Assert.Equal(iAfh.ToString(), drAfh["auðkenni"]);
                 Assert.Equal("2999-007", drAfh["afhar_nr"]);
