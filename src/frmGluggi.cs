@@ -358,7 +358,7 @@ namespace Geymsluskrá
                         sýnaBotnsláTexta("Veldu fyrst afhendingar með geymsluskrá í listanum.");
                         break;
                     }
-                    new frmSetjaAvef(arrValdar, arrKomið).Show(this);
+                    using (frmSetjaAvef frmVefur = new frmSetjaAvef(arrValdar, arrKomið)) frmVefur.ShowDialog(this);
                     break;
                 case "m_nodAthugasemdir":
                     if (m_frmAthugasemdir == null) m_frmAthugasemdir = búaTilAthugasemdalista("skjal");

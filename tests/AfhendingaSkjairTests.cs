@@ -141,7 +141,7 @@ namespace Geymsluskra.Tests
         }
 
         /// <summary>
-        /// Bíður eftir glugga með titlinum strTitill og smellir á hnappinn strHnappur; skilar
+        /// Bíður eftir glugga með titlinum strTitill og hnappnum strHnappur og smellir á hann; skilar
         /// falli sem gefur texta gluggans.
         /// </summary>
         internal static Func<string> svaraGlugga(string strTitill, string strHnappur)
@@ -150,7 +150,8 @@ namespace Geymsluskra.Tests
             Timer tímamælir = new Timer { Interval = 50 };
             tímamælir.Tick += (s, e) =>
             {
-                Form glugginn = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == strTitill && f.Visible);
+                Form glugginn = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == strTitill && f.Visible
+                    && Prufugluggi.allar(f).OfType<Button>().Any(b => b.Text == strHnappur));
                 if (glugginn == null) return;
                 tímamælir.Stop();
                 // Skilaboðagluggi Mono teiknar textann sjálfur og geymir hann í msgbox_text.
