@@ -246,6 +246,14 @@ namespace Geymsluskra.Tests
                 Assert.Equal("Heiti safns: " + afh.Heiti + " (" + auðkenni(1) + ")", Prufugluggi.svið<Label>(frm, "m_lblHeitiSafns").Text);
                 Assert.Equal("Skjalamyndari: Hreppur " + m_strSkjalamyndari, Prufugluggi.svið<Label>(frm, "m_lblSkjalaMyndari").Text);
                 Assert.Equal("2/2", Prufugluggi.svið<Label>(frm, "m_lblFaerslaAf").Text);
+                // Innihaldi síðustu arkar breytt staf fyrir staf; það helst þegar flett er frá og aftur.
+                MemoEdit memo = Prufugluggi.svið<MemoEdit>(frm, "m_tboYfirlit_innihald");
+                TextBox kassi = memo.Controls.OfType<TextBox>().Single();
+                kassi.Focus();
+                foreach (char c in " skemmd") kassi.AppendText(c.ToString());
+                Prufugluggi.svið<Button>(frm, "m_btnFyrri").PerformClick();
+                Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
+                Assert.Equal("Bréf hreppsnefndar nr. 2 skemmd", memo.Text);
                 frm.Close();
 
                 velja(frmGluggi, án.ID);

@@ -32,10 +32,13 @@ namespace DevExpress.XtraEditors
             get { return properties; }
         }
 
-        /// <summary>The edit value as text; setting it sets the edit value.</summary>
+        /// <summary>
+        /// The text shown in the editor, which holds a keystroke already while EditValueChanging runs;
+        /// setting it sets the edit value.
+        /// </summary>
         public override string Text
         {
-            get { return Convert.ToString(EditValue); }
+            get { return kassi.Text; }
             set { EditValue = value ?? ""; }
         }
 
@@ -60,7 +63,7 @@ namespace DevExpress.XtraEditors
 
         internal override void sýnaGildi()
         {
-            string texti = Text;
+            string texti = Convert.ToString(EditValue);
             if (kassi.Text == texti)
                 return;
             // The caret keeps its place counted from the end, so a refused keystroke leaves it where it was.
