@@ -130,6 +130,39 @@ namespace Geymsluskra.Tests
         }
 
         [Fact]
+        public void ÞrotabúSlegiðInnÍNýjaAfhendingu()
+        {
+            m_frm = Prufugluggi.opna();
+            Prufugluggi.velja(m_frm, "m_nodNýAfhending");
+            m_ucl = Prufugluggi.svið<uclAfhendingar>(m_frm, "m_uclAfhendingar");
+            s<TextEdit>("m_tboHeitiSafns").Text = "Þrotabú " + m_strMerki;
+            s<TextEdit>("m_tboAfhendingár").Text = m_iÁr.ToString();
+            foreach (string strNafn in new[] { "m_rdbThrotabu", "m_rdbPappir", "m_rdbOfragengid" })
+                s<RadioButton>(strNafn).Checked = true;
+            hakaVið("móttaka 02 216");
+
+            // Slegið í töflu skjásins eins og notandi: dagsetning dd.mm.áááá og tugakomma.
+            DataGridView dgv = s<DataGridView>("m_dgvThrottabu");
+            dgv.Focus();
+            foreach (var (iDálkur, strGildi) in new[] { (2, "Þrotabú Íshússins hf."), (3, "15.03.2020"), (4, "1,5") })
+            {
+                dgv.CurrentCell = dgv.Rows[0].Cells[iDálkur];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = strGildi;
+                dgv.EndEdit();
+            }
+            dgv.CurrentCell = dgv.Rows[1].Cells[2];
+            Assert.Equal("1,5", s<TextEdit>("m_tboHilluMetrar").Text);
+
+            svara("Skrá viðbótar upplýsingar", "Nei");
+            Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
+            int iID = afhending(m_iÁr, 1);
+            Assert.Equal(new[] { "Þrotabú Íshússins hf." }, þrotabú(iID));
+            Assert.Equal("15.03.2020", cAfhendingaskra.sækjaÞrotabú(iID).Rows[0]["skiptalok"]);
+            Assert.Equal("1,50", new cAfhendingaskra(iID).Hillumetrar);
+        }
+
+        [Fact]
         public void ÞrotabúSkráðOgFluttInnÚrTöflureikni()
         {
             int iID = nýAfhending("þrotabú").ID;
