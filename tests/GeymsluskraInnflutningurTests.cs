@@ -82,13 +82,13 @@ namespace Geymsluskra.Tests
 
                     // Kassalistinn telur upp það sem er í kassanum með villunni.
                     DataTable dtKassar = null;
-                    viðGlugga<frmSkýrslaBirta>(skýrsla => dtKassar = (DataTable)Prufugluggi.allar(skýrsla).OfType<DataGridView>().Single().DataSource);
+                    Prufugluggi.viðGlugga<frmSkýrslaBirta>(skýrsla => dtKassar = (DataTable)Prufugluggi.allar(skýrsla).OfType<DataGridView>().Single().DataSource);
                     Prufugluggi.svið<Button>(frm, "m_btnPrentaKassaLista").PerformClick();
                     Assert.Equal(new[] { "0003|Kassi: 0003|", "|Örk: 01|Fundargerðabók 1959-1960" },
                         dtKassar.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 
                     // Greinargerðir: staðfest breyting á skjalaflokki fer í báðar töflurnar sem vistaðar eru.
-                    viðGlugga<frmSkraGreinarGerdir>(grein =>
+                    Prufugluggi.viðGlugga<frmSkraGreinarGerdir>(grein =>
                     {
                         TreeView trwGrein = Prufugluggi.svið<TreeView>(grein, "treeView1");
                         trwGrein.SelectedNode = trwGrein.Nodes.Find(R + "-A-A1", true).Single();
@@ -243,7 +243,7 @@ namespace Geymsluskra.Tests
         void skráSkjalamyndara(frmForskoða frm, bool bSkráður)
         {
             string[] arrSýnt = null;
-            viðGlugga<frmSkraSkjalamyndara>(glugginn =>
+            Prufugluggi.viðGlugga<frmSkraSkjalamyndara>(glugginn =>
             {
                 uclSkjalamyndari ucl = Prufugluggi.svið<uclSkjalamyndari>(glugginn, "uclSkjalamyndari1");
                 TextBox tboAuðkenni = Prufugluggi.stýring<TextBox>(ucl, "m_tboAuðkenni");
@@ -273,21 +273,6 @@ namespace Geymsluskra.Tests
                 "<unittitle encodinganalog=\"3.1.2\">" + strTitill + "</unittitle><unitdate normal=\"" + strTímabil + "\">" + strTímabil + "</unitdate>" +
                 "<origination><persname role=\"skjalamyndari\">Prófunarhreppur</persname></origination></did>" +
                 (strInnihald == null ? "" : "<scopecontent><p>" + strInnihald + "</p></scopecontent>") + strBörn + "</c0" + iStig + ">";
-        }
-
-        /// <summary>Vinnur verk í glugganum T (opnuðum sem ShowDialog) þegar hann birtist og lokar honum svo.</summary>
-        static void viðGlugga<T>(Action<T> verk) where T : Form
-        {
-            Timer tímamælir = new Timer { Interval = 50 };
-            tímamælir.Tick += (s, e) =>
-            {
-                T glugginn = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (glugginn == null) return;
-                tímamælir.Stop();
-                verk(glugginn);
-                glugginn.Close();
-            };
-            tímamælir.Start();
         }
 
         static IEnumerable<TreeNode> nóður(TreeNodeCollection nóður)

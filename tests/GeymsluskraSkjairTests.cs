@@ -155,23 +155,25 @@ namespace Geymsluskra.Tests
                 velja(frmGluggi, arrID[0], arrID[1]);
                 m_tmrBoð.Stop();
                 Func<string> spurning = AfhendingaSkjairTests.svaraGlugga("Setja á vef", "No");
-                setjaÁVef(frmGluggi, frm =>
+                Prufugluggi.viðGlugga<frmSetjaAvef>(frm =>
                 {
                     Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
                     Prufugluggi.svið<Button>(frm, "m_btnHaettaVid").PerformClick();
-                });
+                }, false);
+                Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
                 m_tmrBoð.Start();
                 Assert.StartsWith("Engar afhendingar eftir", spurning());
                 Assert.Empty(Application.OpenForms.OfType<frmSetjaAvef>());
 
                 // Hætt við þá þriðju þegar rót hennar er komin á vef.
                 velja(frmGluggi, arrID[2]);
-                setjaÁVef(frmGluggi, frm =>
+                Prufugluggi.viðGlugga<frmSetjaAvef>(frm =>
                 {
                     Button btnHætta = Prufugluggi.svið<Button>(frm, "m_btnHaettaVid");
                     Prufugluggi.svið<Label>(frm, "m_lblVefurHeitiSkraa").TextChanged += (s, e) => { bHættVið = true; btnHætta.PerformClick(); };
                     Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
-                });
+                }, false);
+                Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
             }
             Assert.True(bHættVið);
 
@@ -333,27 +335,6 @@ namespace Geymsluskra.Tests
             }
             cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(m_iÁr, iNr, strAuðkenni, iRót);
             return afh;
-        }
-
-        /// <summary>
-        /// Opnar "Setja á vef" úr aðalglugganum og gerir gera við gluggann þegar hann sést (aðalglugginn
-        /// bíður á meðan hann er opinn); bíður þess að það sé gert.
-        /// </summary>
-        static void setjaÁVef(frmGluggi frmGluggi, Action<frmSetjaAvef> gera)
-        {
-            bool bGert = false;
-            Timer tímamælir = new Timer { Interval = 50 };
-            tímamælir.Tick += (s, e) =>
-            {
-                frmSetjaAvef frm = Application.OpenForms.OfType<frmSetjaAvef>().FirstOrDefault(f => f.Visible);
-                if (frm == null) return;
-                tímamælir.Dispose();
-                gera(frm);
-                bGert = true;
-            };
-            tímamælir.Start();
-            Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
-            System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return bGert; }, 60000);
         }
 
         /// <summary>Velur afhendinguna í lista aðalgluggans.</summary>

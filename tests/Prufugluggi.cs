@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -48,6 +50,24 @@ namespace Geymsluskra.Tests
                 tímamælir.Stop();
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg)).Text = Path.GetFileName(strSkrá);
                 ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg)).PerformClick();
+            };
+            tímamælir.Start();
+        }
+
+        /// <summary>
+        /// Vinnur verk í glugganum T (opnuðum sem ShowDialog) þegar hann birtist og lokar honum svo,
+        /// nema bLoka sé ósatt.
+        /// </summary>
+        internal static void viðGlugga<T>(Action<T> verk, bool bLoka = true) where T : Form
+        {
+            Timer tímamælir = new Timer { Interval = 50 };
+            tímamælir.Tick += (s, e) =>
+            {
+                T glugginn = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (glugginn == null) return;
+                tímamælir.Stop();
+                verk(glugginn);
+                if (bLoka) glugginn.Close();
             };
             tímamælir.Start();
         }
