@@ -74,6 +74,16 @@ namespace Geymsluskrá
         }
 
         /// <summary>
+        /// Whether the chosen delivery has a register; if not, the status bar asks for one.
+        /// </summary>
+        private bool geymsluskráValin()
+        {
+            if (valinGeymsluskrá() != string.Empty) return true;
+            sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
+            return false;
+        }
+
+        /// <summary>
         /// Opens the delivery's storage register for typing by hand; uclAfhendingar's i callback
         /// points here. An existing register keeps its identifier, title and creator. A new one
         /// takes the records creator named as the delivery's depositor (afhendingaraðili) and the
@@ -339,36 +349,20 @@ namespace Geymsluskrá
                     new frmTimabilAllt().Show(this);
                     break;
                 case "m_nodTimabil":
-                    if (valinGeymsluskrá() == string.Empty)
-                    {
-                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
-                        break;
-                    }
+                    if (!geymsluskráValin()) break;
                     new frmTimabil(valinGeymsluskrá()).Show(this);
                     break;
                 case "m_nodFinnaBreyta":
-                    if (valinGeymsluskrá() == string.Empty)
-                    {
-                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
-                        break;
-                    }
+                    if (!geymsluskráValin()) break;
                     // Copy A, the locked internal one; the screen's button switches to B.
                     new frmFinnaBreyta(string.Empty, string.Empty, valinGeymsluskrá(), "læst", string.Empty).Show(this);
                     break;
                 case "m_nodSkraSkjal":
-                    if (valinGeymsluskrá() == string.Empty)
-                    {
-                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
-                        break;
-                    }
+                    if (!geymsluskráValin()) break;
                     fyllaArkir(e.Node);
                     break;
                 case "m_nodGreinargerðir":
-                    if (valinGeymsluskrá() == string.Empty)
-                    {
-                        sýnaBotnsláTexta("Veldu fyrst afhendingu með geymsluskrá í listanum.");
-                        break;
-                    }
+                    if (!geymsluskráValin()) break;
                     new frmSkraGreinarGerdir(cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()), cSkráning.sækjaAllaAfhendinguYtri(valinGeymsluskrá()),
                         cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()), cSkráning.sækjaAllaAfhendinguYtri(valinGeymsluskrá()), "læst", true).Show(this);
                     break;
