@@ -18,6 +18,8 @@ namespace Geymsluskrá
 
         /// <summary>Set by the host to show status texts; may stay unset.</summary>
         public sýnaBotnsláTextaDelegate sýnaBotnsláTexta;
+        /// <summary>Set by the host to hear when the check window closes; may stay unset.</summary>
+        public FormClosedEventHandler afhendingarBreyttust;
 
         /// <summary>The XML file as read by DataSet.ReadXml (a FileMaker export's rows in "ROW"); fyllEADTOFLU adds the register table "EAD" to an EAD file's.</summary>
         private System.Data.DataSet m_ds;
@@ -76,7 +78,9 @@ namespace Geymsluskrá
                 txtVilluboð.Text = string.Format("{0}: {1} færslur lesnar fyrir afhendingu {2}/{3}.", System.IO.Path.GetFileName(m_opdSkra.FileName), dtEad.Rows.Count, iÁr, iNr.ToString("000"));
                 if (sýnaBotnsláTexta != null)
                     sýnaBotnsláTexta(txtVilluboð.Text);
-                new frmForskoða(dtEad, new cAfhendingaskra(iAfhending), m_opdSkra.FileName, bExcell, m_comRitskoðun.Text).Show();
+                frmForskoða frm = new frmForskoða(dtEad, new cAfhendingaskra(iAfhending), m_opdSkra.FileName, bExcell, m_comRitskoðun.Text);
+                frm.FormClosed += afhendingarBreyttust;
+                frm.Show();
             }
             catch (System.Exception ex)
             {

@@ -328,6 +328,7 @@ namespace Geymsluskrá
                     {
                         m_uclImport = new ImportControl();
                         m_uclImport.sýnaBotnsláTexta = sýnaBotnsláTexta;
+                        m_uclImport.afhendingarBreyttust = afhendingarBreyttust;
                     }
                     sýnaStjórn(m_uclImport);
                     break;
@@ -358,6 +359,7 @@ namespace Geymsluskrá
                     new frmFinnaBreyta(string.Empty, string.Empty, valinGeymsluskrá(), "læst", string.Empty).Show(this);
                     break;
                 case "m_nodSkraSkjal":
+                    e.Node.Nodes.Clear();
                     if (!geymsluskráValin()) break;
                     fyllaArkir(e.Node);
                     break;
@@ -367,7 +369,8 @@ namespace Geymsluskrá
                         cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()), cSkráning.sækjaAllaAfhendinguYtri(valinGeymsluskrá()), "læst", true).Show(this);
                     break;
                 case "m_nodBreytaSkráningu":
-                    if (m_uclSkráning == null || !m_uclSkráning.Visible)
+                    // Only the record screen in front of the content panel.
+                    if (m_uclSkráning == null || m_pnlInnihald.Controls.GetChildIndex(m_uclSkráning, false) != 0)
                     {
                         sýnaBotnsláTexta("Opnaðu fyrst skráningu.");
                         break;

@@ -306,6 +306,7 @@ namespace Geymsluskrá
 
             this.m_nbgAfhendingarSetjaAvef.ItemLinks.Clear();
             this.m_nbgAhendingarBúnar.ItemLinks.Clear();
+            this.m_ngbAfhendinarKomnar.ItemLinks.Clear();
             this.m_nbgAfhendingarSetjaAvef.Caption = "Afhendingar eftir að setja á vef (" + (m_arrEftir.Count - m_arrBuin.Count) + ")";
             this.m_nbgAhendingarBúnar.Caption = "Afhendingar búið að setja á vef (" + m_arrBuin.Count + ")";
             this.m_ngbAfhendinarKomnar.Caption = "Afhendingar sem eru komnar á vef fyrir (" + m_arrKomið.Count + ")";

@@ -103,7 +103,13 @@ namespace Geymsluskra.Tests
                     Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
                     Assert.Contains("Viltu tengja þetta safn \"Skjalasafn Prófunarhrepps\" við afhendingu \"Óskráð afhending", spurning());
                     Assert.Equal("Skráði 13 færslum á innri grunn \r\n Skráði 13 færslum á ytri grunn \r\n uppfærði 1 staðsetningar, 0 pantanir og 0 viðgerðarskýrslur", niðurstaða());
+                    frm.Close();
                 }
+                // Listi aðalgluggans ber geymsluskrána strax: arkir hennar eru taldar undir "Skrá stafrænt skjal".
+                DataGridView dgv = Prufugluggi.stýring<DataGridView>(frmGluggi, "m_dgvAfhendingar");
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colID"].Value == m_afh.ID).Cells["colHeiti"];
+                Prufugluggi.velja(frmGluggi, "m_nodSkraSkjal");
+                Assert.Equal(4, Prufugluggi.stýring<TreeView>(frmGluggi, "m_trwValmynd").Nodes.Find("m_nodSkraSkjal", true)[0].Nodes.Count);
 
                 // Hvort eintak ber tréð með foreldrum eftir id; afhendingin fær heiti og tímabil safnsins.
                 foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })

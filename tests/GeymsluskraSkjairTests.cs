@@ -147,8 +147,10 @@ namespace Geymsluskra.Tests
         [Fact]
         public void TværAfhendingarSettarÁVefOgHættVIðÞriðjuTekurHanaAfVef()
         {
-            int[] arrID = Enumerable.Range(1, 3).Select(nr => nýAfhending(nr, new[] { "1960" }).ID).ToArray();
+            // Önnur afhendingin er komin á vef fyrir.
+            int[] arrID = Enumerable.Range(1, 3).Select(nr => nýAfhending(nr, new[] { "1960" }, nr == 2).ID).ToArray();
             bool bHættVið = false;
+            string[] arrKomnar = null;
             using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
                 // Glugginn er ekki lokaður þegar spurt er: "Loka glugga" lokar honum.
@@ -158,12 +160,15 @@ namespace Geymsluskra.Tests
                 Prufugluggi.viðGlugga<frmSetjaAvef>(frm =>
                 {
                     Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
+                    arrKomnar = Prufugluggi.allar(Prufugluggi.svið<Control>(frm, "nbcNavSlá")).OfType<TreeView>().Single().Nodes.Cast<TreeNode>()
+                        .Single(n => n.Text.StartsWith("Afhendingar sem eru komnar")).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                     Prufugluggi.svið<Button>(frm, "m_btnHaettaVid").PerformClick();
                 }, false);
                 Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
                 m_tmrBoð.Start();
                 Assert.StartsWith("Engar afhendingar eftir", spurning());
                 Assert.Empty(Application.OpenForms.OfType<frmSetjaAvef>());
+                Assert.StartsWith(auðkenni(2) + " | ", Assert.Single(arrKomnar));
 
                 // Hætt við þá þriðju þegar rót hennar er komin á vef.
                 velja(frmGluggi, arrID[2]);
@@ -243,6 +248,7 @@ namespace Geymsluskra.Tests
             {
                 ToolStripStatusLabel tslBotnslá = Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá");
                 velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodSkraSkjal");
                 Prufugluggi.velja(frmGluggi, "m_nodFullSkra");
                 frmFullSkraGeymsluSkra frm = frmGluggi.OwnedForms.OfType<frmFullSkraGeymsluSkra>().Single();
                 Assert.Equal("Heiti safns: " + afh.Heiti + " (" + auðkenni(1) + ")", Prufugluggi.svið<Label>(frm, "m_lblHeitiSafns").Text);
@@ -267,6 +273,7 @@ namespace Geymsluskra.Tests
                     Prufugluggi.velja(frmGluggi, strNóða);
                     Assert.StartsWith("Veldu fyrst afhending", tslBotnslá.Text);
                 }
+                Assert.Empty(Prufugluggi.stýring<TreeView>(frmGluggi, "m_trwValmynd").Nodes.Find("m_nodSkraSkjal", true)[0].Nodes);
                 Assert.Empty(frmGluggi.OwnedForms);
             }
         }

@@ -207,6 +207,11 @@ namespace Geymsluskra.Tests
                         Prufugluggi.svið<Button>(frmBreyta, "m_btnStaðfesta").PerformClick();
                     }
                 }
+                // Afhendingaskjárinn fyrir framan skráninguna.
+                Prufugluggi.velja(frm, "m_nodNýAfhending");
+                Prufugluggi.velja(frm, "m_nodBreytaSkráningu");
+                Assert.Equal("Opnaðu fyrst skráningu.", Prufugluggi.svið<ToolStripStatusLabel>(frm, "m_tslBotnslá").Text);
+                Assert.Empty(frm.OwnedForms.Where(f => !f.IsDisposed));
             }
             cSkráning innri = new cSkráning(), vef = new cSkráning();
             innri.sækjaSkráningu(m_strAfh + "-A-2");
