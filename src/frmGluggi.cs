@@ -123,7 +123,6 @@ namespace Geymsluskrá
         /// </summary>
         private void fyllaArkir(TreeNode nóða)
         {
-            nóða.Nodes.Clear();
             foreach (DataRow row in cSkráning.sækjaAllaAfhendinguSkrá(valinGeymsluskrá()).Select("upplýsingastig = 'Örk'"))
             {
                 TreeNode nóðaArkar = nóða.Nodes.Add(row["auðkenni"].ToString(), row["heiti"] + " " + row["auðkenni"]);

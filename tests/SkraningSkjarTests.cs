@@ -211,7 +211,7 @@ namespace Geymsluskra.Tests
                 Prufugluggi.velja(frm, "m_nodNýAfhending");
                 Prufugluggi.velja(frm, "m_nodBreytaSkráningu");
                 Assert.Equal("Opnaðu fyrst skráningu.", Prufugluggi.svið<ToolStripStatusLabel>(frm, "m_tslBotnslá").Text);
-                Assert.Empty(frm.OwnedForms.Where(f => !f.IsDisposed));
+                Assert.Empty(frm.OwnedForms);
             }
             cSkráning innri = new cSkráning(), vef = new cSkráning();
             innri.sækjaSkráningu(m_strAfh + "-A-2");
