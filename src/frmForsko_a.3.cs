@@ -329,7 +329,7 @@ namespace Geymsluskrá
                 {
                     System.Net.WebRequest request = System.Net.WebRequest.Create(strFTPSlod + strFTPstring);
                     request.Method = System.Net.WebRequestMethods.Ftp.MakeDirectory;
-                    request.Credentials = new System.Net.NetworkCredential("<FTP_USER>", "<FTP_PASSWORD>");
+                    request.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ftpNotandi, Properties.Settings.Default.ftpLykilorð);
                     System.Net.WebResponse response = request.GetResponse();
                 }
                 catch (Exception)
@@ -342,7 +342,7 @@ namespace Geymsluskrá
             System.Net.FtpWebRequest myFtpWebRequest =
                     (System.Net.FtpWebRequest)System.Net.WebRequest.Create(simpleUri + "/" + skra);
             myFtpWebRequest.Method = System.Net.WebRequestMethods.Ftp.UploadFile;
-            myFtpWebRequest.Credentials = new System.Net.NetworkCredential("<FTP_USER>", "<FTP_PASSWORD>");
+            myFtpWebRequest.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ftpNotandi, Properties.Settings.Default.ftpLykilorð);
             myFtpWebRequest.UsePassive = true;
             // Binary mode sends the image bytes unchanged. Passive mode has the client open the
             // data connection.

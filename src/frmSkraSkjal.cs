@@ -267,7 +267,7 @@ namespace Geymsluskrá
                 {
                     System.Net.WebRequest request = System.Net.WebRequest.Create(ftpServer + strURI);
                     request.Method = System.Net.WebRequestMethods.Ftp.MakeDirectory;
-					request.Credentials = new System.Net.NetworkCredential("FTP_USER", "FTP_PASSWORD");
+					request.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ftpNotandi, Properties.Settings.Default.ftpLykilorð);
 					System.Net.WebResponse response = request.GetResponse();
                 }
                 catch (Exception)
@@ -284,7 +284,7 @@ namespace Geymsluskrá
 			// The file name goes through geraUtlenskt here and in the return value, so both match.
 			reqFTP = (System.Net.FtpWebRequest)System.Net.WebRequest.Create(serverUri + "/" + cMisc.geraUtlenskt(skra));
 			reqFTP.Method = System.Net.WebRequestMethods.Ftp.UploadFile;
-			reqFTP.Credentials = new System.Net.NetworkCredential("FTP_USER", "FTP_PASSWORD");
+			reqFTP.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ftpNotandi, Properties.Settings.Default.ftpLykilorð);
 			reqFTP.UsePassive = true;
 			reqFTP.UseBinary = true;
 			reqFTP.KeepAlive = false;

@@ -62,9 +62,8 @@ namespace Geymsluskrá.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("server=203.0.113.15;user id=root;Password=PASSWORD_PLACEHOLDER;persist security inf" +
-            "o=True;database=testgeymsluskrá;character set=utf8;allow user variables=True;tre" +
-            "at blobs as utf8=True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("server=203.0.113.15;persist security info=True;database=testgeymsluskrá;character " +
+            "set=utf8;allow user variables=True;treat blobs as utf8=True")]
         public string connStr {
             get {
                 return ((string)(this["connStr"]));
@@ -77,6 +76,22 @@ namespace Geymsluskrá.Properties {
         public string cacheSlóð {
             get {
                 return ((string)(this["cacheSlóð"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string ftpNotandi {
+            get {
+                return ((string)(this["ftpNotandi"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string ftpLykilorð {
+            get {
+                return ((string)(this["ftpLykilorð"]));
             }
         }
     }
