@@ -330,6 +330,12 @@ namespace Geymsluskrá
 
         private void m_btnBreytaEinum_Click(object sender, EventArgs e)
         {
+            // With no record shown there is nothing to change; m_strCurrAuðkenni still names the
+            // last record shown.
+            if (m_dt.Rows.Count == 0 || m_strOrd == "")
+            {
+                return;
+            }
             string strSpurning = "Vildu skipta út '{0}' í '{1}' í afhendingu {3}?";
             System.Windows.Forms.DialogResult rs;
             rs = System.Windows.Forms.MessageBox.Show(string.Format(strSpurning, m_strOrd, m_strBreyta, m_dt.Rows.Count, m_strCurrAuðkenni), "Breyta öllum", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -378,20 +384,25 @@ namespace Geymsluskrá
             m_btnHaettaVid.Enabled = true;
             m_iIndex = 0;
             // r and m_iIndex advance together, so sýna fills "verður" for r before that value is
-            // read and saved under r's identifier.
+            // read and saved under r's identifier. A row that sýna left without "verður" (no match
+            // shown, e.g. an empty search word) is not saved.
             foreach (DataRow r in m_dt.Rows)
             {
                 sýna(m_strOrd, m_strBreyta);
                 string strb =  m_dt.Rows[m_iIndex]["verður"].ToString();
-                ClassLibrary.cSkráning.uppFaeraYfirlit_innihald(r["auðkenni"].ToString(), strb, m_strRitskodun, finnaDalk());
+                if (m_dt.Rows[m_iIndex]["verður"] != DBNull.Value)
+                {
+                    ClassLibrary.cSkráning.uppFaeraYfirlit_innihald(r["auðkenni"].ToString(), strb, m_strRitskodun, finnaDalk());
+                }
 
                 m_iIndex++;
                 // DoEvents lets a click on Hætta við run and set m_bHaetta. The flag is checked
                 // after each save, so records saved before cancelling stay saved. After a cancel
-                // the table is not reloaded.
+                // the table is not reloaded, and the index is kept on its last row.
                 Application.DoEvents();
                 if (m_bHaetta)
                 {
+                    m_iIndex = Math.Min(m_iIndex, m_dt.Rows.Count - 1);
                     break;
                 }
             }
@@ -434,7 +445,8 @@ namespace Geymsluskrá
         private void m_btnAB_Click(object sender, EventArgs e)
         {
             // Switches between the locked and the censored copy, reloads the table, and relabels
-            // the button to offer the copy just left. m_iIndex is kept.
+            // the button to offer the copy just left. m_iIndex is kept, pulled back to the new
+            // table's last row where it lies past it.
             switch (m_strRitskodun)
             {
                 case "ritskoðað":
@@ -445,6 +457,7 @@ namespace Geymsluskrá
                         this.Text = string.Format("Finna og breyta afhendingu {0} ({1})", m_strAuðkenni, m_strRitskodun);
                         if (m_dt.Rows.Count != 0)
                         {
+                            m_iIndex = Math.Min(m_iIndex, m_dt.Rows.Count - 1);
                             sýna(m_strOrd, m_strBreyta);
                         }
                         else
@@ -465,6 +478,7 @@ namespace Geymsluskrá
                         this.Text = string.Format("Finna og breyta afhendingu {0} ({1})", m_strAuðkenni, m_strRitskodun);
                         if (m_dt.Rows.Count != 0)
                         {
+                            m_iIndex = Math.Min(m_iIndex, m_dt.Rows.Count - 1);
                             sýna(m_strOrd, m_strBreyta);
                         }
                         else

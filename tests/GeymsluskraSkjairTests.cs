@@ -130,11 +130,37 @@ namespace Geymsluskra.Tests
                 velja(frmGluggi, afh.ID);
                 Prufugluggi.velja(frmGluggi, "m_nodFinnaBreyta");
                 frmFinnaBreyta frm = frmGluggi.OwnedForms.OfType<frmFinnaBreyta>().Single();
-                Prufugluggi.svið<TextBox>(frm, "m_tboFinnaFaerslur").Text = "bréf";
-                Prufugluggi.svið<TextBox>(frm, "m_tboBreytaFaerslur").Text = "skjöl";
-                Assert.Equal(auðkenni(1) + "-A - 1/3", Prufugluggi.svið<Label>(frm, "m_lblTitll").Text);
+                TextBox tboFinna = Prufugluggi.svið<TextBox>(frm, "m_tboFinnaFaerslur");
+                Label lblTitill = Prufugluggi.svið<Label>(frm, "m_lblTitll");
+                // Án leitarorðs breytir "Breyta öllum" engu.
                 Prufugluggi.svið<Button>(frm, "m_btnBreytaOllum").PerformClick();
-                Assert.Equal("Engar færslur fundust", Prufugluggi.svið<Label>(frm, "m_lblTitll").Text);
+                tboFinna.Text = "bréf";
+                Prufugluggi.svið<TextBox>(frm, "m_tboBreytaFaerslur").Text = "skjöl";
+                Assert.Equal(auðkenni(1) + "-A - 1/3", lblTitill.Text);
+                // Orð sem finnst hvergi: "Breyta" vistar ekki yfir færsluna sem sást síðast.
+                tboFinna.Text = "bréfx";
+                Prufugluggi.svið<Button>(frm, "m_btnBreytaEinum").PerformClick();
+                Assert.Equal("Bréf hreppsins", Prufugrunnur.gildi(Prufugrunnur.Innri, "SELECT `yfirlit_innihald` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", auðkenni(1) + "-A")));
+                tboFinna.Text = "bréf";
+                Prufugluggi.svið<Button>(frm, "m_btnBreytaOllum").PerformClick();
+                Assert.Equal("Engar færslur fundust", lblTitill.Text);
+
+                // Hætt við á síðustu færslu: taflan er ekki lesin aftur og sú færsla sýnist áfram.
+                tboFinna.Text = "skjöl";
+                Button btnHætta = Prufugluggi.svið<Button>(frm, "m_btnHaettaVid");
+                EventHandler hætta = (s, e) => { if (lblTitill.Text.EndsWith(" 3/3")) btnHætta.PerformClick(); };
+                lblTitill.TextChanged += hætta;
+                Prufugluggi.svið<Button>(frm, "m_btnBreytaOllum").PerformClick();
+                lblTitill.TextChanged -= hætta;
+                Prufugluggi.svið<TextBox>(frm, "m_tboBreytaFaerslur").Text = "skjal";
+                Assert.Equal(auðkenni(1) + "-A-A-0001-02 - 3/3", lblTitill.Text);
+
+                // Á vefnum finnst orðið í færri færslum: sú síðasta þar sýnist.
+                tboFinna.Text = "skj";
+                Prufugluggi.svið<Button>(frm, "m_btnFInnaSidustu").PerformClick();
+                Assert.Equal(auðkenni(1) + "-A-A-0001-02 - 4/4", lblTitill.Text);
+                Prufugluggi.svið<Button>(frm, "m_btnAB").PerformClick();
+                Assert.Equal(auðkenni(1) + " - 1/1", lblTitill.Text);
             }
 
             string strSql = "SELECT `yfirlit_innihald` FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '-%') ORDER BY `auðkenni`";
