@@ -155,6 +155,8 @@ namespace Geymsluskrá
             this.m_dgvListi.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
             this.m_dgvListi.DataSource = dt;
+            // The radio-button filters work on the table the grid last loaded.
+            this.m_dtStaðsetningar_current = dt;
 
         }
 
@@ -309,8 +311,12 @@ namespace Geymsluskrá
             DataTable Staðsetningar = new DataTable();
 
             Staðsetningar = cStaðsetning.sækjaStaðsetningar(strHús, strHerbergi, strStæða, strHilla);
+            // As for a room, the filters' table keeps the ticks in its "valid" column.
+            Staðsetningar.Columns.Add(new DataColumn("valid"));
+            Staðsetningar = this.hakkaStaði(Staðsetningar);
             this.m_lblMetrar.Text = cStaðsetning.sækjaMetraFjölda(strHús, strHerbergi, strStæða, strHilla);
             this.m_dgvListi.DataSource = Staðsetningar;
+            this.m_dtStaðsetningar_current = Staðsetningar;
 
             #region DataGridViewProperties
             this.m_dgvListi.RowHeadersVisible = false;
@@ -551,9 +557,13 @@ namespace Geymsluskrá
 
         private void m_comStaeda_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Ticks are collected before sýnaStæðu may rebind the grid.
-            this.merkjaStaði();
-            this.sýnaStæðu(m_comHus.SelectedValue.ToString(), m_comHerbergi.SelectedValue.ToString(), m_comStaeda.SelectedValue.ToString());
+            // The index is -1 while the combo is being rebound. Ticks are collected before
+            // sýnaStæðu may rebind the grid.
+            if (m_comStaeda.SelectedIndex != -1)
+            {
+                this.merkjaStaði();
+                this.sýnaStæðu(m_comHus.SelectedValue.ToString(), m_comHerbergi.SelectedValue.ToString(), m_comStaeda.SelectedValue.ToString());
+            }
         }
 
         private void sýnaStæðu(string hús, string herbergi, string stæða)
@@ -561,8 +571,8 @@ namespace Geymsluskrá
             // Index 0 is the placeholder and leaves the grid as it is.
             if (m_comStaeda.SelectedIndex != 0)
             {
-                // This value becomes the start of the result string built in m_btnStaðFesta_Click.
-                this.m_strStaður = "stæða";
+                // The result string built in m_btnStaðFesta_Click starts empty.
+                this.m_strStaður = string.Empty;
 
                 this.m_dtbStaðsetningarSTÆÐA = cStaðsetning.sækjaStaðsetningar(m_comHus.SelectedValue.ToString(), m_comHerbergi.SelectedValue.ToString(), m_comStaeda.SelectedValue.ToString());
                 DataColumn valid = new DataColumn("valid");

@@ -238,6 +238,12 @@ namespace Geymsluskra.Tests
                 velja(iID);
                 þegarOpnast(f => f is frmStaðsetningaListi, f =>
                 {
+                    // "Ekki tómar" sýnir hillur herbergisins sem eitthvað er á, "Allt" þær allar aftur.
+                    Func<IEnumerable<string>> sýndar = () => Prufugluggi.svið<DataGridView>(f, "m_dgvListi").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colStaðsetning"].Value.ToString());
+                    Prufugluggi.svið<RadioButton>(f, "m_rdbEkkiTomar").Checked = true;
+                    Assert.Empty(sýndar().Intersect(arrHillur));
+                    Prufugluggi.svið<RadioButton>(f, "m_rdbAllt").Checked = true;
+                    Assert.Equal(arrHillur, sýndar().Intersect(arrHillur));
                     foreach (DataGridViewRow r in Prufugluggi.svið<DataGridView>(f, "m_dgvListi").Rows)
                         if (arrHillur.Contains(r.Cells["colStaðsetning"].Value.ToString())) r.Cells["m_chbValid"].Value = true;
                     Prufugluggi.allar(f).OfType<Button>().Single(b => b.Name == "m_btnStaðFesta").PerformClick();
