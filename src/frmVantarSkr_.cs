@@ -34,10 +34,14 @@ namespace Geymsluskrá
 
         private void frmVantarSkrá_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the form from being disposed, so the same instance can be
-            // shown again.
-            e.Cancel = true;
-            this.Hide();
+            // Cancelling the user's close keeps the form from being disposed, so the same instance
+            // can be shown again. Any other close (the application exiting, Windows shutting
+            // down) goes ahead.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void m_dgvAthugasemdir_CellContentClick(object sender, DataGridViewCellEventArgs e)

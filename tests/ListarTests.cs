@@ -81,6 +81,14 @@ namespace Geymsluskra.Tests
                     smella(dgv, röð(dgv, "colID", iVantar), "colStaða", "m_dgvAthugasemdir_CellContentClick");
                     Assert.Equal("Afgreitt", Prufugrunnur.gildi(Prufugrunnur.Innri, "SELECT `staða` FROM `afhendingar_vantar` WHERE `id` = @i", ("@i", iVantar)));
                     Assert.Null(röð(dgv, "colID", iVantar));
+
+                    // Notandinn lokar: listinn felst og lifir. Forritið hættir: lokunin stendur.
+                    frm.Close();
+                    Assert.False(frm.Visible);
+                    Assert.False(frm.IsDisposed);
+                    FormClosingEventArgs lokun = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    typeof(frmVantarSkrá).GetMethod("frmVantarSkrá_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, lokun });
+                    Assert.False(lokun.Cancel);
                 }
                 finally { frm.Dispose(); }
             }
