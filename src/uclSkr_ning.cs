@@ -217,7 +217,9 @@ namespace Geymsluskrá
             }
             else
             {
+                hreinsaForm();
                 Skráning.hreinsaHlut();
+                m_dtbStaðsetningar = null;
                 m_strStaðsetningar = "";
                 sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
                 method("");
@@ -226,6 +228,8 @@ namespace Geymsluskrá
             string strAuðkenni = Skráning.Auðkenni;
             string[] strAuðkenniSundurlið = strAuðkenni.Split('-');
 
+            // A part the identifier lacks leaves its key empty rather than the last record's.
+            m_strAfhending = m_strYfirskjalaflokkur = m_strSkjalaflokkur = m_strKassi = string.Empty;
             try //lendir í villu þegar sundurskipting strengs er gerð
             {
                 m_strAfhending = string.Join("-", strAuðkenniSundurlið, 0, 5);
@@ -363,7 +367,7 @@ namespace Geymsluskrá
             if (Skráning.Upplýsingastig != "Afhending")
             {
                 string[] strAuðkenniSundurlið = Skráning.Auðkenni.Split('-');
-                string strAuðkenniParsað = strAuðkenniSundurlið[0] + "-" + strAuðkenniSundurlið[1] + "-" + strAuðkenniSundurlið[2] + "-" + strAuðkenniSundurlið[3] + "-" + strAuðkenniSundurlið[4];
+                string strAuðkenniParsað = string.Join("-", strAuðkenniSundurlið, 0, Math.Min(5, strAuðkenniSundurlið.Length));
 
                 //fyllum út skjalamyndara hlutann:
                 tboHeiti_skjalamyndara.Text = Skráning.HeitiSkjalamyndara;

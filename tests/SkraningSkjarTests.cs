@@ -94,6 +94,12 @@ namespace Geymsluskra.Tests
                 Assert.Equal(new[] { "0", "/2" }, new[] { texti("m_tboFærsla"), texti("m_lblFaerslaAf") });
                 ((Button)stýring("m_btnFyrri")).PerformClick();
                 Assert.Equal(rót.ID, ucl.Skráning.ID);
+
+                // Engin skráning (id 0) á eftir skráningu á staðsetningu: reitirnir og sagan tæmast.
+                frm.sýnaSkráningu(m_arrInnri[1]);
+                frm.sýnaSkráningu(0);
+                Assert.Empty(Prufugluggi.stýring<ListBoxControl>(ucl, "lboStaðsetningarsaga").Items);
+                Assert.Equal(new[] { "", "" }, new[] { texti("tboAuðkenni"), texti("tboStaðsetningar") });
                 frm.Close();
             }
         }
