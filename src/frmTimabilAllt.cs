@@ -145,7 +145,6 @@ namespace Geymsluskrá
 
           m_lblEittStada.Text = string.Format("Færsla {0}/{1}", m_iNumerFaersla, m_iFjoldiFaersla);
           m_lbYfirskjalaflokka.Text = string.Format("Yfirskjalaflokkur {0}/{1}", m_iNumerYfirskjalaflokkur, dtYfirskjalaflokkaUndirAfhendingu.Rows.Count);
-          m_iNumerFaersla = 0;
           m_iNumerYfirskjalaflokkur = 0;
 
           // The deposit's own span is set only after every box and series under it has been set in
@@ -154,6 +153,8 @@ namespace Geymsluskrá
           global::ClassLibrary.cSkráning.setjaTímabilAfhendingarYtri(sAuðkenni);
           m_iNumerFaersla++;
           m_pgbEitt.Position = m_iNumerFaersla;
+          // The per-deposit count starts again from 0 for the next deposit.
+          m_iNumerFaersla = 0;
 
           System.Windows.Forms.Application.DoEvents();
 
