@@ -111,8 +111,13 @@ namespace Geymsluskrá
 
         private void frmAthaSkjal_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
-            this.Hide();
+            // Only the user's close is cancelled, to hide the list; the application exiting or
+            // Windows shutting down goes ahead.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
         private void m_chbOafgreitt_CheckedChanged(object sender, EventArgs e)
         {

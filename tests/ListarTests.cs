@@ -57,6 +57,10 @@ namespace Geymsluskra.Tests
                     Prufugluggi.velja(frmGluggi, "m_nodAthugasemdir");
                     Assert.Same(frm, Prufugluggi.svið<frmAthaSkjal>(frmGluggi, "m_frmAthugasemdir"));
                     Assert.True(frm.Visible);
+                    // Forritið hættir: lokunin stendur.
+                    FormClosingEventArgs lokun = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    typeof(frmAthaSkjal).GetMethod("frmAthaSkjal_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, lokun });
+                    Assert.False(lokun.Cancel);
                 }
                 finally { frm.Dispose(); }
             }
