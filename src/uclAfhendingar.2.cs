@@ -84,9 +84,9 @@ namespace Geymsluskrá
 
                 eprVillur.SetError(m_tboVorsluNumer, "");
             // Runs after the per-field checks and may overwrite their result for the year fields.
-            // It applies only when both range boxes hold exactly four digits once the mask
-            // placeholders "_" are stripped, which is the paper (year-only) mask.
-            if (e.NewValue.ToString().Length == 4 && fromYear.Text.Replace("_", "").Length == 4 && m_tboTilar.Text.Replace("_", "").Length == 4)
+            // It applies only to the two range boxes, and only when both hold exactly four digits
+            // once the mask placeholders "_" are stripped, which is the paper (year-only) mask.
+            if ((c1.Name == m_tboTilar.Name || c1.Name == fromYear.Name) && e.NewValue.ToString().Length == 4 && fromYear.Text.Replace("_", "").Length == 4 && m_tboTilar.Text.Replace("_", "").Length == 4)
             {
                 // For the "to" field the new value must not be below the stored "from" year.
                 // Example: from 1990, typing 1985 into "to" sets the error.
@@ -160,7 +160,8 @@ namespace Geymsluskrá
                 }
             }
             // In paper mode a year box that is neither four characters nor empty gets a length
-            // error. This runs last, so it overrides an earlier clear for the same box.
+            // error. This runs last, so it overrides an earlier clear for the same box. An emptied
+            // year box clears both year boxes' errors; other boxes leave them as they are.
             if (m_rdbPappir.Checked == true && e.NewValue.ToString().Length != 4)
             {
                 if (c1.Name == m_tboTilar.Name && e.NewValue.ToString().Length != 4 && e.NewValue.ToString() != string.Empty)
@@ -169,7 +170,7 @@ namespace Geymsluskrá
                 else if (c1.Name == fromYear.Name && e.NewValue.ToString().Length != 4 && e.NewValue.ToString() != string.Empty)
 
                     eprVillur.SetError(c1, "Frá ár þarf að vera 4 tölustafir ", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-                else
+                else if (c1.Name == m_tboTilar.Name || c1.Name == fromYear.Name)
                 {
                     eprVillur.SetError(m_tboTilar, "");
                     eprVillur.SetError(fromYear, "");
@@ -413,7 +414,7 @@ namespace Geymsluskrá
         }
 
         /// <summary>
-        /// After the dialog, the original content and shelf metres are kept in the remarks before
+        /// After the dialog, the original content and shelf metres are added to the remarks before
         /// shelf metres are replaced with the sum of the parts. Null metre values are skipped.
         /// </summary>
         private void m_btnSkraGjaldThrott_Click(object sender, EventArgs e)
@@ -426,7 +427,7 @@ namespace Geymsluskrá
                 this.m_dgvThrottabu.Visible = true;
                 this.m_tboInniHald.Visible = false;
                 this.m_dgvThrottabu.DataSource = frm.m_dt;
-                m_tboAthugasemdir.Text = "Upphafleg innhaldskráning: \r\n" + m_tboInniHald.Text + "\r\n Skráðir hillumetar: \r\n" + this.m_tboHilluMetrar.Text;
+                m_tboAthugasemdir.Text = (m_tboAthugasemdir.Text == string.Empty ? string.Empty : m_tboAthugasemdir.Text + "\r\n") + "Upphafleg innhaldskráning: \r\n" + m_tboInniHald.Text + "\r\n Skráðir hillumetar: \r\n" + this.m_tboHilluMetrar.Text;
                 double Metrar = 0;
                 this.m_tboHilluMetrar.Text = string.Empty;
                 foreach (DataRow item in frm.m_dt.Rows)
@@ -459,13 +460,14 @@ namespace Geymsluskrá
             m_dgvThrottabu.Rows[e.RowIndex].ErrorText = string.Empty;
             m_dgvThrottabu.CurrentRow.DefaultCellStyle.BackColor = m_currentColor;
             // Column 4 is taken to be the shelf-metre column. Its total is recomputed over every
-            // row, and a null value converts to 0.
+            // row; an empty value (null or database null) counts as 0.
             if (e.ColumnIndex == 4)
             {
                 double Metrarsum = 0;
                 foreach (DataGridViewRow item in this.m_dgvThrottabu.Rows)
                 {
-                    Metrarsum = Metrarsum + Convert.ToDouble(item.Cells[4].Value);
+                    if (item.Cells[4].Value != DBNull.Value)
+                        Metrarsum = Metrarsum + Convert.ToDouble(item.Cells[4].Value);
                 }
                 this.m_tboHilluMetrar.Text = Metrarsum.ToString();
             }

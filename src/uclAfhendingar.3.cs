@@ -275,8 +275,10 @@ namespace Geymsluskrá
 
                 strHeiti = afhend.Heiti;
 
-                // Removes characters Windows forbids in folder names. "Skjöl: A/B" becomes "Skjöl
-                // A_B". A name left empty falls back to the placeholder.
+                // Removes characters Windows forbids in folder names, as the save that makes the
+                // folder does. "Skjöl: A/B?" becomes "Skjöl A_B". A name left empty falls back to
+                // the placeholder.
+                strHeiti = strHeiti.Replace("?", "");
                 strHeiti = strHeiti.Replace(":", "");
                 strHeiti = strHeiti.Replace("\"", "");
                 strHeiti = strHeiti.Replace("/", "_");
@@ -292,6 +294,7 @@ namespace Geymsluskrá
             {
                 strHeiti = skra.Heiti;
 
+                strHeiti = strHeiti.Replace("?", "");
                 strHeiti = strHeiti.Replace(":", "");
                 strHeiti = strHeiti.Replace("\"", "");
                 strHeiti = strHeiti.Replace("/", "_");
@@ -305,7 +308,12 @@ namespace Geymsluskrá
             }
 
             // The folder name follows the pattern "<root>\<heiti> <ár>_<númer>". Starting a folder
-            // path opens it in Explorer, and a path that does not exist throws.
+            // path opens it in Explorer; a folder not made yet is named to the user instead.
+            if (!System.IO.Directory.Exists(strPath))
+            {
+                MessageBox.Show("Vinnumappa afhendingarinnar er ekki til:\r\n" + strPath, "Villa");
+                return;
+            }
             System.Diagnostics.Process.Start(strPath);
         }
 

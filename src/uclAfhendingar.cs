@@ -197,10 +197,10 @@ namespace Geymsluskrá
 
             #region Athugum þvi næst athendingaár og númer vistun
             // Convert.ToInt32 throws on an empty or non-numeric year or number. A matching
-            // year/number pair blocks only new records (ID 0), so an existing record can keep its
-            // own pair.
+            // year/number pair blocks the save unless it is the record's own (a new record, ID 0,
+            // has none), so an existing record can keep its own pair but not take another's.
             System.Data.DataTable dtTmp = cAfhendingaskra.sækjaIDfraAriNrDataTable(Convert.ToInt32(m_tboAfhendingár.Text), Convert.ToInt32(m_tboAfhendingNumer.Text));
-            if (dtTmp.Rows.Count != 0 && skra.ID == 0)
+            if (dtTmp.Rows.Count != 0 && Convert.ToInt32(dtTmp.Rows[0]["ID"]) != skra.ID)
             {
                 XtraMessageBox.Show(this, string.Format("Afhending með heitið \"{0}\" hefur sama afhendingaár og afhendinganúmer", dtTmp.Rows[0]["heiti"]), "Villa!", MessageBoxButtons.OK);
                 return false;
@@ -267,6 +267,7 @@ namespace Geymsluskrá
                         strTmpThrotHeiti = row.Cells["colHeiti"].Value.ToString();
                         strTmpSkiptalok = row.Cells["colSkiptalok"].Value.ToString();
 
+                        strTmpHillu = 0;
                         if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                         {
 
@@ -365,6 +366,7 @@ namespace Geymsluskrá
                                 strTmpGjaldthrotHeiti = row.Cells["colHeiti"].Value.ToString();
                                 strTmpGjaldthrotSkiptalok = row.Cells["colSkiptalok"].Value.ToString().Trim();
 
+                                strTmpGjaldthrotHillumetrar = 0;
                                 if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                                 {
                                     strTmpGjaldthrotHillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
@@ -404,6 +406,7 @@ namespace Geymsluskrá
                                 strTmpGjaldTmpHheiti = row.Cells["colHeiti"].Value.ToString();
                                 strTmpGjaldTmpSkiptalok = row.Cells["colSkiptalok"].Value.ToString();
 
+                                strTmpGjaldTmpillumetrar = 0;
                                 if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                                 {
                                     strTmpGjaldTmpillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
@@ -475,6 +478,7 @@ namespace Geymsluskrá
                             strTmpGjaldTmpHheiti = row.Cells["colHeiti"].Value.ToString();
                             strTmpGjaldTmpSkiptalok = row.Cells["colSkiptalok"].Value.ToString();
 
+                            strTmpGjaldTmpillumetrar = 0;
                             if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                             {
                                 strTmpGjaldTmpillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);

@@ -44,9 +44,20 @@ namespace Geymsluskra.Tests
             m_ucl = Prufugluggi.svið<uclAfhendingar>(m_frm, "m_uclAfhendingar");
             string strHeiti = "Skjalasafn Þórunnar á Ökrum " + m_strMerki;
             s<TextEdit>("m_tboHeitiSafns").Text = strHeiti;
+            // Pappír: villa í ártali tímabilsins stendur þótt slegið sé í aðra reiti.
+            s<RadioButton>("m_rdbPappir").Checked = true;
+            Action<string, string> slá = (strNafn, strTexti) => s<TextEdit>(strNafn).Controls[0].Text = strTexti;
+            Func<string> villaTilárs = () => s<ErrorProvider>("eprVillur").GetError(s<TextEdit>("m_tboTilar"));
+            slá("fromYear", "1990");
+            slá("m_tboTilar", "1985");
             s<TextEdit>("m_tboAfhendingár").Text = m_iÁr.ToString();
             Assert.Equal("001", s<TextEdit>("m_tboAfhendingNumer").Text);
+            Assert.Equal("Til ár er lægra en frá ár ", villaTilárs());
+            slá("m_tboTilar", "199");
             s<TextEdit>("m_tboAfhendingarAdili").Text = "Sigríður Þórðardóttir";
+            Assert.Equal("Til ár þarf að vera 4 tölustafir ", villaTilárs());
+            slá("m_tboTilar", "1995");
+            Assert.Equal("", villaTilárs());
             s<TextEdit>("m_tboHilluMetrar").Text = "2,5";
             s<MemoEdit>("m_tboInniHald").Text = "Bréf og dagbækur";
             s<RadioButton>("m_rdbPappir").Checked = true;
@@ -95,6 +106,15 @@ namespace Geymsluskra.Tests
             Assert.Equal(new[] { "Skjalasafn Þórunnar " + m_strMerki, "2,50" }, new[] { new cAfhendingaskra(iID).Heiti, new cAfhendingaskra(iID).Hillumetrar });
             Assert.True(Directory.Exists(@"fylgiskjol\Skjalasafn Þórunnar " + m_strMerki + " " + m_iÁr + "_1"));
             Assert.False(Directory.Exists(@"fylgiskjol\" + strHeiti + " " + m_iÁr + "_1"));
+
+            // Breytt afhending tekur ekki ár og númer annarrar.
+            cAfhendingaskra önnur = nýAfhending("Opinbert safn");
+            velja(iID);
+            s<TextEdit>("m_tboAfhendingNumer").Text = önnur.Afhendinganúmer.ToString("000");
+            villa = svara("Villa!", "Í lagi");
+            Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
+            Assert.Equal("Afhending með heitið \"" + önnur.Heiti + "\" hefur sama afhendingaár og afhendinganúmer", villa());
+            Assert.Equal(1, new cAfhendingaskra(iID).Afhendinganúmer);
         }
 
         [Fact]
@@ -174,13 +194,25 @@ namespace Geymsluskra.Tests
                 DataGridView dgv = Prufugluggi.svið<DataGridView>(f, "m_dgvListi");
                 dgv.Rows.Add("0", "", "Þrotabú Íshússins hf.", "15.03.2010", "1,5");
                 dgv.Rows.Add("0", "", "Þrotabú Ölgerðarinnar ehf.", "01.02.2003", "2");
+                // Þrotabú án hillumetra.
+                dgv.Rows.Add("0", "", "Þrotabú Síldarvinnslunnar hf.", "30.06.1999");
                 Prufugluggi.svið<SimpleButton>(f, "m_btnSkraGjaldThrott").PerformClick();
             });
             s<Button>("m_btnSkraGjaldThrott").PerformClick();
             Assert.Equal("3,5", s<TextEdit>("m_tboHilluMetrar").Text);
+            // Hillumetrum breytt í töflunni: samtalan telur þrotabúið án hillumetra sem 0.
+            DataGridView dgvÞrotabú = s<DataGridView>("m_dgvThrottabu");
+            dgvÞrotabú.Focus();
+            dgvÞrotabú.CurrentCell = dgvÞrotabú.Rows[1].Cells["colHillumetrar"];
+            dgvÞrotabú.BeginEdit(true);
+            dgvÞrotabú.EditingControl.Text = "2,5";
+            dgvÞrotabú.EndEdit();
+            Assert.Equal("4", s<TextEdit>("m_tboHilluMetrar").Text);
             Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
-            Assert.Equal(new[] { "Þrotabú Íshússins hf.", "Þrotabú Ölgerðarinnar ehf." }, þrotabú(iID));
+            Assert.Equal(new[] { "Þrotabú Íshússins hf.", "Þrotabú Ölgerðarinnar ehf.", "Þrotabú Síldarvinnslunnar hf." }, þrotabú(iID));
+            Assert.Equal(new[] { 1.5m, 2.5m, 0m }, cAfhendingaskra.sækjaÞrotabú(iID).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["hillumetrar"])));
             Assert.StartsWith("Heiti þrotabús \t Skiptalok \t hillumetrar \r\n\r\nÞrotabú Íshússins hf. \t 15.03.2010 \t 1,5", new cAfhendingaskra(iID).Innihald);
+            Assert.EndsWith("Þrotabú Síldarvinnslunnar hf. \t 30.06.1999 \t 0\r\n", new cAfhendingaskra(iID).Innihald);
 
             // Töflureiknir með þremur þrotabúum kemur í stað þeirra.
             string strMappa = Path.Combine(Path.GetTempPath(), "throtabu_" + m_strMerki);
@@ -195,6 +227,17 @@ namespace Geymsluskra.Tests
             Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
             Assert.Equal(new[] { "Þrotabú Íshússins hf.", "Þrotabú Ölgerðarinnar ehf.", "Þrotabú Æðarvarps sf." }, þrotabú(iID));
             Assert.Equal("4,25", new cAfhendingaskra(iID).Hillumetrar);
+        }
+
+        [Fact]
+        public void VinnumappaSemEkkiErTilErNefnd()
+        {
+            cAfhendingaskra afh = nýAfhending("einkaskjalasafn");
+            m_frm = Prufugluggi.opna();
+            velja(afh.ID);
+            Func<string> villa = svara("Villa", "OK");
+            s<Button>("m_btnVinnuSkjol").PerformClick();
+            Assert.Equal("Vinnumappa afhendingarinnar er ekki til:\r\nfylgiskjol\\" + afh.Heiti + " " + m_iÁr + "_1", villa());
         }
 
         [Fact]
