@@ -31,8 +31,13 @@ namespace Geymsluskrá
                     ds.ReadXml(reader, XmlReadMode.InferSchema);
                 }
                 // Rows are read from the elements the inferred schema names ROW; a file without
-                // them leaves dt null.
+                // them leaves dt null, which is told to the user and nothing is imported.
                 DataTable dt = ds.Tables["ROW"];
+                if (dt == null)
+                {
+                    MessageBox.Show("Engar afhendingar (ROW) fundust í skránni.", "Villa");
+                    return;
+                }
                 // One step per row, so the bar is full once the last row has been saved.
                 m_pgbAfhending.Maximum = dt.Rows.Count;
                 m_pgbAfhending.Step = 1;

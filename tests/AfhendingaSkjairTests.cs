@@ -39,10 +39,19 @@ namespace Geymsluskra.Tests
                 röð("3", iÁr.ToString(), "Skiptastjóri", "Þrotabú Íshússins hf. " + strMerki, "Einkaskjalasöfn", "") +
                 "</FMPDSORESULT>\n", new UTF8Encoding(false));
 
+            // Skrá án færslna (ROW): sagt frá því og ekkert flutt inn.
+            string strTóm = Path.Combine(m_strMappa, "tom.xml");
+            File.WriteAllText(strTóm, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<FMPDSORESULT xmlns=\"\">\n<ERRORCODE>0</ERRORCODE>\n</FMPDSORESULT>\n");
+
             using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
                 Prufugluggi.velja(frmGluggi, "m_nodFlytjaInnAfhendingar");
                 frmAfhendingInn frm = frmGluggi.OwnedForms.OfType<frmAfhendingInn>().Single();
+                Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "m_ofdAfhendingar"), strTóm);
+                Func<string> texti = svaraGlugga("Villa", "OK");
+                Prufugluggi.svið<Button>(frm, "m_btnFlytjaInn").PerformClick();
+                Assert.Equal("Engar afhendingar (ROW) fundust í skránni.", texti());
+
                 Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "m_ofdAfhendingar"), strSkrá);
                 Prufugluggi.svið<Button>(frm, "m_btnFlytjaInn").PerformClick();
 
