@@ -170,12 +170,18 @@ namespace Geymsluskrá
                     {
                         cVörslustofnun clsVörsla = new cVörslustofnun(cNotandi.VirkurNotandi.VörslustofnunID);
 
-                        clsVörsla.FjoldiPantana = Convert.ToInt32(m_tboFjoldiPantana.Text);
+                        int iFjoldiPantana;
+                        if (!int.TryParse(m_tboFjoldiPantana.Text, out iFjoldiPantana))
+                        {
+                            MessageBox.Show("Hámarksfjöldi pantana verður að vera heiltala.", "Villa");
+                            return;
+                        }
+                        clsVörsla.FjoldiPantana = iFjoldiPantana;
                         clsVörsla.Tolvupostur = m_tboTolvuPostur.Text;
                         clsVörsla.Server = m_tboServer.Text;
                         clsVörsla.User = m_tboUser.Text;
                         clsVörsla.Pass = this.base64Encode(m_tboPass.Text);
-                        clsVörsla.uppStig = m_comUppStig.SelectedItem.ToString();
+                        clsVörsla.uppStig = Convert.ToString(m_comUppStig.SelectedItem);
                         clsVörsla.Fylgiskjol = m_tboFylgiSkjol.Text;
                         if (m_tboMyndirStadur.Text.EndsWith("/") == false)
                         {
@@ -190,7 +196,7 @@ namespace Geymsluskrá
                     }
                     else
                     {
-                        if (m_tboVefSlod.Text.Contains("http://") == true)
+                        if (m_tboVefSlod.Text.Contains("http://") == true || m_tboVefSlod.Text.Contains("https://") == true)
                         {
                             cVörslustofnun.setjaVefSlod(m_tboVefSlod.Text);
                         }

@@ -36,6 +36,12 @@ namespace Geymsluskra.Tests
                     Button btn = Prufugluggi.stýring<Button>(ucl, "m_btnBreyta");
                     btn.PerformClick();
                     Assert.Equal("Skrá", btn.Text);
+                    // Hámarksfjöldi pantana auður: sagt frá því og haldið áfram að breyta.
+                    Prufugluggi.stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text = "";
+                    Func<string> villa = AfhendingaSkjairTests.svaraGlugga("Villa", "OK");
+                    btn.PerformClick();
+                    Assert.Equal("Hámarksfjöldi pantana verður að vera heiltala.", villa());
+                    Assert.Equal("Skrá", btn.Text);
                     Prufugluggi.stýring<TextBox>(ucl, "m_tboFjoldiPantana").Text = "7";
                     Prufugluggi.stýring<TextBox>(ucl, "m_tboTolvuPostur").Text = "pantanir@" + strNý + ".is";
                     Prufugluggi.stýring<TextBox>(ucl, "m_tboServer").Text = "póstur." + strNý;
@@ -62,6 +68,14 @@ namespace Geymsluskra.Tests
                     Assert.Equal("Skjal", Prufugluggi.stýring<ComboBox>(ucl, "m_comUppStig").SelectedItem);
                     Assert.Equal(strNýrServer + "/", Prufugluggi.stýring<TextBox>(ucl, "m_tboMyndirStadur").Text);
                     Assert.Equal(@"\\þjónn\fylgiskjöl_" + strNý, Prufugluggi.stýring<TextBox>(ucl, "m_tboFylgiSkjol").Text);
+
+                    // Ekkert upplýsingastig valið: vistað autt.
+                    Button btn = Prufugluggi.stýring<Button>(ucl, "m_btnBreyta");
+                    btn.PerformClick();
+                    Prufugluggi.stýring<ComboBox>(ucl, "m_comUppStig").SelectedIndex = -1;
+                    btn.PerformClick();
+                    Assert.Equal("Breyta", btn.Text);
+                    Assert.Equal("", new cVörslustofnun(iVarsla).uppStig);
                 }
                 Assert.Equal(Convert.ToBase64String(Encoding.UTF8.GetBytes("lykilorð þetta")), new cVörslustofnun(iVarsla).Pass);
 
