@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 
 using System.Diagnostics;
+using System.Security;
 using System.Xml;
 
 #endregion
@@ -13,6 +14,8 @@ namespace Geymsluskrá
     public class frmApeEAG : Form
     {
         private int m_iVarsla;
+        // The file that buaTilXml last saved, which the open button opens.
+        private string m_strVistuðSkrá = string.Empty;
         private GroupBox m_grbSamskipti;
         private TextBox m_tboHeimilsfang;
         private Label m_lblHeimilisfang;
@@ -129,13 +132,13 @@ namespace Geymsluskrá
 
 
             //header
-            strXml += "<eagheader countryencoding=\"iso3166-1\" dateencoding=\"iso8601\" langencoding=\"iso639-2b\" repositoryencoding=\"iso15511\" scriptencoding=\"iso15924\" status=\"edited\"> <eagid>" + VL.LýsandiAuðkenni + "</eagid>";
+            strXml += "<eagheader countryencoding=\"iso3166-1\" dateencoding=\"iso8601\" langencoding=\"iso639-2b\" repositoryencoding=\"iso15511\" scriptencoding=\"iso15924\" status=\"edited\"> <eagid>" + SecurityElement.Escape(VL.LýsandiAuðkenni) + "</eagid>";
 
             strXml += "<mainhist>";
 
-            strXml += "<mainevent maintype=\"create\"> <date\tcalendar=\"gregorian\" era=\"ce\" normal=\" " + VL.Dags_skráð.ToString("yyyy-MM-dd") + "\"/> </mainevent>";
+            strXml += "<mainevent maintype=\"create\"> <date\tcalendar=\"gregorian\" era=\"ce\" normal=\"" + VL.Dags_skráð.ToString("yyyy-MM-dd") + "\"/> </mainevent>";
 
-            strXml += "<mainevent maintype=\"update\"> <date\tcalendar=\"gregorian\" era=\"ce\" normal=\" " + VL.Dags_breytt.ToString("yyyy-MM-dd") + "\"/> ";
+            strXml += "<mainevent maintype=\"update\"> <date\tcalendar=\"gregorian\" era=\"ce\" normal=\"" + VL.Dags_breytt.ToString("yyyy-MM-dd") + "\"/> ";
 
             string[] simiVisuaeiningar;
 
@@ -147,30 +150,30 @@ namespace Geymsluskrá
 
             strXml += "</eagheader>";
             //Archguide
-            strXml += "<archguide><identity>\t<repositorid countrycode=\"IS\" repositorycode=\"" + VL.LýsandiAuðkenni + "\"/> ";
-            strXml += "<autform>" + VL.OpinbertHeiti + "</autform> <parform>" + VL.ErlentHeiti + "</parform> ";
+            strXml += "<archguide><identity>\t<repositorid countrycode=\"IS\" repositorycode=\"" + SecurityElement.Escape(VL.LýsandiAuðkenni) + "\"/> ";
+            strXml += "<autform>" + SecurityElement.Escape(VL.OpinbertHeiti) + "</autform> <parform>" + SecurityElement.Escape(VL.ErlentHeiti) + "</parform> ";
             strXml += "</identity>\t";
             strXml += "</archguide>";
 
             //desc(h)
             string[] Splitta;
-            // The stored address must hold at least three comma-separated parts, the second being
-            // "postcode town", or the indexing below throws IndexOutOfRangeException. Example:
-            // "Street 1, 101 Town, Land" gives street "Street 1", postalcode "101", municipality
-            // "Town" and country " Land" (only the middle part is trimmed).
-            Splitta = VL.Aðsetur.Split(',');
+            // The stored address is read as comma-separated parts, the second being "postcode
+            // town". Example: "Street 1, 101 Town, Land" gives street "Street 1", postalcode "101",
+            // municipality "Town" and country " Land" (only the middle part is trimmed). The
+            // appended separators make a missing part empty, so "Street 1" gives only a street.
+            Splitta = (VL.Aðsetur + ",,").Split(',');
             string[] SplittaLagi = null;
-            SplittaLagi = Splitta[1].Trim().Split(' ');
+            SplittaLagi = (Splitta[1].Trim() + " ").Split(' ');
 
-            strXml += "<desc> <geogarea>Europe</geogarea><country>" + Splitta[2] + "</country><municipality>" + SplittaLagi[1] + "</municipality><street>" + Splitta[0] + "</street><postalcode>" + SplittaLagi[0] + "</postalcode><telephone>" + m_tboSimi.Text + "</telephone><email href=\"" + VL.Tolvupostur + "\"/>";
+            strXml += "<desc> <geogarea>Europe</geogarea><country>" + SecurityElement.Escape(Splitta[2]) + "</country><municipality>" + SecurityElement.Escape(SplittaLagi[1]) + "</municipality><street>" + SecurityElement.Escape(Splitta[0]) + "</street><postalcode>" + SecurityElement.Escape(SplittaLagi[0]) + "</postalcode><telephone>" + SecurityElement.Escape(m_tboSimi.Text) + "</telephone><email href=\"" + SecurityElement.Escape(VL.Tolvupostur) + "\"/>";
 
-            if (!m_tboHeimaSida.Text.Contains("http://"))
+            if (!m_tboHeimaSida.Text.Contains("http://") && !m_tboHeimaSida.Text.Contains("https://"))
             {
-                strXml += "<webpage href=\"http://" + m_tboHeimaSida.Text + "\"/>";
+                strXml += "<webpage href=\"http://" + SecurityElement.Escape(m_tboHeimaSida.Text) + "\"/>";
             }
             else
             {
-                strXml += "<webpage href=\"" + m_tboHeimaSida.Text + "\"/>";
+                strXml += "<webpage href=\"" + SecurityElement.Escape(m_tboHeimaSida.Text) + "\"/>";
             }
 
 
@@ -195,15 +198,15 @@ namespace Geymsluskrá
             if (m_tboLeitVefur.Text != string.Empty)
             {
 
-                if (m_tboLeitVefur.Text.Contains("http://"))
+                if (m_tboLeitVefur.Text.Contains("http://") || m_tboLeitVefur.Text.Contains("https://"))
                 {
-                    strXml += "href=\"" + m_tboLeitVefur.Text + "\">";
-                    strXml += m_tboHeitiLeitarVefs.Text;
+                    strXml += "href=\"" + SecurityElement.Escape(m_tboLeitVefur.Text) + "\">";
+                    strXml += SecurityElement.Escape(m_tboHeitiLeitarVefs.Text);
                 }
                 else
                 {
-                    strXml += "href=\"http://" + m_tboLeitVefur.Text + "\">";
-                    strXml += m_tboHeitiLeitarVefs.Text;
+                    strXml += "href=\"http://" + SecurityElement.Escape(m_tboLeitVefur.Text) + "\">";
+                    strXml += SecurityElement.Escape(m_tboHeitiLeitarVefs.Text);
                 }
 
 
@@ -218,8 +221,8 @@ namespace Geymsluskrá
 
             //buildinginfo
             strXml += "<buildinginfo>";
-            // The text is inserted as typed, with no numeric check.
-            strXml += "<searchroom><num unit=\"site\">" + m_tboFjoldiVinnuryma.Text + "</num></searchroom>";
+            // The text is inserted as typed (escaped), with no numeric check.
+            strXml += "<searchroom><num unit=\"site\">" + SecurityElement.Escape(m_tboFjoldiVinnuryma.Text) + "</num></searchroom>";
 
             strXml += "<handicapped ";
             if (m_chbAdgengiFatladra.Checked)
@@ -232,7 +235,7 @@ namespace Geymsluskrá
             }
             strXml += "</buildinginfo>";
 
-            strXml += "<extent><num unit=\"linearmetre\">" + m_tboHilluMetrar.Text + "</num></extent>";
+            strXml += "<extent><num unit=\"linearmetre\">" + SecurityElement.Escape(m_tboHilluMetrar.Text) + "</num></extent>";
 
             strXml += "<organization><descunit classcode=\"linearmetre\" fathercode=\"\" level=\"fonds\"><unitid href=\"http://www.apenet.eu\"/><unittitle/><date calendar=\"gregorian\" era=\"ce\" normal=\"2010\"/><extent><num unit=\"linearmetre\"/></extent></descunit></organization>";
 
@@ -286,18 +289,18 @@ namespace Geymsluskrá
             strXml += "</desc> ";
             strXml += "</eag>";
 
-            // Field values are joined in without escaping, so text containing markup characters
-            // makes LoadXml throw XmlException and no file is written.
+            // Field values are joined in escaped, so text with markup characters such as "&" or
+            // "<" is written as text.
             xd.LoadXml(strXml);
 
            
 
             // ".xml" is always appended to the chosen name, so "skra" becomes "skra.xml" and
-            // "skra.xml" becomes "skra.xml.xml". m_btnOpnaSkjal_Click rebuilds the same path and
-            // must stay in step with this.
+            // "skra.xml" becomes "skra.xml.xml". m_btnOpnaSkjal_Click opens the path kept here.
             string sFile = strFileName + ".xml";
 
             xd.Save(sFile);
+            m_strVistuðSkrá = sFile;
             // This line is reached only after a successful parse and save, so the open button
             // stays disabled until a file exists.
             m_btnOpnaSkjal.Enabled = true;
@@ -327,8 +330,8 @@ namespace Geymsluskrá
 
         private void m_btnOpnaSkjal_Click(object sender, EventArgs e)
         {
-            // The path is rebuilt from the dialog's file name exactly as buaTilXml built it.
-            Process.Start (m_sfdVistaXml.FileName + ".xml");
+            // The file buaTilXml last saved; a later save dialog that was cancelled leaves it.
+            Process.Start (m_strVistuðSkrá);
         }
 
         protected override void Dispose(bool disposing)
