@@ -78,6 +78,12 @@ namespace Geymsluskrá
 			m_dgvListi.CurrentRow.DefaultCellStyle.BackColor = Color.NavajoWhite;
 		}
 
+		private void m_dgvListi_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		{
+			// Puts back the colour kept when the edit began.
+			m_dgvListi.Rows[e.RowIndex].DefaultCellStyle.BackColor = m_currentColor;
+		}
+
 		private void m_btnHættaVid_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
@@ -223,6 +229,7 @@ namespace Geymsluskrá
             this.m_dgvListi.Size = new System.Drawing.Size(533, 120);
             this.m_dgvListi.TabIndex = 44;
             this.m_dgvListi.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.m_dgvListi_CellBeginEdit);
+            this.m_dgvListi.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvListi_CellEndEdit);
             // 
             // colID
             // 

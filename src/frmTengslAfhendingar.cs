@@ -54,11 +54,15 @@ namespace Geymsluskrá
                     Close();
                 }
             }
-            catch (Exception)
+            catch (MySql.Data.MySqlClient.MySqlException ex) when (ex.Number == 1062)
             {
-                // Any exception is reported as an existing link, including lookup and conversion
-                // failures.
+                // A duplicate key: the pair is already linked.
                 System.Windows.Forms.MessageBox.Show("Þessi tengsl eru þegar skráð", "Villa");
+            }
+            catch (Exception ex)
+            {
+                // Any other failure, such as a lookup or database error, is shown as it is.
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Villa");
             }
         }
     }

@@ -23,6 +23,7 @@ namespace Geymsluskrá
             // There is one progress step per row.
             progressBar1.Maximum = m_dt.Rows.Count;
             progressBar1.Step = 1;
+            progressBar1.Value = 0;
             int iFjöldi = 0;
             foreach (DataRow dr in m_dt.Rows)
             {
