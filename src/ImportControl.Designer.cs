@@ -1557,7 +1557,7 @@ namespace Geymsluskrá
                         dr1["id"] = flukerfisnumerallaskra;
                         flukerfisnumerallaskra++;
 
-                        dr1["tilheyrir_skráningu"] = Convert.ToInt32(FinnurKassa[0]["id"]);
+                        dr1["tilheyrir_skráningu"] = FinnurKassa.Length != 0 ? Convert.ToInt32(FinnurKassa[0]["id"]) : 0;
 
                         dt.Rows.Add(dr1);
                     }
@@ -1584,7 +1584,8 @@ namespace Geymsluskrá
                     dr["id"] = flukerfisnumerallaskra;
                     DataRow[] tilheyrir = dt.Select(string.Format("auðkenni = '{0}'", auðkenniSkráningar));
 
-                    dr["tilheyrir_skráningu"] = Convert.ToInt32(tilheyrir[0]["id"]);
+                    // A parent not (yet) in the table is left at 0; the check reports the row (Foreldri finnst ekki)
+                    dr["tilheyrir_skráningu"] = tilheyrir.Length != 0 ? Convert.ToInt32(tilheyrir[0]["id"]) : 0;
                     flukerfisnumerallaskra++;
                 }
 

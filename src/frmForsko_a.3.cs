@@ -9,6 +9,10 @@ namespace Geymsluskrá
 {
     public partial class frmForskoða : Form
     {
+        // The two fonts stillaViðmót gives the panels, made once
+        private static readonly Font m_fontGrTitil = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold);
+        private static readonly Font m_fontGrLitill = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Regular);
+
         /// <summary>
         /// Highlights one panel by name: it gets width 400, a bold 10pt title and a lighter
         /// background, and the other four get width 200 and 8.25pt text. A name that matches no
@@ -16,8 +20,8 @@ namespace Geymsluskrá
         /// </summary>
         private void stillaViðmót(string strName)
         {
-            Font drFontGrTitil = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold);
-            Font drFontGrLitill = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Regular);
+            Font drFontGrTitil = m_fontGrTitil;
+            Font drFontGrLitill = m_fontGrLitill;
             switch (strName)
             {
                 case "m_flpAfhending":
@@ -331,6 +335,7 @@ namespace Geymsluskrá
                     request.Method = System.Net.WebRequestMethods.Ftp.MakeDirectory;
                     request.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ftpNotandi, Properties.Settings.Default.ftpLykilorð);
                     System.Net.WebResponse response = request.GetResponse();
+                    response.Close();
                 }
                 catch (Exception)
                 {
