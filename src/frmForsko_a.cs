@@ -112,8 +112,7 @@ namespace Geymsluskrá
 
         /// <summary>
         /// Adds a row to the error list. Box and folder rows of a register are titled by their box
-        /// and series ("Kassi: 12 Bréf"), an EAD folder by its box and itself, so the box list
-        /// (m_btnPrentaKassaLista_Click) reads the box number first.
+        /// and series ("Kassi: 12 Bréf"), an EAD folder by its box and itself.
         /// </summary>
         private void skraVillur(string strStig, DataRow dr, string strVilla, string strAuðkenni)
         {
@@ -441,12 +440,13 @@ namespace Geymsluskrá
         /// <summary>
         /// Walks the register rows for one series and adds a box node each time the box number
         /// changes. Rows must arrive grouped by box number, because a box that reappears after
-        /// another box is treated as a new box.
+        /// another box is added again, as a duplicate with no entries of its own.
         /// </summary>
         private void fyllaKassa(int iIndex, int iYfir, string strYfir, string strSkjal, DataTable dt, string strAuðkenniSkjal)
         {
             bool bHliðranaVilla = true;
-            string strKassanúmer = string.Empty;
+            // null until the first box, so a blank box number also makes one box of its rows
+            string strKassanúmer = null;
             int iÍtrekun = 0;
 
             string strSkjalaML = "";
@@ -463,7 +463,7 @@ namespace Geymsluskrá
 
                 // The comparison uses the Mac-to-Windows converted, trimmed value, so the row is
                 // compared in the same form that is stored at the end of this block.
-                if (strKassanúmer == string.Empty || strKassanúmer != cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim()))
+                if (strKassanúmer == null || strKassanúmer != cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim()))
                 {
                     int iMNr = 0;
                     string strAuðkenniKassa = string.Empty;
@@ -512,10 +512,10 @@ namespace Geymsluskrá
                     }
 
 
-                    // The duplicate search runs before the new node is added, so the new node
-                    // never matches itself. Any hit means an earlier node already has this
-                    // identifier.
-                    TreeNode[] f = m_trwForskoða.Nodes.Find(strAuðkenniKassa, false);
+                    // The duplicate search covers the whole tree and runs before the new node is
+                    // added, so the new node never matches itself. Any hit means an earlier node
+                    // already has this identifier.
+                    TreeNode[] f = m_trwForskoða.Nodes.Find(strAuðkenniKassa, true);
                     System.Windows.Forms.TreeNode treeNodeK =
                         m_trwForskoða.Nodes[0].Nodes[iYfir].Nodes[iIndex].Nodes.Add(strAuðkenniKassa, "Kassi: " + cMisc.convertCharsMacToWin(dr["kassanúmer"].ToString().Trim()) + " [" + strAuðkenniKassa + "]");
                     if (string.IsNullOrEmpty(dr["kassanúmer"].ToString()))
@@ -865,9 +865,7 @@ namespace Geymsluskrá
 
             if (m_strRitskoðun == "opið" || m_strRitskoðun == "ritskoðað")
             {
-                // In this mode the external register data is only fetched here; no external entry
-                // is written for the Excel document.
-                DataTable dtÖðru = ClassLibrary.cSkráning.sækjaAllaAfhendinguYtri(strAuðkenniArkar);
+                skraFaerslurYtri(dr, strIDSkjaliYtri, strAuðkenni, "skjal", "");
             }
         }
 
@@ -1051,40 +1049,31 @@ namespace Geymsluskrá
             dtTaflan.Columns.Add(column);
 
             DataTable dt12 = (DataTable)m_dgvVillur.DataSource;
-            string strHeitAfkass = string.Empty;
+            List<string> lstKassar = new List<string>();
             string strKassa = string.Empty;
-            int HeimAKassa = -1;
 
 
             foreach (DataRow dr213 in dt12.Rows)
             {
-                // Only box and folder errors are used. Consecutive rows with the same title are
-                // handled once.
+                // Only box and folder errors are used, and each box once, however many of its
+                // rows have errors.
                 if (dr213["upplysingastig"].ToString() == "Örk" || dr213["upplysingastig"].ToString() == "Kassi")
                 {
-                    if (dr213["heiti"].ToString() != strHeitAfkass)
+                    // The identifier must have at least eight dash-separated parts. The first
+                    // eight are joined back to form the box's identifier, the prefix that all
+                    // entries inside the box share.
+                    string[] AafskarkassaAvillaStren = dr213["auðkenni"].ToString().Split('-');
+
+                    string strKassaFrekariKassa = AafskarkassaAvillaStren[0] + "-" + AafskarkassaAvillaStren[1] + "-" + AafskarkassaAvillaStren[2] + "-" + AafskarkassaAvillaStren[3] + "-" + AafskarkassaAvillaStren[4]
+                                                    + "-" + AafskarkassaAvillaStren[5] + "-" + AafskarkassaAvillaStren[6] + "-" + AafskarkassaAvillaStren[7];
+
+                    if (!lstKassar.Contains(strKassaFrekariKassa))
                     {
-                        strHeitAfkass = dr213["heiti"].ToString();
+                        lstKassar.Add(strKassaFrekariKassa);
 
-                        // Keeps the first word after "Kassi:" as the box number. For example,
-                        // "Kassi: 12 Bréf" gives "12".
-                        strKassa = strHeitAfkass.Replace("Kassi:", "");
-                        strKassa = strKassa.Trim();
-
-                        HeimAKassa = strKassa.IndexOf(' ');
-
-                        if (HeimAKassa != -1)
-                        {
-                            strKassa = strKassa.Remove(HeimAKassa);
-                        }
-
-                        // The identifier must have at least eight dash-separated parts. The first
-                        // eight are joined back to form the prefix that all entries inside the box
-                        // share.
-                        string[] AafskarkassaAvillaStren = dr213["auðkenni"].ToString().Split('-');
-
-                        string strKassaFrekariKassa = AafskarkassaAvillaStren[0] + "-" + AafskarkassaAvillaStren[1] + "-" + AafskarkassaAvillaStren[2] + "-" + AafskarkassaAvillaStren[3] + "-" + AafskarkassaAvillaStren[4]
-                                                        + "-" + AafskarkassaAvillaStren[5] + "-" + AafskarkassaAvillaStren[6] + "-" + AafskarkassaAvillaStren[7];
+                        // The box number is the last part of the box's identifier, e.g. "0012"
+                        // (the titles may hold other words).
+                        strKassa = AafskarkassaAvillaStren[7];
 
                         string strSkjalaML = string.Format("auðkenni like '{0}%'", strKassaFrekariKassa);
 
