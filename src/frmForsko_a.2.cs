@@ -141,10 +141,10 @@ namespace Geymsluskrá
                         {
                             string strAfrit = dr["tilvist_afrita"].ToString();
                             string[] strTmb = strAfrit.Split('\\');
-                            string strTungulykill = string.Empty;
-                            // A copy path split on backslashes must give at least 9 parts; with
-                            // exactly 9 the last four become the URL path, otherwise parts 5 to 9
-                            // are used and anything after part 9 is dropped.
+                            string strTungulykill = strAfrit;
+                            // A copy path split on backslashes into 9 parts has its last four made
+                            // the URL path, one of 10 or more parts 5 to 9 (anything after part 9
+                            // is dropped); a shorter path is kept as it is.
                             if (strTmb.Length == 9)
                             {
                                 // Example: a path with 9 parts such as c:\a\b\c\d\E\F\G\H.jpg
@@ -152,7 +152,7 @@ namespace Geymsluskrá
                                 // are never part of the URL.
                                 strTungulykill = "http://myndir.example/myndir/Tunakort/" + strTmb[5] + "/" + strTmb[6] + "/" + strTmb[7] + "/" + strTmb[8];
                             }
-                            else
+                            else if (strTmb.Length > 9)
                             {
                                 strTungulykill = "http://myndir.example/myndir/Tunakort/" + strTmb[5] + "/" + strTmb[6] + "/" + strTmb[7] + "/" + strTmb[8] + "/" + strTmb[9];
                             }
@@ -176,9 +176,10 @@ namespace Geymsluskrá
                     m_prgBuaTil.Value = 0;
                     m_prgBuaTil.Maximum = m_dtVerdur.Rows.Count;
                     m_prgBuaTil.Step = 1;
-                    // Each row becomes one line: values joined by "|", true as 1 and false as 0,
-                    // dates as yyyy-MM-dd HH:mm:ss, a null date as \N, and a "#" terminator with a
-                    // line break after every row except the last.
+                    // Each row becomes one line: values joined by "|" (a "\", "|" or "#" in them
+                    // escaped by "\"), true as 1 and false as 0, dates as yyyy-MM-dd HH:mm:ss, a
+                    // null date as \N, and a "#" terminator with a line break after every row
+                    // except the last.
                     foreach (DataRow dr in m_dtVerdur.Rows)
                     {
                         // Fyrirspurn vistuð
@@ -216,9 +217,9 @@ namespace Geymsluskrá
                             }
                             else if (dcDálkur.DataType.ToString() != "System.Boolean" && dcDálkur.DataType.ToString() != "System.DateTime")
                             {
-                                // Other values are written as they stand, so a "|" or "#" inside a
-                                // value would become part of the bulk file's delimiters.
-                                strTexti += dr[dcDálkur].ToString();
+                                // Other values are written with the bulk file's escape "\" before
+                                // each "\", "|" and "#" in them, so they load as they stand.
+                                strTexti += dr[dcDálkur].ToString().Replace("\\", "\\\\").Replace("|", "\\|").Replace("#", "\\#");
                             }
                             fyrstaLína = false;
                         }
@@ -309,7 +310,7 @@ namespace Geymsluskrá
                             }
                             else if (dcDálkur.DataType.ToString() != "System.Boolean" && dcDálkur.DataType.ToString() != "System.DateTime")
                             {
-                                strTexti += dr[dcDálkur].ToString();
+                                strTexti += dr[dcDálkur].ToString().Replace("\\", "\\\\").Replace("|", "\\|").Replace("#", "\\#");
                             }
                             fyrstaLína = false;
                         }
@@ -372,7 +373,7 @@ namespace Geymsluskrá
                                 }
                                 else if (dcDálkur.DataType.ToString() != "System.Boolean" && dcDálkur.DataType.ToString() != "System.DateTime")
                                 {
-                                    strTexti += dr[dcDálkur].ToString();
+                                    strTexti += dr[dcDálkur].ToString().Replace("\\", "\\\\").Replace("|", "\\|").Replace("#", "\\#");
                                 }
                                 fyrstaLína = false;
                             }
@@ -393,9 +394,8 @@ namespace Geymsluskrá
                 }
 
                 // When the register brings no storage locations of its own, the accession's
-                // locations are moved to the first internal record instead; this reads row 0 of
-                // the internal table, so that table must not be empty here.
-                if ((m_strRitskoðun == "opið" || m_strRitskoðun == "læst") && (m_dtStadGeymsla.Rows.Count == 0 && Handover.Staðsetningar.Rows.Count != 0))
+                // locations are moved to the first internal record instead, if there is one.
+                if ((m_strRitskoðun == "opið" || m_strRitskoðun == "læst") && (m_dtStadGeymsla.Rows.Count == 0 && Handover.Staðsetningar.Rows.Count != 0) && m_dtVerdur.Rows.Count != 0)
                 {
                     nFærsla = 0;
                     foreach (DataRow dr in Handover.Staðsetningar.Rows)
@@ -449,7 +449,7 @@ namespace Geymsluskrá
                                 }
                                 else if (dcDálkur.DataType.ToString() != "System.Boolean" && dcDálkur.DataType.ToString() != "System.DateTime")
                                 {
-                                    strTexti += dr[dcDálkur].ToString();
+                                    strTexti += dr[dcDálkur].ToString().Replace("\\", "\\\\").Replace("|", "\\|").Replace("#", "\\#");
                                 }
                                 fyrstaLína = false;
                             }
@@ -484,12 +484,11 @@ namespace Geymsluskrá
                     {
                         // Regular expression
                         Regex re = new Regex(@"^\d{4}$");
-                        // Each period must contain a "-", or reading the second half fails; only
-                        // halves that are exactly four digits count, and only the first half is
-                        // trimmed before matching.
+                        // A period of one year ("1950", no "-") is both its first and its second
+                        // half; only halves that are exactly four digits once trimmed count.
                         string[] words = rowFæra["tímabil"].ToString().Split('-');
                         string firstHalf = words[0];
-                        string secondHalf = words[1];
+                        string secondHalf = words[words.Length - 1];
                         if (re.IsMatch(firstHalf.Trim()))
                         {
                             if (Convert.ToInt32(firstHalf) < start_year)
@@ -497,7 +496,7 @@ namespace Geymsluskrá
                                 start_year = Convert.ToInt32(firstHalf);
                             }
                         }
-                        if (re.IsMatch(secondHalf))
+                        if (re.IsMatch(secondHalf.Trim()))
                         {
                             if (Convert.ToInt32(secondHalf) > end_year)
                             {

@@ -40,14 +40,15 @@ namespace Geymsluskra.Tests
         {
             string R = m_strRót;
             string strSkrá = Path.Combine(m_strMappa, "geymsluskra.xml");
-            // Tveir yfirskjalaflokkar, þrír kassar; í A1 kemur kassi 3 á eftir kassa 1.
+            // Tveir yfirskjalaflokkar, þrír kassar; í A1 kemur kassi 3 á eftir kassa 1 og í honum örk 3 á eftir örk 1.
             File.WriteAllText(strSkrá, "<?xml version=\"1.0\" encoding=\"utf-8\"?><ead><archdesc level=\"fonds\"><dsc>" +
                 c(1, R, "Skjalasafn Prófunarhrepps", "1950-1972", "Fundargerðir og bréf hreppsnefndar",
                     c(2, R + "-A", "A - Stjórnun", "1950-1960", null,
                         c(3, R + "-A-A1", "A1 - Fundargerðir", "1950-1960", null,
                             c(4, R + "-A-A1-0001-01", "Örk: 01 Kassi: 0001", "1950-1955", "Fundargerðabók 1950-1955", "") +
                             c(4, R + "-A-A1-0001-02", "Örk: 02 Kassi: 0001", "1956-1958", "Fundargerðabók 1956-1958", "") +
-                            c(4, R + "-A-A1-0003-01", "Örk: 01 Kassi: 0003", "1959-1960", "Fundargerðabók 1959-1960", ""))) +
+                            c(4, R + "-A-A1-0003-01", "Örk: 01 Kassi: 0003", "1959-1960", "Fundargerðabók 1959-1960", "") +
+                            c(4, R + "-A-A1-0003-03", "Örk: 03 Kassi: 0003", "1960", "Gjörðabók 1960", ""))) +
                     c(2, R + "-B", "B - Bréf", "1961-1972", null,
                         c(3, R + "-B-B1", "B1 - Innsend bréf", "1961-1972", null,
                             c(4, R + "-B-B1-0001-01", "Örk: 01 Kassi: 0001", "1961-1972", "Bréf frá sýslumanni",
@@ -61,7 +62,7 @@ namespace Geymsluskra.Tests
             using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
                 velja(frmGluggi, strSkrá);
-                Assert.Equal("geymsluskra.xml: 13 færslur lesnar fyrir afhendingu " + m_afh.Afhendingaár + "/" + m_afh.Afhendinganúmer.ToString("000") + ".",
+                Assert.Equal("geymsluskra.xml: 14 færslur lesnar fyrir afhendingu " + m_afh.Afhendingaár + "/" + m_afh.Afhendinganúmer.ToString("000") + ".",
                     Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá").Text);
 
                 using (frmForskoða frm = Application.OpenForms.OfType<frmForskoða>().Single())
@@ -71,20 +72,19 @@ namespace Geymsluskra.Tests
                     Prufugluggi.svið<Button>(frm, "m_btnTre").PerformClick();
                     TreeView trw = Prufugluggi.svið<TreeView>(frm, "m_trwForskoða");
                     Assert.Equal(new[] { R, R + "-A", R + "-A-A1", R + "-A-A1-0001", R + "-A-A1-0001-01", R + "-A-A1-0001-02",
-                        R + "-A-A1-0003", R + "-A-A1-0003-01", R + "-B", R + "-B-B1", R + "-B-B1-0001", R + "-B-B1-0001-01",
+                        R + "-A-A1-0003", R + "-A-A1-0003-01", R + "-A-A1-0003-03", R + "-B", R + "-B-B1", R + "-B-B1-0001", R + "-B-B1-0001-01",
                         R + "-B-B1-0001-01-001" }, nóður(trw.Nodes).Select(n => n.Name));
                     Assert.Equal("Kassi: 0003 [" + R + "-A-A1-0003]", trw.Nodes.Find(R + "-A-A1-0003", true).Single().Text);
                     Assert.Equal(Color.LightBlue, trw.Nodes.Find(R + "-A-A1-0003", true).Single().BackColor);
-                    DataGridViewRow villa = Prufugluggi.svið<DataGridView>(frm, "m_dgvVillur").Rows.Cast<DataGridViewRow>().Single();
-                    Assert.Equal(new object[] { R + "-A-A1-0003", "Kassi", "Kassi: 0003", "Villa: Kassarnúmer bjóst við 2 fékk 3" },
-                        villa.Cells.Cast<DataGridViewCell>().Select(x => x.Value));
-                    Assert.Equal("Villur: 1", Prufugluggi.svið<Label>(frm, "m_lblFjVilla").Text);
+                    Assert.Equal(new[] { R + "-A-A1-0003|Kassi|Kassi: 0003|Villa: Kassarnúmer bjóst við 2 fékk 3",
+                        R + "-A-A1-0003-03|Örk|Kassi: 0003 Örk: 03|Villa: Arkarnúmer bjóst við 2 fékk 3" }, villur(frm));
+                    Assert.Equal("Villur: 2", Prufugluggi.svið<Label>(frm, "m_lblFjVilla").Text);
 
-                    // Kassalistinn telur upp það sem er í kassanum með villunni.
+                    // Kassalistinn telur upp það sem er í kassanum með villunum, einu sinni.
                     DataTable dtKassar = null;
                     Prufugluggi.viðGlugga<frmSkýrslaBirta>(skýrsla => dtKassar = (DataTable)Prufugluggi.allar(skýrsla).OfType<DataGridView>().Single().DataSource);
                     Prufugluggi.svið<Button>(frm, "m_btnPrentaKassaLista").PerformClick();
-                    Assert.Equal(new[] { "0003|Kassi: 0003|", "|Örk: 01|Fundargerðabók 1959-1960" },
+                    Assert.Equal(new[] { "0003|Kassi: 0003|", "|Örk: 01|Fundargerðabók 1959-1960", "|Örk: 03|Gjörðabók 1960" },
                         dtKassar.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 
                     // Greinargerðir: staðfest breyting á skjalaflokki fer í báðar töflurnar sem vistaðar eru.
@@ -102,19 +102,19 @@ namespace Geymsluskra.Tests
                     Func<string> niðurstaða = AfhendingaSkjairTests.svaraGlugga("", "OK");
                     Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
                     Assert.Contains("Viltu tengja þetta safn \"Skjalasafn Prófunarhrepps\" við afhendingu \"Óskráð afhending", spurning());
-                    Assert.Equal("Skráði 13 færslum á innri grunn \r\n Skráði 13 færslum á ytri grunn \r\n uppfærði 1 staðsetningar, 0 pantanir og 0 viðgerðarskýrslur", niðurstaða());
+                    Assert.Equal("Skráði 14 færslum á innri grunn \r\n Skráði 14 færslum á ytri grunn \r\n uppfærði 1 staðsetningar, 0 pantanir og 0 viðgerðarskýrslur", niðurstaða());
                     frm.Close();
                 }
                 // Listi aðalgluggans ber geymsluskrána strax: arkir hennar eru taldar undir "Skrá stafrænt skjal".
                 DataGridView dgv = Prufugluggi.stýring<DataGridView>(frmGluggi, "m_dgvAfhendingar");
                 dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colID"].Value == m_afh.ID).Cells["colHeiti"];
                 Prufugluggi.velja(frmGluggi, "m_nodSkraSkjal");
-                Assert.Equal(4, Prufugluggi.stýring<TreeView>(frmGluggi, "m_trwValmynd").Nodes.Find("m_nodSkraSkjal", true)[0].Nodes.Count);
+                Assert.Equal(5, Prufugluggi.stýring<TreeView>(frmGluggi, "m_trwValmynd").Nodes.Find("m_nodSkraSkjal", true)[0].Nodes.Count);
 
                 // Hvort eintak ber tréð með foreldrum eftir id; afhendingin fær heiti og tímabil safnsins.
                 foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
                 {
-                    Assert.Equal(13, færslur(strTenging, R, skjm.ID).Length);
+                    Assert.Equal(14, færslur(strTenging, R, skjm.ID).Length);
                     Assert.Equal("íslenska", Prufugrunnur.gildi(strTenging, "SELECT `tungumál` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", R + "-A-A1")));
                 }
                 cAfhendingaskra afh = new cAfhendingaskra(m_afh.ID);
@@ -141,7 +141,7 @@ namespace Geymsluskra.Tests
             flytjaInnOgVista(strSkrá, "");
         }
 
-        /// <summary>Excel-skrá: fyrsta lína blaðsins ber dálkaheitin; hver örk fær eitt skjal (-001), aðeins í innri grunn.</summary>
+        /// <summary>Excel-skrá: fyrsta lína blaðsins ber dálkaheitin; hver örk fær eitt skjal (-001).</summary>
         [Fact]
         public void TöflureiknisskráFluttInnAthuguðOgVistuð()
         {
@@ -156,9 +156,9 @@ namespace Geymsluskra.Tests
             File.WriteAllText(Path.Combine(strXlsx, "xl", "_rels", "workbook.xml.rels"), Tengsl + "worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
             File.WriteAllText(Path.Combine(strXlsx, "xl", "workbook.xml"), "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">" +
                 "<sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
-            // Tölur sem tölur, annað sem texti í reitnum
+            // Tölur sem tölur, annað sem texti í reitnum, auður reitur tómur
             File.WriteAllText(Path.Combine(strXlsx, "xl", "worksheets", "sheet1.xml"), "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" +
-                string.Concat(línur("Heiti_skjalafl#").Select(l => "<row>" + string.Concat(l.Select(g => g.All(char.IsDigit) ? "<c><v>" + g + "</v></c>" : "<c t=\"inlineStr\"><is><t>" + g + "</t></is></c>")) + "</row>")) +
+                string.Concat(línur("Heiti_skjalafl#").Select(l => "<row>" + string.Concat(l.Select(g => g == "" ? "<c/>" : g.All(char.IsDigit) ? "<c><v>" + g + "</v></c>" : "<c t=\"inlineStr\"><is><t>" + g + "</t></is></c>")) + "</row>")) +
                 "</sheetData></worksheet>");
             string strSkrá = Path.Combine(m_strMappa, "geymsluskra.xlsx");
             System.IO.Compression.ZipFile.CreateFromDirectory(strXlsx, strSkrá);
@@ -184,19 +184,30 @@ namespace Geymsluskra.Tests
         }
 
         /// <summary>
-        /// Geymsluskrá (skjalaflokkur, tveir kassar, þrjár arkir, gat í arkarnúmerum kassa 1) í skránni
-        /// strSkrá flutt inn úr valmynd aðalgluggans: skjalamyndarinn skráður í skrefi hans, skráin
-        /// athuguð og vistuð, færslurnar lesnar úr báðum eintökum. strSkjal er endir skjals hverrar arkar.
+        /// Geymsluskrá (skjalaflokkur; kassi 1 með gati í arkarnúmerum, kassi 2 og aftur kassi 1; tvær
+        /// arkir með autt kassanúmer) í skránni strSkrá flutt inn úr valmynd aðalgluggans: skjalamyndarinn
+        /// skráður í skrefi hans, skráin athuguð og vistuð, færslurnar lesnar úr báðum eintökum. strSkjal
+        /// er endir skjals hverrar arkar.
         /// </summary>
         void flytjaInnOgVista(string strSkrá, string strSkjal)
         {
             string R = m_strRót;
             string[] arrTré = new[] { R, R + "-A", R + "-A-A1", R + "-A-A1-0001", R + "-A-A1-0001-01", R + "-A-A1-0001-01" + strSkjal, R + "-A-A1-0001-03",
-                R + "-A-A1-0001-03" + strSkjal, R + "-A-A1-0002", R + "-A-A1-0002-01", R + "-A-A1-0002-01" + strSkjal }.Distinct().ToArray();
+                R + "-A-A1-0001-03" + strSkjal, R + "-A-A1-0001-04", R + "-A-A1-0001-04" + strSkjal, R + "-A-A1-0002", R + "-A-A1-0002-01", R + "-A-A1-0002-01" + strSkjal,
+                R + "-A-A1-?", R + "-A-A1-?-01", R + "-A-A1-?-01" + strSkjal, R + "-A-A1-?-02", R + "-A-A1-?-02" + strSkjal }.Distinct().ToArray();
+            // Tvær eldri geymsluskrár afhendingarinnar: tímabil eins árs og tímabil með bilum um strikið.
+            foreach (string strTímabil in new[] { "1899", "1905 - 1925" })
+            {
+                string strEldri = "IS-PRF-" + m_strSkjalamyndari + "-" + strTímabil.Length;
+                Prufugrunnur.keyra(Prufugrunnur.Innri, "INSERT INTO `skráningar` (`auðkenni`, `upplýsingastig`, `heiti`, `tímabil`) VALUES (@a, 'Afhending', 'Eldri skrá', @t)",
+                    ("@a", strEldri), ("@t", strTímabil));
+                cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(m_afh.Afhendingaár, m_afh.Afhendinganúmer, strEldri,
+                    Convert.ToInt32(Prufugrunnur.gildi(Prufugrunnur.Innri, "SELECT `id` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", strEldri))));
+            }
             using (frmGluggi frmGluggi = Prufugluggi.opna())
             {
                 velja(frmGluggi, strSkrá);
-                Assert.Equal(Path.GetFileName(strSkrá) + ": 3 færslur lesnar fyrir afhendingu " + m_afh.Afhendingaár + "/" + m_afh.Afhendinganúmer.ToString("000") + ".",
+                Assert.Equal(Path.GetFileName(strSkrá) + ": 6 færslur lesnar fyrir afhendingu " + m_afh.Afhendingaár + "/" + m_afh.Afhendinganúmer.ToString("000") + ".",
                     Prufugluggi.svið<ToolStripStatusLabel>(frmGluggi, "m_tslBotnslá").Text);
                 using (frmForskoða frm = Application.OpenForms.OfType<frmForskoða>().Single())
                 {
@@ -205,31 +216,52 @@ namespace Geymsluskra.Tests
 
                     Prufugluggi.svið<Button>(frm, "m_btnTre").PerformClick();
                     TreeView trw = Prufugluggi.svið<TreeView>(frm, "m_trwForskoða");
-                    Assert.Equal(arrTré, nóður(trw.Nodes).Select(n => n.Name));
-                    DataGridViewRow villa = Prufugluggi.svið<DataGridView>(frm, "m_dgvVillur").Rows.Cast<DataGridViewRow>().Single();
-                    Assert.Equal(new object[] { R + "-A-A1-0001-03", "Örk", "Kassi: 1 A1 - Jarðabækur", "Villa: Arkarnúmer bjóst við 2 fékk 3" },
-                        villa.Cells.Cast<DataGridViewCell>().Select(x => x.Value));
+                    // Kassi 1 sem kemur aftur er tvítekinn, án arka; arkirnar með auða kassanúmerinu eru einn kassi.
+                    Assert.Equal(arrTré.Take(Array.IndexOf(arrTré, R + "-A-A1-?")).Concat(new[] { R + "-A-A1-0001" }).Concat(arrTré.Skip(Array.IndexOf(arrTré, R + "-A-A1-?"))),
+                        nóður(trw.Nodes).Select(n => n.Name));
+                    Assert.Equal(new[] { R + "-A-A1-0001-03|Örk|Kassi: 1 A1 - Jarðabækur|Villa: Arkarnúmer bjóst við 2 fékk 3",
+                        R + "-A-A1-0001|Kassi|Kassi: 1 A1 - Jarðabækur|Villa: Kassarnúmer bjóst við 3 fékk 1", R + "-A-A1-0001|Kassi|Kassi: 1 A1 - Jarðabækur|Villa: Ekki einhvæmt",
+                        R + "-A-A1-?|Kassi|Kassi:  A1 - Jarðabækur|Villa: Númer autt eða ekki tala" }, villur(frm));
+
+                    // Kassalistinn: kassanúmerið er úr auðkenni kassans.
+                    DataTable dtKassar = null;
+                    Prufugluggi.viðGlugga<frmSkýrslaBirta>(skýrsla => dtKassar = (DataTable)Prufugluggi.allar(skýrsla).OfType<DataGridView>().Single().DataSource);
+                    Prufugluggi.svið<Button>(frm, "m_btnPrentaKassaLista").PerformClick();
+                    Assert.Equal(new[] { "0001", "?" }, dtKassar.Rows.Cast<DataRow>().Select(r => r["kassi"].ToString()).Where(k => k != ""));
 
                     AfhendingaSkjairTests.svaraGlugga("Vista skjalaskrá", "OK");
                     Func<string> niðurstaða = AfhendingaSkjairTests.svaraGlugga("", "OK");
                     Prufugluggi.svið<Button>(frm, "m_btnVista").PerformClick();
-                    Assert.StartsWith("Skráði " + arrTré.Length + " færslum á innri grunn \r\n Skráði 8 færslum á ytri grunn", niðurstaða());
+                    Assert.StartsWith("Skráði " + arrTré.Length + " færslum á innri grunn \r\n Skráði " + arrTré.Length + " færslum á ytri grunn", niðurstaða());
                 }
             }
             int iSkjalamyndari = Convert.ToInt32(cSkjalamyndari.sækjaIdEftirAuðkenni(m_strSkjalamyndari));
             Assert.Equal(arrTré, færslur(Prufugrunnur.Innri, R, iSkjalamyndari));
-            Assert.Equal(arrTré.Where(a => strSkjal == "" || !a.EndsWith(strSkjal)), færslur(Prufugrunnur.Vefur, R, iSkjalamyndari));
+            Assert.Equal(arrTré, færslur(Prufugrunnur.Vefur, R, iSkjalamyndari));
             Assert.Equal("Manntal", Prufugrunnur.gildi(Prufugrunnur.Vefur, "SELECT `yfirlit_innihald` FROM `skráningar` WHERE `auðkenni` = @a", ("@a", R + "-A-A1-0001-03")));
+            // Gildi með |, # og \ eru vistuð eins og þau standa; stutt slóð afrits helst óbreytt.
+            Assert.Equal(@"Kort #2 | Ölfus \\server01\myndir\kort.jpg", Prufugrunnur.gildi(Prufugrunnur.Innri,
+                "SELECT CONCAT(`yfirlit_innihald`, ' ', `tilvist_afrita`) FROM `skráningar` WHERE `auðkenni` = @a", ("@a", R + "-A-A1-0002-01")));
+            // Afhendingin fær tímabil allra geymsluskránna sinna.
+            cAfhendingaskra afh = new cAfhendingaskra(m_afh.ID);
+            Assert.Equal(new[] { "1899", "1925" }, new[] { afh.FráÁr, afh.TilÁr });
         }
 
         /// <summary>Fyrsta lína: dálkaheitin (heiti skjalaflokks strHeitiSkjalafl eins og heimildin nefnir það); hinar: arkirnar.</summary>
         string[][] línur(string strHeitiSkjalafl)
         {
-            string[][] arr = { new[] { "Yfirskjalafl", strHeitiSkjalafl, "kassanúmer", "Örk", "efni", "frá_ár", "til_ár", "Hreppur", "Sýsla", "Skjalamyndari", "Afh._ár", "Afh._nr" },
-                new[] { "1", "1", "Jarðabók", "1901" }, new[] { "1", "3", "Manntal", "1910" }, new[] { "2", "1", "Kort", "1920" } };
+            string[][] arr = { new[] { "Yfirskjalafl", strHeitiSkjalafl, "kassanúmer", "Örk", "efni", "frá_ár", "til_ár", "Hreppur", "Sýsla", "Skjalamyndari", "Afh._ár", "Afh._nr", "tilvist_afrita" },
+                new[] { "1", "1", "Jarðabók", "1901", "" }, new[] { "1", "3", "Manntal", "1910", "" }, new[] { "2", "1", "Kort #2 | Ölfus", "1920", @"\\server01\myndir\kort.jpg" },
+                new[] { "1", "4", "Bréf", "1921", "" }, new[] { "", "1", "Skrá", "1922", "" }, new[] { "", "2", "Listi", "1923", "" } };
             for (int i = 1; i < arr.Length; i++)
-                arr[i] = new[] { "A - Jarðir", "A1 - Jarðabækur", arr[i][0], arr[i][1], arr[i][2], arr[i][3], arr[i][3], "Ölfushreppur", "Árnessýsla", "Prófunarhreppur", m_afh.Afhendingaár.ToString(), m_afh.Afhendinganúmer.ToString() };
+                arr[i] = new[] { "A - Jarðir", "A1 - Jarðabækur", arr[i][0], arr[i][1], arr[i][2], arr[i][3], arr[i][3], "Ölfushreppur", "Árnessýsla", "Prófunarhreppur", m_afh.Afhendingaár.ToString(), m_afh.Afhendinganúmer.ToString(), arr[i][4] };
             return arr;
+        }
+
+        /// <summary>Villulisti gluggans frm, hver lína sem auðkenni|stig|heiti|villa.</summary>
+        static string[] villur(frmForskoða frm)
+        {
+            return Prufugluggi.svið<DataGridView>(frm, "m_dgvVillur").Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(x => x.Value))).ToArray();
         }
 
         /// <summary>Velur skrána strSkrá í ImportControl úr valmynd aðalgluggans.</summary>
@@ -294,7 +326,7 @@ namespace Geymsluskra.Tests
         {
             Directory.Delete(m_strMappa, true);
             foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
-                Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", m_strRót));
+                Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", "IS-PRF-" + m_strSkjalamyndari + "-"));
             Prufugrunnur.keyra(Prufugrunnur.Vefur, "DELETE FROM `skjalamyndarar_afhendingar` WHERE `auðkenni` = @a", ("@a", m_strRót));
             Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `skráningar_staðsetningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", m_strRót));
             Prufugrunnur.keyra(Prufugrunnur.Innri, "DELETE FROM `skjalamyndarar` WHERE `auðkenni` = @a", ("@a", m_strSkjalamyndari));
