@@ -146,6 +146,8 @@ namespace Geymsluskrá
                 }
                 iMaxInnNew++;
             }
+            // Rows added later take their ids after the last one given here.
+            m_iID = iMaxInnNew - 1;
 
             DataTable dtTableVour = cSkráning.sækjaAllaAfhendinguYtri(m_strAuðkenni);
             // Clone copies only the schema. The save builds the public rows from a copy of the
