@@ -1678,9 +1678,11 @@ namespace Geymsluskrá
             }
         }
         /// <summary>
-        /// Rebuilds the folder list sorted by identifier and highlights the current folder by id.
-        /// On the new-entry slot, the pointer moves to the last folder. A negative pointer is
-        /// clamped to 0 first.
+        /// Rebuilds the folder list in the order shown (entry order while the sort button offers
+        /// "Raða", else by identifier), so the pointer keeps its folder, and highlights the current
+        /// folder by id. On the new-entry slot, the pointer moves to the last folder, but not while
+        /// navigation (which leaves that slot) fills the editors. A negative pointer is clamped to
+        /// 0 first.
         /// </summary>
         private void sækjaArkir()
         {
@@ -1690,12 +1692,12 @@ namespace Geymsluskrá
             string strExpression4 = string.Format("upplýsingastig = 'Örk'");
             dt = new DataView(m_dtGrunnurInnri);
             dt.RowFilter = strExpression4;
-            dt.Sort = "auðkenni";
+            dt.Sort = m_btnRada.Text == "Raða" ? "id" : "auðkenni";
             m_dtArkir = dt.ToTable();
 
             if (m_dtArkir.Rows.Count != 0)
             {
-                if (!m_bBreyta)
+                if (!m_bBreyta && !m_bFletta)
                 {
                     m_iBendil = m_dtArkir.Rows.Count - 1;
                 }
@@ -1803,7 +1805,19 @@ namespace Geymsluskrá
         }
         private void m_btnRada_Click(object sender, EventArgs e)
         {
+            // In edit mode the pointer follows the shown folder into the new order, so the editors
+            // are still written into that folder.
+            string strIDTmp = m_bBreyta && m_iBendil < m_dtArkir.Rows.Count ? m_dtArkir.Rows[m_iBendil]["id"].ToString() : string.Empty;
             rada(m_btnRada.Text);
+            foreach (DataRow row in m_dtArkir.Rows)
+            {
+                if (row["id"].ToString() == strIDTmp)
+                {
+                    m_iBendil = m_dtArkir.Rows.IndexOf(row);
+                    m_lblFaerslaAf.Text = string.Format("{0}/{1}", m_iBendil + 1, m_dtArkir.Rows.Count);
+                    m_tboFærsla.Text = (m_iBendil + 1).ToString();
+                }
+            }
         }
         /// <summary>
         /// "Raða" sorts the register and the folder list by identifier and offers entry order next.
