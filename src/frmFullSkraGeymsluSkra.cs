@@ -349,7 +349,7 @@ namespace Geymsluskrá
                         m_dtGrunnurInnri.AcceptChanges();
 
                         m_strAuðkenniSkjal = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5] + "-" + array[6];
-                        strExpression = string.Format("auðkenni like '{0}%' and upplýsingastig = 'Kassi'", m_strAuðkenniSkjal);
+                        strExpression = string.Format("auðkenni like '{0}-%' and upplýsingastig = 'Kassi'", m_strAuðkenniSkjal);
                         foundRows = m_dtGrunnurInnri.Select(strExpression);
                         if (foundRows.Length != 0)
                         {
@@ -378,6 +378,7 @@ namespace Geymsluskrá
                                     {
                                         rowOrkin["auðkenni"] = strNewAuðkenniKassi + '-' + iArkirinn.ToString("00");
                                         rowOrkin["heiti"] = "Örk: " + iArkirinn.ToString("00"); ;
+                                        rowOrkin["tilheyrir_skráningu"] = strNewAuðkenniKassi;
                                         iArkirinn++;
                                     }
                                     iKassanu++;
@@ -406,7 +407,7 @@ namespace Geymsluskrá
                             }
                             m_dtGrunnurInnri.AcceptChanges();
                             m_strAuðkenniYfir = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5];
-                            strExpression = string.Format("auðkenni like '{0}%' and upplýsingastig = 'Skjalaflokkur'", m_strAuðkenniYfir);
+                            strExpression = string.Format("auðkenni like '{0}-%' and upplýsingastig = 'Skjalaflokkur'", m_strAuðkenniYfir);
                             foundRows = m_dtGrunnurInnri.Select(strExpression);
                             if (foundRows.Length == 0)
                             {
@@ -436,6 +437,9 @@ namespace Geymsluskrá
                     }
 
 
+                    // The editors are filled as navigation fills them, so in edit mode they are
+                    // not written into the folder that the pointer now names.
+                    m_bFletta = true;
                     m_tboOrk.Text = m_iOrk.ToString();
                     m_dtGrunnurInnri.AcceptChanges();
                     if (m_dtGrunnurInnri.Rows.Count != 0)
@@ -462,6 +466,7 @@ namespace Geymsluskrá
                         if (m_dtArkir.Rows.Count != 0)
                             sýnafærslu(m_dtArkir.Rows[m_iBendil]);
                     }
+                    m_bFletta = false;
                 }
             }
 
