@@ -1472,10 +1472,13 @@ namespace Geymsluskrá
                                     bstemmir = tékkaÁFærslu("yfirskjalaflokkur");
                                     if (bstemmir == true)
                                     {
-                                        filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokki);
-                                        DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
-                                        foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurYfirskjalaflokkurSkipting[0].Trim().ToUpper() + " - " + UppercaseFirst(strAuðkennisDálkurYfirskjalaflokkurSkipting[1].Trim());
-                                        foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("skjalaflokkur");
+                                        // The folder moves under the existing series: its
+                                        // sub-series and box there are added if missing, and the
+                                        // old ones are left to the removal of empty parents below.
+                                        if (!tékkaÁFærslu("skjalaflokkur"))
+                                            skraFaerslu("Skjalaflokkur");
+                                        if (!tékkaÁFærslu("kassi"))
+                                            skraFaerslu("Kassi");
                                         DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
                                         breytaSkraningu(rowTmp);
                                     }
@@ -1499,7 +1502,7 @@ namespace Geymsluskrá
                                 {
 
 
-                                    if (strAuðkennisDálkurSkjalaflokkurSkipting[0] == strAuðkennið[6])
+                                    if (strAuðkennisDálkurSkjalaflokkurSkipting[0].Trim() == strAuðkennið[6])
                                     {
                                         filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokki);
                                         DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
@@ -1576,12 +1579,12 @@ namespace Geymsluskrá
                             bstemmir = tékkaÁFærslu("yfirskjalaflokkur");
                             if (bstemmir == true)
                             {
-                                if (strAuðkennisDálkurYfirskjalaflokkurSkipting1[0] == strAuðkennisGamlaSkjalaflokkur2[5])
+                                if (strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim() == strAuðkennisGamlaSkjalaflokkur2[5])
                                 {
-                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokki);
+                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniYfirskjalalfokki);
                                     DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
                                     foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim().ToUpper() + " - " + UppercaseFirst(strAuðkennisDálkurYfirskjalaflokkurSkipting1[1].Trim());
-                                    foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("skjalaflokkur");
+                                    foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("yfirskjalaflokkur");
 
                                 }
                                 DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
