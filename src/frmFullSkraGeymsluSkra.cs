@@ -490,6 +490,12 @@ namespace Geymsluskrá
                 this.splitContainer1.Panel2.BackColor = System.Drawing.Color.AntiqueWhite;
                 if (!m_bBreyta)
                 {
+                    // Validated as the add key does: any critical error stops the add.
+                    tékkaÁFærslu("örk");
+                    if (eprVillur.HasErrorsOfType(DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical))
+                    {
+                        return;
+                    }
 
                     if (m_strYfirskjalaflokkur != m_tboYfirSkjalaFlokkur.Text)
                     {
