@@ -1726,8 +1726,8 @@ namespace Geymsluskrá
 
         /// <summary>
         /// Adds a box numbered one above the box in the given folder identifier, so box 0003 gives
-        /// 0004. Its row starts as a copy of the current box row (m_strAuðkenniKassi). Moved
-        /// folders are renumbered from 01 under it.
+        /// 0004. Its row starts as a copy of the current box row (m_strAuðkenniKassi). The folders
+        /// of the shown folder's box from the given folder number on move to it, renumbered from 01.
         /// </summary>
         public void insertaNýjanKassa(string strAuðkenni)
         {
@@ -1742,10 +1742,10 @@ namespace Geymsluskrá
             rowOrkin.ItemArray = foundRowsKassi[0].ItemArray;
             rowOrkin["auðkenni"] = strNyrKassaAuðkenni;
             rowOrkin["heiti"] = "Kassi: " + iNyrKassi.ToString("0000");
-            Int32 ifaersluTemp = Convert.ToInt32(this.m_dtArkir.Rows[this.m_iBendil]["tilheyrir_skráningu"]);
-            // The new id is one above the last row's id, which is the largest only while the table
-            // is in entry order.
-            m_iID = Convert.ToInt32(m_dtGrunnurInnri.Rows[m_dtGrunnurInnri.Rows.Count - 1]["id"]) + 1;
+            // Parent links hold the parent's auðkenni in memory.
+            string strfaersluTemp = this.m_dtArkir.Rows[this.m_iBendil]["tilheyrir_skráningu"].ToString();
+            // The new id follows the last one given out, whatever order the table is in.
+            m_iID += 1;
             rowOrkin["id"] = m_iID;
             m_dtGrunnurInnri.Rows.Add(rowOrkin);
 
@@ -1753,14 +1753,15 @@ namespace Geymsluskrá
             Int32 iHvadOrk = Convert.ToInt32(strNyrKassi[8]);
             foreach (DataRow row in this.m_dtGrunnurInnri.Rows)
             {
-                if (ifaersluTemp == Convert.ToInt32(row["tilheyrir_skráningu"]))
+                if (strfaersluTemp == row["tilheyrir_skráningu"].ToString())
                 {
                     string[] AirrayTmp = row["auðkenni"].ToString().Split('-');
+                    iHvadOrk = Convert.ToInt32(AirrayTmp[8]);
                     if (!(iHvadOrk < iÖrkNr))
                     {
                         row["auðkenni"] = AirrayTmp[0] + "-" + AirrayTmp[1] + "-" + AirrayTmp[2] + "-" + AirrayTmp[3] + "-" + AirrayTmp[4] + "-" + AirrayTmp[5] + "-" + AirrayTmp[6] + '-' + iNyrKassi.ToString("0000") + '-' + iNyOrk.ToString("00");
                         row["heiti"] = "Örk: " + iNyOrk.ToString("00");
-                        row["tilheyrir_skráningu"] = m_iID;
+                        row["tilheyrir_skráningu"] = strNyrKassaAuðkenni;
                         iNyOrk++;
                     }
                 }
