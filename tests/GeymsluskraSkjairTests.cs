@@ -64,6 +64,24 @@ namespace Geymsluskra.Tests
                 örk(frm, "2", "1955", "1972", "Bréf frá ráðuneyti");
                 Assert.Equal(2, Prufugluggi.svið<DataTable>(frm, "m_dtArkir").Rows.Count);
 
+                // Nýr flokkur setur bert auðkenni í undirflokkinn; Ctrl+N bætir þá engu við fyrr en lýsing er komin.
+                TextEdit undirflokkur = Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur");
+                Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "B - Skýrslur";
+                Assert.Equal("B", undirflokkur.Text);
+                typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { undirflokkur, new KeyPressEventArgs((char)14) });
+                Assert.Equal("Vantar að tilgreina lýsingu", Prufugluggi.svið<ErrorProvider>(frm, "eprVillur").GetError(undirflokkur));
+                Assert.Equal(2, Prufugluggi.svið<DataTable>(frm, "m_dtArkir").Rows.Count);
+                Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "A - Bréf";
+                undirflokkur.Text = "A - Innkomin bréf";
+
+                // Frá auðu örkinni á eftir þeirri síðustu á fyrstu örk (|<) og innihaldi hennar breytt staf fyrir staf.
+                Prufugluggi.svið<Button>(frm, "m_btnFyrsta").PerformClick();
+                MemoEdit memo = Prufugluggi.svið<MemoEdit>(frm, "m_tboYfirlit_innihald");
+                TextBox kassi = memo.Controls.OfType<TextBox>().Single();
+                kassi.Focus();
+                foreach (char c in " og hreppstjóra") kassi.AppendText(c.ToString());
+
                 Prufugluggi.svið<SimpleButton>(frm, "m_btnVista").PerformClick();
                 Assert.Contains(m_lstBoð, b => b.Contains("Skráði 6 færslum á innri grunn") && b.Contains("Skráði 6 færslum á ytri grunn"));
                 frm.Close();
@@ -78,6 +96,7 @@ namespace Geymsluskra.Tests
                 // Stigin eins og aðrir skjáir bera þau saman (frmSetjaAvef, uclSkráning).
                 Assert.Equal(new[] { "Afhending", "Yfirskjalaflokkur", "Skjalaflokkur", "Kassi", "Örk", "Örk" },
                     dt.Rows.Cast<DataRow>().Select(r => r["upplýsingastig"].ToString()));
+                Assert.Equal("Bréf frá sýslumanni og hreppstjóra", dt.Rows[4]["yfirlit_innihald"]);
                 Assert.Equal("Bréf frá ráðuneyti", dt.Rows[5]["yfirlit_innihald"]);
                 Assert.Equal("1955-1972", dt.Rows[5]["tímabil"]);
             }
@@ -262,7 +281,48 @@ namespace Geymsluskra.Tests
                 Prufugluggi.svið<Button>(frm, "m_btnFyrri").PerformClick();
                 Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
                 Assert.Equal("Bréf hreppsnefndar nr. 2 skemmd", memo.Text);
+
+                // Örk 2 fer í nýjan flokk B og örk 1 á eftir í hann, svo flokkur A tæmist.
+                TextEdit flokkur = Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur");
+                TextEdit undirflokkur = Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur");
+                Action<TextEdit, string> skrá = (t, strTexti) =>
+                {
+                    t.Focus();
+                    t.Text = strTexti;
+                    kassi.Focus();
+                };
+                skrá(flokkur, "B - Skýrslur");
+                skrá(undirflokkur, "B - Skýrslur");
+                Prufugluggi.svið<Button>(frm, "m_btnFyrri").PerformClick();
+                skrá(flokkur, "B - Skýrslur");
+                skrá(undirflokkur, "B - Skýrslur");
+                // Lýsingum undirflokks og flokks breytt; flokkurinn setur bert auðkenni í undirflokkinn.
+                skrá(undirflokkur, "B - Skýrslur og álit");
+                skrá(flokkur, "B - Skýrslur nefnda");
+                skrá(undirflokkur, "B - Skýrslur og álit");
+                skrá(flokkur, "B - Skýrslur nefnda");
+                // Örk 1 verður örk 3, aftar en örk 2 eftir auðkenni en framar í innsláttarröð; innihaldi
+                // hennar breytt strax eftir að raðað er í innsláttarröð, svo innihaldi arkar 2.
+                skrá(Prufugluggi.svið<TextEdit>(frm, "m_tboOrk"), "3");
+                Prufugluggi.svið<SimpleButton>(frm, "m_btnRada").PerformClick();
+                kassi.AppendText(" a");
+                Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
+                kassi.AppendText(" b");
+                // Ný örk 4 bætist við (Ctrl+N á auðu örkina, Ctrl+D) og safnið er vistað í innsláttarröð.
+                typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)14) });
+                örk(frm, "4", "1952", "", "Bréf sýslumanns");
+                Prufugluggi.svið<SimpleButton>(frm, "m_btnVista").PerformClick();
                 frm.Close();
+                string strSql = "SELECT s.`auðkenni`, s.`heiti`, s.`yfirlit_innihald`, f.`auðkenni` FROM `skráningar` s " +
+                    "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '-%') ORDER BY s.`auðkenni`";
+                Assert.Equal(new[]
+                {
+                    "-B|B - Skýrslur nefnda||rót", "-B-B|B - Skýrslur og álit||rót-B", "-B-B-0001|Kassi: 0001||rót-B-B",
+                    "-B-B-0001-02|Örk: 02|Bréf hreppsnefndar nr. 2 skemmd b|rót-B-B-0001", "-B-B-0001-03|Örk: 03|Bréf hreppsnefndar nr. 1 a|rót-B-B-0001",
+                    "-B-B-0001-04|Örk: 04|Bréf sýslumanns|rót-B-B-0001",
+                }, Prufugrunnur.sækja(Prufugrunnur.Innri, strSql, ("@a", auðkenni(1))).Rows.Cast<DataRow>()
+                    .Select(r => string.Join("|", r[0].ToString().Substring(auðkenni(1).Length), r[1], r[2], r[3].ToString().Replace(auðkenni(1), "rót"))));
 
                 velja(frmGluggi, án.ID);
                 Prufugluggi.velja(frmGluggi, "m_nodFullSkra");
@@ -373,6 +433,56 @@ namespace Geymsluskra.Tests
                 AfhendingarTests.keyra("DELETE FROM `afhendingaskrá` WHERE `id` = @a", id);
             }
             AfhendingarTests.keyra("DELETE FROM `skjalamyndarar` WHERE `id` = @a", m_iSkjalamyndari);
+        }
+
+        [Fact]
+        public void ÖrkEyttÍBreytingarhamOgKassarUndirflokksinsEinsEndurnúmeraðir()
+        {
+            cAfhendingaskra afh = nýAfhending(1, null);
+            using (frmGluggi frmGluggi = Prufugluggi.opna())
+            {
+                velja(frmGluggi, afh.ID);
+                Prufugluggi.velja(frmGluggi, "m_nodFullSkra");
+                frmFullSkraGeymsluSkra frm = frmGluggi.OwnedForms.OfType<frmFullSkraGeymsluSkra>().Single();
+                Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "A - Bréf";
+                Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur").Text = "A - Innkomin bréf";
+                foreach (string strKassi in new[] { "1", "2", "3" })
+                {
+                    Prufugluggi.svið<TextEdit>(frm, "m_tboKassi").Text = strKassi;
+                    örk(frm, "1", "1950", "", "Bréf í kassa " + strKassi);
+                }
+                // Undirflokkur AB, sem byrjar á auðkenni undirflokks A, og flokkarnir B og BA eins.
+                Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur").Text = "AB - Fundargerðir";
+                örk(frm, "1", "1950", "", "Fundargerðir");
+                foreach (string strFlokkur in new[] { "B - Reikningar", "BA - Bókhald" })
+                {
+                    Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = strFlokkur;
+                    Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur").Text = strFlokkur;
+                    örk(frm, "1", "1950", "", strFlokkur.Substring(strFlokkur.IndexOf('-') + 2));
+                }
+
+                // Eina örk kassa 2 valin (|<, næsta) og henni eytt (Ctrl+E), svo einu örk flokks B.
+                Prufugluggi.svið<Button>(frm, "m_btnFyrsta").PerformClick();
+                Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
+                MemoEdit memo = Prufugluggi.svið<MemoEdit>(frm, "m_tboYfirlit_innihald");
+                MethodInfo lykill = typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+                lykill.Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)5) });
+                for (int i = 0; i < 3; i++)
+                    Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
+                Assert.Equal("Reikningar", memo.Text);
+                lykill.Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)5) });
+                Prufugluggi.svið<SimpleButton>(frm, "m_btnVista").PerformClick();
+                frm.Close();
+            }
+
+            string strSql = "SELECT s.`auðkenni`, s.`yfirlit_innihald`, f.`auðkenni` FROM `skráningar` s " +
+                "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '-%') ORDER BY s.`auðkenni`";
+            Assert.Equal(new[]
+            {
+                "-A", "-A-A|-A", "-A-A-0001|-A-A", "-A-A-0001-01|Bréf í kassa 1|-A-A-0001", "-A-A-0002|-A-A", "-A-A-0002-01|Bréf í kassa 3|-A-A-0002",
+                "-A-AB|-A", "-A-AB-0001|-A-AB", "-A-AB-0001-01|Fundargerðir|-A-AB-0001", "-BA", "-BA-BA|-BA", "-BA-BA-0001|-BA-BA", "-BA-BA-0001-01|Bókhald|-BA-BA-0001",
+            }, Prufugrunnur.sækja(Prufugrunnur.Innri, strSql, ("@a", auðkenni(1))).Rows.Cast<DataRow>()
+                .Select(r => string.Join("|", new[] { r[0], r[1], r[2] }.Select(x => x.ToString().Replace(auðkenni(1), "")).Where(x => x != ""))));
         }
     }
 }
