@@ -146,6 +146,8 @@ namespace Geymsluskrá
                 }
                 iMaxInnNew++;
             }
+            // Rows added later take their ids after the last one given here.
+            m_iID = iMaxInnNew - 1;
 
             DataTable dtTableVour = cSkráning.sækjaAllaAfhendinguYtri(m_strAuðkenni);
             // Clone copies only the schema. The save builds the public rows from a copy of the
@@ -347,7 +349,7 @@ namespace Geymsluskrá
                         m_dtGrunnurInnri.AcceptChanges();
 
                         m_strAuðkenniSkjal = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5] + "-" + array[6];
-                        strExpression = string.Format("auðkenni like '{0}%' and upplýsingastig = 'Kassi'", m_strAuðkenniSkjal);
+                        strExpression = string.Format("auðkenni like '{0}-%' and upplýsingastig = 'Kassi'", m_strAuðkenniSkjal);
                         foundRows = m_dtGrunnurInnri.Select(strExpression);
                         if (foundRows.Length != 0)
                         {
@@ -376,6 +378,7 @@ namespace Geymsluskrá
                                     {
                                         rowOrkin["auðkenni"] = strNewAuðkenniKassi + '-' + iArkirinn.ToString("00");
                                         rowOrkin["heiti"] = "Örk: " + iArkirinn.ToString("00"); ;
+                                        rowOrkin["tilheyrir_skráningu"] = strNewAuðkenniKassi;
                                         iArkirinn++;
                                     }
                                     iKassanu++;
@@ -404,7 +407,7 @@ namespace Geymsluskrá
                             }
                             m_dtGrunnurInnri.AcceptChanges();
                             m_strAuðkenniYfir = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5];
-                            strExpression = string.Format("auðkenni like '{0}%' and upplýsingastig = 'Skjalaflokkur'", m_strAuðkenniYfir);
+                            strExpression = string.Format("auðkenni like '{0}-%' and upplýsingastig = 'Skjalaflokkur'", m_strAuðkenniYfir);
                             foundRows = m_dtGrunnurInnri.Select(strExpression);
                             if (foundRows.Length == 0)
                             {
@@ -434,6 +437,9 @@ namespace Geymsluskrá
                     }
 
 
+                    // The editors are filled as navigation fills them, so in edit mode they are
+                    // not written into the folder that the pointer now names.
+                    m_bFletta = true;
                     m_tboOrk.Text = m_iOrk.ToString();
                     m_dtGrunnurInnri.AcceptChanges();
                     if (m_dtGrunnurInnri.Rows.Count != 0)
@@ -460,6 +466,7 @@ namespace Geymsluskrá
                         if (m_dtArkir.Rows.Count != 0)
                             sýnafærslu(m_dtArkir.Rows[m_iBendil]);
                     }
+                    m_bFletta = false;
                 }
             }
 
@@ -483,6 +490,12 @@ namespace Geymsluskrá
                 this.splitContainer1.Panel2.BackColor = System.Drawing.Color.AntiqueWhite;
                 if (!m_bBreyta)
                 {
+                    // Validated as the add key does: any critical error stops the add.
+                    tékkaÁFærslu("örk");
+                    if (eprVillur.HasErrorsOfType(DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical))
+                    {
+                        return;
+                    }
 
                     if (m_strYfirskjalaflokkur != m_tboYfirSkjalaFlokkur.Text)
                     {
@@ -1465,10 +1478,13 @@ namespace Geymsluskrá
                                     bstemmir = tékkaÁFærslu("yfirskjalaflokkur");
                                     if (bstemmir == true)
                                     {
-                                        filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokki);
-                                        DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
-                                        foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurYfirskjalaflokkurSkipting[0].Trim().ToUpper() + " - " + UppercaseFirst(strAuðkennisDálkurYfirskjalaflokkurSkipting[1].Trim());
-                                        foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("skjalaflokkur");
+                                        // The folder moves under the existing series: its
+                                        // sub-series and box there are added if missing, and the
+                                        // old ones are left to the removal of empty parents below.
+                                        if (!tékkaÁFærslu("skjalaflokkur"))
+                                            skraFaerslu("Skjalaflokkur");
+                                        if (!tékkaÁFærslu("kassi"))
+                                            skraFaerslu("Kassi");
                                         DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
                                         breytaSkraningu(rowTmp);
                                     }
@@ -1492,7 +1508,7 @@ namespace Geymsluskrá
                                 {
 
 
-                                    if (strAuðkennisDálkurSkjalaflokkurSkipting[0] == strAuðkennið[6])
+                                    if (strAuðkennisDálkurSkjalaflokkurSkipting[0].Trim() == strAuðkennið[6])
                                     {
                                         filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokki);
                                         DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
@@ -1569,12 +1585,12 @@ namespace Geymsluskrá
                             bstemmir = tékkaÁFærslu("yfirskjalaflokkur");
                             if (bstemmir == true)
                             {
-                                if (strAuðkennisDálkurYfirskjalaflokkurSkipting1[0] == strAuðkennisGamlaSkjalaflokkur2[5])
+                                if (strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim() == strAuðkennisGamlaSkjalaflokkur2[5])
                                 {
-                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokki);
+                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniYfirskjalalfokki);
                                     DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
                                     foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim().ToUpper() + " - " + UppercaseFirst(strAuðkennisDálkurYfirskjalaflokkurSkipting1[1].Trim());
-                                    foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("skjalaflokkur");
+                                    foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("yfirskjalaflokkur");
 
                                 }
                                 DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
@@ -1676,9 +1692,11 @@ namespace Geymsluskrá
             }
         }
         /// <summary>
-        /// Rebuilds the folder list sorted by identifier and highlights the current folder by id.
-        /// On the new-entry slot, the pointer moves to the last folder. A negative pointer is
-        /// clamped to 0 first.
+        /// Rebuilds the folder list in the order shown (entry order while the sort button offers
+        /// "Raða", else by identifier), so the pointer keeps its folder, and highlights the current
+        /// folder by id. On the new-entry slot, the pointer moves to the last folder, but not while
+        /// navigation (which leaves that slot) fills the editors. A negative pointer is clamped to
+        /// 0 first.
         /// </summary>
         private void sækjaArkir()
         {
@@ -1688,12 +1706,12 @@ namespace Geymsluskrá
             string strExpression4 = string.Format("upplýsingastig = 'Örk'");
             dt = new DataView(m_dtGrunnurInnri);
             dt.RowFilter = strExpression4;
-            dt.Sort = "auðkenni";
+            dt.Sort = m_btnRada.Text == "Raða" ? "id" : "auðkenni";
             m_dtArkir = dt.ToTable();
 
             if (m_dtArkir.Rows.Count != 0)
             {
-                if (!m_bBreyta)
+                if (!m_bBreyta && !m_bFletta)
                 {
                     m_iBendil = m_dtArkir.Rows.Count - 1;
                 }
@@ -1708,8 +1726,8 @@ namespace Geymsluskrá
 
         /// <summary>
         /// Adds a box numbered one above the box in the given folder identifier, so box 0003 gives
-        /// 0004. Its row starts as a copy of the current box row (m_strAuðkenniKassi). Moved
-        /// folders are renumbered from 01 under it.
+        /// 0004. Its row starts as a copy of the current box row (m_strAuðkenniKassi). The folders
+        /// of the shown folder's box from the given folder number on move to it, renumbered from 01.
         /// </summary>
         public void insertaNýjanKassa(string strAuðkenni)
         {
@@ -1724,10 +1742,10 @@ namespace Geymsluskrá
             rowOrkin.ItemArray = foundRowsKassi[0].ItemArray;
             rowOrkin["auðkenni"] = strNyrKassaAuðkenni;
             rowOrkin["heiti"] = "Kassi: " + iNyrKassi.ToString("0000");
-            Int32 ifaersluTemp = Convert.ToInt32(this.m_dtArkir.Rows[this.m_iBendil]["tilheyrir_skráningu"]);
-            // The new id is one above the last row's id, which is the largest only while the table
-            // is in entry order.
-            m_iID = Convert.ToInt32(m_dtGrunnurInnri.Rows[m_dtGrunnurInnri.Rows.Count - 1]["id"]) + 1;
+            // Parent links hold the parent's auðkenni in memory.
+            string strfaersluTemp = this.m_dtArkir.Rows[this.m_iBendil]["tilheyrir_skráningu"].ToString();
+            // The new id follows the last one given out, whatever order the table is in.
+            m_iID += 1;
             rowOrkin["id"] = m_iID;
             m_dtGrunnurInnri.Rows.Add(rowOrkin);
 
@@ -1735,14 +1753,15 @@ namespace Geymsluskrá
             Int32 iHvadOrk = Convert.ToInt32(strNyrKassi[8]);
             foreach (DataRow row in this.m_dtGrunnurInnri.Rows)
             {
-                if (ifaersluTemp == Convert.ToInt32(row["tilheyrir_skráningu"]))
+                if (strfaersluTemp == row["tilheyrir_skráningu"].ToString())
                 {
                     string[] AirrayTmp = row["auðkenni"].ToString().Split('-');
+                    iHvadOrk = Convert.ToInt32(AirrayTmp[8]);
                     if (!(iHvadOrk < iÖrkNr))
                     {
                         row["auðkenni"] = AirrayTmp[0] + "-" + AirrayTmp[1] + "-" + AirrayTmp[2] + "-" + AirrayTmp[3] + "-" + AirrayTmp[4] + "-" + AirrayTmp[5] + "-" + AirrayTmp[6] + '-' + iNyrKassi.ToString("0000") + '-' + iNyOrk.ToString("00");
                         row["heiti"] = "Örk: " + iNyOrk.ToString("00");
-                        row["tilheyrir_skráningu"] = m_iID;
+                        row["tilheyrir_skráningu"] = strNyrKassaAuðkenni;
                         iNyOrk++;
                     }
                 }
@@ -1801,7 +1820,19 @@ namespace Geymsluskrá
         }
         private void m_btnRada_Click(object sender, EventArgs e)
         {
+            // In edit mode the pointer follows the shown folder into the new order, so the editors
+            // are still written into that folder.
+            string strIDTmp = m_bBreyta && m_iBendil < m_dtArkir.Rows.Count ? m_dtArkir.Rows[m_iBendil]["id"].ToString() : string.Empty;
             rada(m_btnRada.Text);
+            foreach (DataRow row in m_dtArkir.Rows)
+            {
+                if (row["id"].ToString() == strIDTmp)
+                {
+                    m_iBendil = m_dtArkir.Rows.IndexOf(row);
+                    m_lblFaerslaAf.Text = string.Format("{0}/{1}", m_iBendil + 1, m_dtArkir.Rows.Count);
+                    m_tboFærsla.Text = (m_iBendil + 1).ToString();
+                }
+            }
         }
         /// <summary>
         /// "Raða" sorts the register and the folder list by identifier and offers entry order next.
