@@ -26,9 +26,9 @@ namespace Geymsluskrá
 
         private void m_tboSlodMynda_TextChanged(object sender, EventArgs e)
         {
-            // An empty path gives an empty array, so the list is still cleared. A path that is not
-            // an existing folder makes Directory.GetFiles throw.
-            string[] fnames = m_tboSlodMynda.Text != string.Empty ? Directory.GetFiles(m_tboSlodMynda.Text) : new string[0];
+            // An empty path, or one that is not an existing folder (as each key of a path typed by
+            // hand leaves it), gives an empty array, so the list is still cleared.
+            string[] fnames = Directory.Exists(m_tboSlodMynda.Text) ? Directory.GetFiles(m_tboSlodMynda.Text) : new string[0];
             
             // A new 64x64, 32-bit image list is made on every change. The unshown PictureBox p
             // renders each thumbnail with Zoom, so images keep their aspect ratio.
@@ -94,6 +94,8 @@ namespace Geymsluskrá
                             p.Image = System.Drawing.Image.FromFile(fnames[i].ToString());
                             
                             p.DrawToBitmap(b, p.ClientRectangle);
+                            // The thumbnail is drawn, so the image and its file are released.
+                            p.Image.Dispose();
                             il.Images.Add(b);
                             ListViewItem li = new ListViewItem(Path.GetFileName(fnames[i].ToString()), il.Images.Count -1);
                             
@@ -115,7 +117,8 @@ namespace Geymsluskrá
                 // This counts only listed jpg and pdf items, not every file in the folder.
                 this.m_lbFjoldiMynda.Text = string.Format("Skjalið innheldur {0} myndir", listView1.Items.Count);
             }
-
+            // The listed items changed, so confirm is checked again.
+            textBox1_TextChanged(sender, e);
         }
 
         private void listView1_MouseClick(object sender, MouseEventArgs e)
@@ -141,8 +144,8 @@ namespace Geymsluskrá
         }
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            // Confirm needs a name and at least one listed item. This is checked only when the
-            // name text changes.
+            // Confirm needs a name and at least one listed item. This is checked when the name or
+            // the folder changes.
             if (m_tboHeitiSkjals.Text != string.Empty && listView1.Items.Count != 0)
             {
                 m_btnStaðfesta.Enabled = true;
@@ -156,6 +159,9 @@ namespace Geymsluskrá
         // Loka skráningu
         private void m_btnStaðfesta_Click(object sender, EventArgs e)
         {
+            // DoEvents below lets clicks through while the files upload; a second click would
+            // upload them and register the document again.
+            m_btnStaðfesta.Enabled = false;
             cSkráning skjal = new cSkráning();
             skjal.TilheyrirSkráningu = skra.ID;
             cVörslustofnun vördun = new cVörslustofnun(cNotandi.VirkurNotandi.VörslustofnunID);
@@ -219,13 +225,17 @@ namespace Geymsluskrá
             skjal.HeitiSkjalamyndara = this.skra.HeitiSkjalamyndara;
             
             // The entry is saved locally first. The web parent's ID, looked up by identifier, then
-            // replaces TilheyrirSkráningu before the web save.
+            // replaces TilheyrirSkráningu before the web save. A folder not on the web yet has no
+            // ID there; the entry goes to the web with its delivery ("Setja á vef").
             skjal.Vista(cNotandi.VirkurNotandi.ID, skjal.Ritskoðun);
 
             string strSkráID = cSkráning.sækjaEinindiVefur(skra.Auðkenni,"ID");
 
-            skjal.TilheyrirSkráningu = Convert.ToInt32(strSkráID);
-            skjal.VistaVefur(cNotandi.VirkurNotandi.ID);
+            if (strSkráID != string.Empty)
+            {
+                skjal.TilheyrirSkráningu = Convert.ToInt32(strSkráID);
+                skjal.VistaVefur(cNotandi.VirkurNotandi.ID);
+            }
             System.Windows.Forms.MessageBox.Show("Skráningu lokið", "Skráningu lokið");
 
             this.Close();
@@ -269,6 +279,7 @@ namespace Geymsluskrá
                     request.Method = System.Net.WebRequestMethods.Ftp.MakeDirectory;
 					request.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ftpNotandi, Properties.Settings.Default.ftpLykilorð);
 					System.Net.WebResponse response = request.GetResponse();
+					response.Close();
                 }
                 catch (Exception)
                 {

@@ -209,13 +209,20 @@ namespace Geymsluskra.Tests
                 Prufugluggi.velja(frmGluggi, "m_nodSkraSkjal");
                 Prufugluggi.velja(frmGluggi, strÖrk);
                 frmSkraSkjal frm = frmGluggi.OwnedForms.OfType<frmSkraSkjal>().Single();
-                // Mappan eins og "Sækja myndir" setur hana (skráarvali Mono er ekki treyst á möppu með myndum).
+                Button btnStaðfesta = Prufugluggi.svið<Button>(frm, "m_btnStaðfesta");
+                // Heitið fyrst, svo mappan slegin inn (hálfslegin slóð er ekki mappa) og loks eins og
+                // "Sækja myndir" setur hana (skráarvali Mono er ekki treyst á möppu með myndum).
+                Prufugluggi.svið<TextBox>(frm, "m_tboHeitiSkjals").Text = "Bréf sýslumanns";
+                Prufugluggi.svið<TextBox>(frm, "m_tboSlodMynda").Text = m_strMappa.Substring(0, m_strMappa.Length - 1);
                 Prufugluggi.svið<TextBox>(frm, "m_tboSlodMynda").Text = m_strMappa;
                 Assert.Equal(2, Prufugluggi.svið<ListView>(frm, "listView1").Items.Count);
-                Prufugluggi.svið<TextBox>(frm, "m_tboHeitiSkjals").Text = "Bréf sýslumanns";
+                Assert.True(btnStaðfesta.Enabled);
                 Prufugluggi.svið<TextBox>(frm, "m_tboInnhald").Text = "Tvær síður";
-                Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
-                Assert.Contains("Skráningu lokið", m_lstBoð);
+                // Smellt aftur (einu sinni) meðan myndirnar fara upp.
+                bool bSmellt = false;
+                Prufugluggi.svið<Label>(frm, "m_lblStatus").TextChanged += (s, e) => { if (!bSmellt) { bSmellt = true; btnStaðfesta.PerformClick(); } };
+                btnStaðfesta.PerformClick();
+                Assert.Single(m_lstBoð, "Skráningu lokið");
             }
 
             string strSlóð = "geymsluskrar_stafraen_afrit/Hreppur_" + m_strSkjalamyndari + "/" + strÖrk + "/";
@@ -225,6 +232,7 @@ namespace Geymsluskra.Tests
                 "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` = @a";
             foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
             {
+                Assert.Single(Prufugrunnur.sækja(strTenging, "SELECT `id` FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '-%')", ("@a", strÖrk)).Rows);
                 DataRow dr = Prufugrunnur.sækja(strTenging, strSql, ("@a", strÖrk + "-001")).Rows[0];
                 Assert.Equal(new object[] { "Skjal", "Bréf sýslumanns", strÖrk }, new[] { dr[0], dr[1], dr[3] });
                 Assert.Equal(new[] { "sida1.jpg", "sida2.jpg" }.Select(x => "http://127.0.0.1/myndir/" + strSlóð + x),
