@@ -54,8 +54,9 @@ namespace Geymsluskrá
 
             try
             { 
-                    
-                foreach (DataGridViewRow dgvRow in m_arrList)
+                // A copy is walked: answering Yes to close the window (fyllaAfhendingar) clears
+                // m_arrList after the last delivery.
+                foreach (DataGridViewRow dgvRow in m_arrList.ToArray())
                 {    
                     DateTime d = DateTime.Now;
                     String strAuðkenni = dgvRow.Cells[1].Value.ToString();
@@ -116,10 +117,8 @@ namespace Geymsluskrá
                                 m_grbStokSkraEftir.Visible = true;
                                 m_grbHeildSkraEftir.Visible = true;
 
-                                // The break leaves only the row loop. The delivery is still
-                                // registered and counted as done below. The next delivery then
-                                // finds nothing on the web, because hreinsa removed it, so the top
-                                // check calls hreinsa again and ends the outer loop.
+                                // The break leaves only the row loop; the check after it ends the
+                                // run, so the delivery is neither registered nor counted as done.
                                 if (m_bHaetta)
                                 {
                                     hreinsa();
@@ -277,8 +276,15 @@ namespace Geymsluskrá
 
                             Application.DoEvents();
                         }
-                        // Runs once per published delivery, also after a cancel break. It uses the
-                        // Skjalamyndari and Auðkenni of the last delivery-level row seen.
+                        // A cancel during this delivery takes what the run published off the web
+                        // (again, if a break above did so) and ends the run.
+                        if (m_bHaetta)
+                        {
+                            hreinsa();
+                            break;
+                        }
+                        // Runs once per published delivery. It uses the Skjalamyndari and Auðkenni
+                        // of the last delivery-level row seen.
                         cSkjalamyndari.vistaTilvistAfhendingSkjalamyndara(strAuðkenniDeiliskraar, iDeiliskrarinnId, cNotandi.VirkurNotandi.VörslustofnunID, cNotandi.VirkurNotandi.ID, DateTime.Now);
                     }
 
@@ -287,8 +293,12 @@ namespace Geymsluskrá
                     fyllaAfhendingar();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // A failure partway takes what the run published off the web, as a cancel does,
+                // and is shown.
+                hreinsa();
+                MessageBox.Show("Villa við að setja á vef; það sem sett var á vef í þessari keyrslu var tekið af vef aftur.\r\n" + ex.Message, "Setja á vef");
             }
             // Reached after completion, a cancel or any exception. In each case publishing cannot
             // be started again from this dialog.
@@ -378,7 +388,7 @@ namespace Geymsluskrá
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // If cancel was pressed before publishing started, this clears the web and closes
+            // If cancel was pressed before publishing started, this runs hreinsa and closes
             // instead of publishing.
             if (!m_bHaetta)
             {
@@ -401,22 +411,26 @@ namespace Geymsluskrá
         }
 
         /// <summary>
-        /// Removes the web records of every selected delivery by Auðkenni, including those that
-        /// were on the web before this run.
+        /// Removes the web records of every selected delivery by Auðkenni, except those that were
+        /// on the web before this run (m_arrKomið), which stay there. A delivery done in this run
+        /// loses its registration with the creator too.
         /// </summary>
         public void hreinsa()
         {
             //fara í gegnum SELECTED og eyða öllu af vef sem er búið að senda
             foreach (DataGridViewRow dgvRow in m_arrList)
             {
+                if (m_arrKomið.Contains(dgvRow)) continue;
                 String strAuðkenni = dgvRow.Cells[1].Value.ToString();
                 cSkráning.eyðaEftirAuðkenniVefur(strAuðkenni);
             }
 
             foreach (DataGridViewRow dgvRow in m_arrBuin)
             {
+                if (m_arrKomið.Contains(dgvRow)) continue;
                 String strAuðkenni = dgvRow.Cells[1].Value.ToString();
                 cSkráning.eyðaEftirAuðkenniVefur(strAuðkenni);
+                cSkjalamyndari.eydaTilvistAfhendingar(strAuðkenni);
             }
 
             

@@ -149,6 +149,13 @@ namespace Geymsluskra.Tests
         {
             // Önnur afhendingin er komin á vef fyrir.
             int[] arrID = Enumerable.Range(1, 3).Select(nr => nýAfhending(nr, new[] { "1960" }, nr == 2).ID).ToArray();
+            // Sú fjórða á skjal beint í kassa, á undan örk.
+            int iAfh4 = nýAfhending(4, new string[0]).ID;
+            new cSkráning
+            {
+                Auðkenni = auðkenni(4) + "-A-A-0001-001", Upplýsingastig = "Skjal", Heiti = "Bréf", Skjalamyndari = m_iSkjalamyndari,
+                TilheyrirSkráningu = Convert.ToInt32(cSkráning.sækjaEinindiInnra(auðkenni(4) + "-A-A-0001", "id", 0)), Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID,
+            }.Vista(cNotandi.VirkurNotandi.ID, "læst");
             bool bHættVið = false;
             string[] arrKomnar = null;
             using (frmGluggi frmGluggi = Prufugluggi.opna())
@@ -170,8 +177,8 @@ namespace Geymsluskra.Tests
                 Assert.Empty(Application.OpenForms.OfType<frmSetjaAvef>());
                 Assert.StartsWith(auðkenni(2) + " | ", Assert.Single(arrKomnar));
 
-                // Hætt við þá þriðju þegar rót hennar er komin á vef.
-                velja(frmGluggi, arrID[2]);
+                // Hætt við þá þriðju þegar rót hennar er komin á vef; önnur, sem var á vef fyrir, er líka valin.
+                velja(frmGluggi, arrID[1], arrID[2]);
                 Prufugluggi.viðGlugga<frmSetjaAvef>(frm =>
                 {
                     Button btnHætta = Prufugluggi.svið<Button>(frm, "m_btnHaettaVid");
@@ -179,8 +186,17 @@ namespace Geymsluskra.Tests
                     Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
                 }, false);
                 Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
+
+                // Villa í miðri fjórðu afhendingu: hún er tekin af vef og villan sýnd.
+                velja(frmGluggi, iAfh4);
+                Prufugluggi.viðGlugga<frmSetjaAvef>(frm => Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick());
+                Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
             }
             Assert.True(bHættVið);
+            Assert.Contains(m_lstBoð, x => x.StartsWith("Villa við að setja á vef"));
+            Assert.Empty(Prufugrunnur.sækja(Prufugrunnur.Vefur, "SELECT `id` FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", auðkenni(4))).Rows);
+            // Sú þriðja er ekki skráð á vef hjá skjalamyndaranum.
+            Assert.Empty(Prufugrunnur.sækja(Prufugrunnur.Vefur, "SELECT `id` FROM `skjalamyndarar_afhendingar` WHERE `auðkenni` = @a", ("@a", auðkenni(3))).Rows);
 
             string strSql = "SELECT s.`auðkenni`, s.`tilheyrir_skráningu`, f.`auðkenni` FROM `skráningar` s " +
                 "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '%') ORDER BY s.`auðkenni`";
