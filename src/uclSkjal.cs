@@ -46,6 +46,8 @@ namespace Geymsluskrá
                 strTemp = enc.GetString(propItems[i].Value);
                 arlEigindi.Add(strTemp);
             }
+            // The properties are read, so the image and its file are released.
+            img.Dispose();
             m_strPath = strPath;
             int iRöð = 0;
             for (int i = 0; i < m_dtbPath.Rows.Count; i++)
@@ -174,13 +176,13 @@ namespace Geymsluskrá
         {
             try
             {
-                // Typed numbers are 1-based. Non-numeric or out-of-range entries are swallowed,
-                // and the current image stays.
+                // Typed numbers are 1-based. Non-numeric or out-of-range entries, or a missing
+                // image, show the current image again with its number, so the buttons read a number.
                 int iNúmer = (Convert.ToInt32(m_tboFærsla.Text) - 1);
                 string strPath = m_dtbPath.Rows[iNúmer][4].ToString();
                 sýna(strPath, m_dtbPath);
             }
-            catch { }
+            catch { sýna(m_strPath, m_dtbPath); }
         }
 
         private void m_pibSkjal_DoubleClick(object sender, EventArgs e)
@@ -192,7 +194,7 @@ namespace Geymsluskrá
 
         /// <summary>
         /// Reads the whole file as text and returns everything from the first "&lt;rdf:RDF" through
-        /// the first "&lt;/rdf:RDF&gt;". Returns empty when the start marker is absent.
+        /// the first "&lt;/rdf:RDF&gt;" after it. Returns empty when either marker is absent.
         /// </summary>
         public static string GetXmpXmlDocFromImage(string filename)
         {
@@ -210,11 +212,11 @@ namespace Geymsluskrá
 
             int iStart, iEnd;
             iStart = strFile.IndexOf(strStartMarker, 0);
-            iEnd = strFile.IndexOf(strEndMarker, 0);
+            iEnd = strFile.IndexOf(strEndMarker, Math.Max(iStart, 0));
 
             string strTemp = "xml found at pos: " + iStart.ToString() + " - " + iEnd.ToString();
 
-            if (iStart != -1)
+            if (iStart != -1 && iEnd != -1)
             {
                 // The length includes the end marker: start 100 and end 500 give 400 + 10 = 410
                 // characters.

@@ -134,6 +134,10 @@ namespace Geymsluskra.Tests
                 Prufugluggi.svið<Button>(ucl, "m_btnNæsta").PerformClick();
                 Prufugluggi.svið<Button>(ucl, "m_btnNæsta").PerformClick();
                 Assert.Equal("3", tboFærsla.Text);
+                // Ógilt númer slegið inn: þegar farið er úr reitnum stendur aftur númer myndarinnar.
+                tboFærsla.Text = "x";
+                typeof(uclSkjal).GetMethod("m_tboFærsla_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ucl, new object[] { tboFærsla, EventArgs.Empty });
+                Assert.Equal("3", tboFærsla.Text);
                 Assert.Equal(arrMyndir[2], Prufugluggi.svið<PictureBox>(ucl, "m_pibSkjal").ImageLocation);
                 Assert.False(Prufugluggi.svið<Button>(ucl, "m_btnNæsta").Enabled);
 
