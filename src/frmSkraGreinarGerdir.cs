@@ -4,6 +4,7 @@ namespace Geymsluskrá
     using System.Collections;
     using System.Collections.Generic;
     using System.Data;
+    using System.Linq;
     using System.Drawing;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
@@ -221,6 +222,8 @@ namespace Geymsluskrá
             {
                 if (e.Node.Name == skrá.Auðkenni)
                 {
+                    // The confirmed record shown is the one a further confirm acts on.
+                    this.skrá = skrá;
                     uclSkráning1.Sýna(skrá, true);
                     return;
                 }
@@ -248,9 +251,9 @@ namespace Geymsluskrá
                 {
                     skrá = new cSkráning(auðkenni, cNotandi.VirkurNotandi.ID);
                     Regex r = new Regex(@"[\d]");
-                    // Anything not ending in .pdf is taken to be an XML form1_Id, because
+                    // Anything not ending in .pdf (in any case) is taken to be an XML form1_Id, because
                     // m_btnSækja_Click stores that id in slod for XML rows.
-                    if (strSlod.EndsWith(".pdf"))
+                    if (strSlod.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
                     {
                         String strTexti = ReadPdfFile(strSlod);
                         fyllaFraPdf(strTexti);
@@ -313,22 +316,24 @@ namespace Geymsluskrá
                 strSkilyrdi = String.Format("auðkenni = '{0}'", auðkenni);
                 DataTable dtSkra = new DataTable();
                 // 'læst' and 'opið' read the inner table, other values the outer one.
+                // A node built from the whole collection ('Sjá allt safn') may have no row in the
+                // filtered table; it is read from the whole-collection table then.
                 if (m_strRitskoðun == "læst" || m_strRitskoðun == "opið")
                 {
                     erFlokkurHer = m_dtInnra.Select(strSkilyrdi);
-                    DataView dv = new DataView(m_dtInnra);
+                    DataView dv = new DataView(erFlokkurHer.Length != 0 ? m_dtInnra : m_dtInnraAllt);
                     dv.RowFilter = strSkilyrdi;
                     dtSkra = dv.ToTable();
                 }
                 else
                 {
-                    erFlokkurHer = m_dtInnra.Select(strSkilyrdi);
-                    DataView dv = new DataView(m_dtYtri);
+                    erFlokkurHer = m_dtYtri.Select(strSkilyrdi);
+                    DataView dv = new DataView(erFlokkurHer.Length != 0 ? m_dtYtri : m_dtYtriAllt);
                     dv.RowFilter = strSkilyrdi;
                     dtSkra = dv.ToTable();
                 }
 
-                // Rows[0] throws if the chosen table has no row with this auðkenni.
+                // Rows[0] throws if neither table has a row with this auðkenni.
                 skrá.Auðkenni = dtSkra.Rows[0]["auðkenni"].ToString();
                 skrá.Vörslustofnun = Convert.ToInt32(dtSkra.Rows[0]["vörslustofnun"]);
                 skrá.Skjalamyndari = Convert.ToInt32(dtSkra.Rows[0]["skjalamyndari"]);
@@ -402,9 +407,8 @@ namespace Geymsluskrá
             foreach (String path in openFileDialog1.FileNames)
             {
                 
-                // The extension tests are case-sensitive: a path ending in .PDF or .XML adds no
-                // row.
-                if (path.EndsWith("pdf"))
+                // The extension tests ignore case, as the dialog's filter does.
+                if (path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
                 {
                     String strPDFTexti = ReadPdfFile(path);
                     DataRow[] newRow = erFlokkurTil(strPDFTexti, "pdf");
@@ -448,17 +452,21 @@ namespace Geymsluskrá
                     }
                     
                 }
-                if (path.EndsWith(".xml"))
+                if (path.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                 {
+                    int iFyrri = dsXML.Tables.Contains("Afhending_UpplUmStofnun") ? dsXML.Tables["Afhending_UpplUmStofnun"].Rows.Count : 0;
                     lesaXml(dsXML, path);
                     // dsXML is reused for every XML file in the selection, so these tables collect
-                    // rows from each XML file read in this import. A file with no table of either
-                    // name leaves the field null.
-                    m_dtXMLISSAR = dsXML.Tables["Afhending_UpplUmStofnun"];
+                    // rows from each XML file read in this import (fyllaFraXml looks a form up in
+                    // them); only the rows this file added, from iFyrri on, are listed below. A
+                    // file of another form type lists none: it has no such table, or one without
+                    // the series name (the creators' form, whose table's name differs only in
+                    // case, which the lookup also takes).
+                    m_dtXMLISSAR = dsXML.Tables["Afhending_UpplUmStofnun"] ?? new DataTable();
                     m_dtXMRest = dsXML.Tables["Skjalavorslukerfi_Sida2"];
                     
                     
-                    foreach (DataRow dr in m_dtXMLISSAR.Rows)
+                    foreach (DataRow dr in m_dtXMLISSAR.Columns.Contains("HeitiSkjalaflokks_3.1.2") ? m_dtXMLISSAR.Rows.Cast<DataRow>().Skip(iFyrri) : new DataRow[0])
                     {
                         DataRow[] flokkurTil = erFlokkurTil(dr["HeitiSkjalaflokks_3.1.2"].ToString(), "xml");
                         if (flokkurTil.Length != 0)
@@ -585,13 +593,13 @@ namespace Geymsluskrá
                 {
                     if (thisText.Trim() == "Heiti skjalaflokks og auðkenni:")
                     {
-                        svarstrengur = "3.3.4. Innri skipan";
+                        // No field key: only the heading's text is wanted, and fyllaReit writes
+                        // nothing into the record currently held in skrá.
+                        svarstrengur = string.Empty;
                         // IndexOf needs the exact line, trailing space included, and searches the
                         // whole array, unlike the trimmed heading test above. A missing line gives
                         // -1, an empty range and an empty allt.
                         iendr = Array.IndexOf(partialText, "Tímabil sem skjölin ná yfir: ");
-                        // fyllaReit also writes this section into skrá.InnriSkipan, so matching a
-                        // PDF changes the record currently held in skrá.
                         allt = fyllaReit(index + 1, iendr - 1, svarstrengur, partialText);
                     }
                     index = index + 1;
@@ -729,21 +737,27 @@ namespace Geymsluskrá
             if (File.Exists(fileName))
             {
                 PdfReader pdfReader = new PdfReader(fileName);
-
-                for (int page = 1; page <= pdfReader.NumberOfPages; page++)
+                try
                 {
-                    // A new strategy per page, because a strategy keeps collecting text across
-                    // calls.
-                    ITextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
-                    string currentText = PdfTextExtractor.GetTextFromPage(pdfReader, page, strategy);
+                    for (int page = 1; page <= pdfReader.NumberOfPages; page++)
+                    {
+                        // A new strategy per page, because a strategy keeps collecting text across
+                        // calls.
+                        ITextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
+                        string currentText = PdfTextExtractor.GetTextFromPage(pdfReader, page, strategy);
 
-                    // The text goes through the system ANSI code page and back. Characters that
-                    // page cannot encode return as '?', so the exact heading matches in
-                    // erFlokkurTil and fyllaFraPdf depend on those headings surviving this step.
-                    currentText = Encoding.UTF8.GetString(Encoding.Convert(Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(currentText)));
-                    text.Append(currentText);
+                        // The text goes through the system ANSI code page and back. Characters that
+                        // page cannot encode return as '?', so the exact heading matches in
+                        // erFlokkurTil and fyllaFraPdf depend on those headings surviving this step.
+                        currentText = Encoding.UTF8.GetString(Encoding.Convert(Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(currentText)));
+                        text.Append(currentText);
+                    }
                 }
-                pdfReader.Close();
+                finally
+                {
+                    // The file is released also when a page can't be read.
+                    pdfReader.Close();
+                }
             }
             return text.ToString();
         }
@@ -830,8 +844,8 @@ namespace Geymsluskrá
                 Boolean breytt = false;
                 if (arrSkra.Count != 0)
                 {
-                    // A record confirmed again replaces its earlier entry with the current skrá in
-                    // both lists, so the counts do not grow.
+                    // A record confirmed again replaces its inner entry with the current skrá, and
+                    // its queued web record takes the same edits, so the counts do not grow.
                     for (int i = 0; i < arrSkra.Count; i++)
                     {
                         
@@ -851,8 +865,8 @@ namespace Geymsluskrá
                         cSkráning breyta = (cSkráning)arrSkraVefur[i];
                         if (breyta.Auðkenni == skrá.Auðkenni)
                         {
-                            arrSkraVefur.Remove(breyta);
-                            arrSkraVefur.Add(skrá);
+                            uclSkráning1.Skráning = breyta;
+                            uclSkráning1.festaBreytingar(cNotandi.VirkurNotandi.ID, m_strRitskoðun);
                             treeView1.SelectedNode.BackColor = Color.LightGreen;
                             uclSkráning1.Sýna(skrá, true);
                             breytt = true;
@@ -890,12 +904,13 @@ namespace Geymsluskrá
 
                     // The web record is fetched separately by auðkenni and put through the
                     // control's festaBreytingar before it is queued. Afterwards the control holds
-                    // the web record.
+                    // the inner record again, which a further confirm edits.
                     cSkráning vefSkráning = new cSkráning();
                     vefSkráning.sækjaSkráninguVefur(skrá.Auðkenni);
                     uclSkráning1.Skráning = vefSkráning;
                     uclSkráning1.festaBreytingar(cNotandi.VirkurNotandi.ID, m_strRitskoðun);
                     arrSkraVefur.Add(vefSkráning);
+                    uclSkráning1.Skráning = skrá;
 
                 }
                 
@@ -914,11 +929,12 @@ namespace Geymsluskrá
                 DataRow[] erFlokkurHer;
 
                 // 'ritskoðað' writes only the outer table, 'opið' both tables, 'læst' only the
-                // inner one. Each needs a row with this auðkenni or index 0 throws. Only the
-                // in-memory rows change here.
+                // inner one. Each needs a row with this auðkenni, in the filtered table or else in
+                // the whole-collection one, or index 0 throws. Only the in-memory rows change here.
                 if (m_strRitskoðun == "ritskoðað")
                 {
                     erFlokkurHer = m_dtYtri.Select(strSkilyrdi);
+                    if (erFlokkurHer.Length == 0) erFlokkurHer = m_dtYtriAllt.Select(strSkilyrdi);
                     erFlokkurHer[0]["magn_lýsing"] = skrá.MagnLýsing;
                     erFlokkurHer[0]["yfirlit_innihald"] = skrá.YfirlitOgInnihald;
                     erFlokkurHer[0]["innri_skipan"] = skrá.InnriSkipan;
@@ -943,7 +959,9 @@ namespace Geymsluskrá
                 {
                     DataRow[] erFlokkurHerYtri;
                     erFlokkurHer = m_dtInnra.Select(strSkilyrdi);
+                    if (erFlokkurHer.Length == 0) erFlokkurHer = m_dtInnraAllt.Select(strSkilyrdi);
                     erFlokkurHerYtri = m_dtYtri.Select(strSkilyrdi);
+                    if (erFlokkurHerYtri.Length == 0) erFlokkurHerYtri = m_dtYtriAllt.Select(strSkilyrdi);
                     erFlokkurHer[0]["magn_lýsing"] = skrá.MagnLýsing;
                     erFlokkurHer[0]["yfirlit_innihald"] = skrá.YfirlitOgInnihald;
                     erFlokkurHer[0]["innri_skipan"] = skrá.InnriSkipan;
@@ -987,6 +1005,7 @@ namespace Geymsluskrá
                 if (m_strRitskoðun == "læst")
                 {
                     erFlokkurHer = m_dtInnra.Select(strSkilyrdi);
+                    if (erFlokkurHer.Length == 0) erFlokkurHer = m_dtInnraAllt.Select(strSkilyrdi);
                     erFlokkurHer[0]["magn_lýsing"] = skrá.MagnLýsing;
                     erFlokkurHer[0]["yfirlit_innihald"] = skrá.YfirlitOgInnihald;
                     erFlokkurHer[0]["innri_skipan"] = skrá.InnriSkipan;

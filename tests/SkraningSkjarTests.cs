@@ -140,6 +140,9 @@ namespace Geymsluskra.Tests
             Directory.CreateDirectory(m_strMappa);
             string strPdf = Path.Combine(m_strMappa, "greinargerd_A2.pdf");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "greinargerd_A2.pdf"), strPdf);
+            // Með henni eru valdar xml-skrár annarra gerða: útflutt geymsluskrá og lýsing skjalamyndara.
+            File.WriteAllText(Path.Combine(m_strMappa, "geymsluskra.xml"), "<FMPDSORESULT><ROW><heiti>Bréf</heiti></ROW></FMPDSORESULT>");
+            File.WriteAllText(Path.Combine(m_strMappa, "lysing.xml"), "<Lysing><Afhending_upplUmStofnun><Textfield1>Ölfushreppur</Textfield1></Afhending_upplUmStofnun></Lysing>");
 
             // Afhending með geymsluskránni, valin í lista aðalgluggans.
             cAfhendingaskra afh = new cAfhendingaskra { Afhendingaár = AfhendingarTests.óNotaðÁr(), Afhendinganúmer = 1, Heiti = m_strAfh, Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID };
@@ -152,7 +155,10 @@ namespace Geymsluskra.Tests
                 dgvAfhendingar.CurrentCell = dgvAfhendingar.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colID"].Value == afh.ID).Cells["colHeiti"];
                 Prufugluggi.velja(frmGluggi, "m_nodGreinargerðir");
                 frmSkraGreinarGerdir frm = frmGluggi.OwnedForms.OfType<frmSkraGreinarGerdir>().Single();
-                Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "openFileDialog1"), strPdf);
+                // Afhendingin, sem er sýnd, staðfest fyrst: innflutningurinn breytir henni ekki.
+                Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
+                Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "openFileDialog1"),
+                    Path.Combine(m_strMappa, "\"greinargerd_A2.pdf\" \"geymsluskra.xml\" \"lysing.xml\""));
                 Prufugluggi.svið<Button>(frm, "m_btnSækja").PerformClick();
 
                 // Greinargerðin parast við skjalaflokkinn A2, sem er valinn og sýndur fylltur úr henni.
@@ -161,27 +167,39 @@ namespace Geymsluskra.Tests
                 Assert.Equal(m_strAfh + "-A-2", Prufugluggi.svið<TreeView>(frm, "treeView1").SelectedNode.Name);
                 uclSkráning ucl = Prufugluggi.svið<uclSkráning>(frm, "uclSkráning1");
                 Assert.Equal("Raðað eftir árum og þá bréfriturum.", Prufugluggi.stýring<MemoEdit>(ucl, "tboInnri_skipan").Text);
-                Prufugluggi.stýring<MemoEdit>(ucl, "tboTungumál").Text = "íslenska og danska";
-
+                MemoEdit tboTungumál = Prufugluggi.stýring<MemoEdit>(ucl, "tboTungumál");
+                tboTungumál.Text = "íslenska";
                 Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
-                Assert.StartsWith("Innri: 1 af", Prufugluggi.svið<Label>(frm, "m_lblStaða").Text);
+                // Staðfest aftur strax, og aftur eftir að önnur skráning var skoðuð.
+                tboTungumál.Text = "íslenska og danska";
+                Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
+                Assert.Equal("íslenska og danska", tboTungumál.Text);
+                TreeView trw = Prufugluggi.svið<TreeView>(frm, "treeView1");
+                trw.SelectedNode = trw.Nodes.Find(m_strAfh + "-A", true)[0];
+                trw.SelectedNode = trw.Nodes.Find(m_strAfh + "-A-2", true)[0];
+                tboTungumál.Text = "íslenska og færeyska";
+                Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
+                Assert.StartsWith("Innri: 2 af", Prufugluggi.svið<Label>(frm, "m_lblStaða").Text);
                 svaraGlugga("Taktu til við að tvista", "Yes");
                 svaraGlugga("", "OK");
                 Prufugluggi.svið<Button>(frm, "m_btnStaðfestaAllt").PerformClick();
                 frm.Close();
             }
 
-            cSkráning innri = new cSkráning(), vef = new cSkráning();
+            cSkráning innri = new cSkráning(), vef = new cSkráning(), rót = new cSkráning();
             innri.sækjaSkráningu(m_strAfh + "-A-2");
             vef.sækjaSkráninguVefur(m_strAfh + "-A-2");
             foreach (cSkráning skrá in new[] { innri, vef })
             {
                 Assert.Equal("Raðað eftir árum og þá bréfriturum.", skrá.InnriSkipan);
                 Assert.Equal("Bréf til og frá hreppsnefnd Ölfushrepps.", skrá.YfirlitOgInnihald);
-                Assert.Equal("íslenska og danska", skrá.Tungumál);
+                Assert.Equal("íslenska og færeyska", skrá.Tungumál);
             }
             Assert.Equal(m_arrInnri[1], innri.ID);
             Assert.Single(cSkráning.sækjaIDListaEftirAuðkenniVefur(m_strAfh + "-A-2").Rows);
+            Assert.Equal(cSkráning.sækjaIDEftirAuðkenniVefur(m_strAfh + "-A"), vef.TilheyrirSkráningu);
+            rót.sækjaSkráningu(m_strAfh);
+            Assert.Equal("", rót.InnriSkipan);
         }
 
         [Fact]
