@@ -84,15 +84,14 @@ namespace Geymsluskrá
 			{
 				if (x == DialogResult.OK)
 				{
-					// EndsWith is case-sensitive, so a name ending in ".XML" or ".PDF" matches
-					// neither branch and nothing is imported. A cancelled dialog likewise leaves
-					// strTegund empty.
-					if (openFileDialog1.FileName.EndsWith("xml"))
+					// The extension is read in any case, as the dialog's filter does. A cancelled
+					// dialog leaves strTegund empty.
+					if (openFileDialog1.FileName.EndsWith("xml", StringComparison.OrdinalIgnoreCase))
 					{
 						strTegund = "xml";
 						ds.ReadXml(openFileDialog1.FileName, XmlReadMode.InferSchema);
 					}
-					if (openFileDialog1.FileName.EndsWith("pdf"))
+					if (openFileDialog1.FileName.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
 					{
 						s = ReadPdfFile(openFileDialog1.FileName);
 						strTegund = "pdf";
@@ -126,8 +125,8 @@ namespace Geymsluskrá
 			catch (Exception err)
 			{
 				// Any exception during an XML import lands here, including a missing table in
-				// fyllaFraXml. The table names read so far decide which message is shown. Failures
-				// on the PDF path show no message.
+				// fyllaFraXml. The table names read so far decide which message is shown. Other
+				// failures (a PDF that can't be read, or its import) show the error.
 				if (strTegund == "xml")
 				{
 					string strFyrsta = ds.Tables.Count > 0 ? ds.Tables[0].TableName : string.Empty;
@@ -147,6 +146,10 @@ namespace Geymsluskrá
 						MessageBox.Show("Þetta er óþekkt skjal," +
 						                " vinsamlegast veldu skrá sem inniheldur lýsingu á skjalamyndara");
 					}
+				}
+				else
+				{
+					MessageBox.Show("Ekki tókst að flytja inn skjalið: " + err.Message);
 				}
 			}
 
@@ -405,19 +408,26 @@ namespace Geymsluskrá
 			if (File.Exists(fileName))
 			{
 				PdfReader pdfReader = new PdfReader(fileName);
-				// iTextSharp numbers pages from 1. Pages are appended with no separator. A missing
-				// file yields an empty string, which then fails the heading check.
-				for (int page = 1; page <= pdfReader.NumberOfPages; page++)
+				try
 				{
-					ITextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
-					string currentText = PdfTextExtractor.GetTextFromPage(pdfReader, page, strategy);
-					// The net effect is a round trip through Encoding.Default, so the text ends up
-					// limited to what the system code page can represent.
-					currentText = Encoding.UTF8.GetString(Encoding.Convert(
-						Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(currentText)));
-					text.Append(currentText);
+					// iTextSharp numbers pages from 1. Pages are appended with no separator. A missing
+					// file yields an empty string, which then fails the heading check.
+					for (int page = 1; page <= pdfReader.NumberOfPages; page++)
+					{
+						ITextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
+						string currentText = PdfTextExtractor.GetTextFromPage(pdfReader, page, strategy);
+						// The net effect is a round trip through Encoding.Default, so the text ends up
+						// limited to what the system code page can represent.
+						currentText = Encoding.UTF8.GetString(Encoding.Convert(
+							Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(currentText)));
+						text.Append(currentText);
+					}
 				}
-				pdfReader.Close();
+				finally
+				{
+					// The file is released also when a page can't be read.
+					pdfReader.Close();
+				}
 			}
 			return text.ToString();
 		}			
