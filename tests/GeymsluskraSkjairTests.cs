@@ -194,6 +194,13 @@ namespace Geymsluskra.Tests
         {
             // Önnur afhendingin er komin á vef fyrir.
             int[] arrID = Enumerable.Range(1, 3).Select(nr => nýAfhending(nr, new[] { "1960" }, nr == 2).ID).ToArray();
+            // Sú fjórða á skjal beint í kassa, á undan örk.
+            int iAfh4 = nýAfhending(4, new string[0]).ID;
+            new cSkráning
+            {
+                Auðkenni = auðkenni(4) + "-A-A-0001-001", Upplýsingastig = "Skjal", Heiti = "Bréf", Skjalamyndari = m_iSkjalamyndari,
+                TilheyrirSkráningu = Convert.ToInt32(cSkráning.sækjaEinindiInnra(auðkenni(4) + "-A-A-0001", "id", 0)), Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID,
+            }.Vista(cNotandi.VirkurNotandi.ID, "læst");
             bool bHættVið = false;
             string[] arrKomnar = null;
             using (frmGluggi frmGluggi = Prufugluggi.opna())
@@ -215,8 +222,8 @@ namespace Geymsluskra.Tests
                 Assert.Empty(Application.OpenForms.OfType<frmSetjaAvef>());
                 Assert.StartsWith(auðkenni(2) + " | ", Assert.Single(arrKomnar));
 
-                // Hætt við þá þriðju þegar rót hennar er komin á vef.
-                velja(frmGluggi, arrID[2]);
+                // Hætt við þá þriðju þegar rót hennar er komin á vef; önnur, sem var á vef fyrir, er líka valin.
+                velja(frmGluggi, arrID[1], arrID[2]);
                 Prufugluggi.viðGlugga<frmSetjaAvef>(frm =>
                 {
                     Button btnHætta = Prufugluggi.svið<Button>(frm, "m_btnHaettaVid");
@@ -224,8 +231,17 @@ namespace Geymsluskra.Tests
                     Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick();
                 }, false);
                 Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
+
+                // Villa í miðri fjórðu afhendingu: hún er tekin af vef og villan sýnd.
+                velja(frmGluggi, iAfh4);
+                Prufugluggi.viðGlugga<frmSetjaAvef>(frm => Prufugluggi.svið<Button>(frm, "m_btnSetjaAvef").PerformClick());
+                Prufugluggi.velja(frmGluggi, "m_nodSetjaAvef");
             }
             Assert.True(bHættVið);
+            Assert.Contains(m_lstBoð, x => x.StartsWith("Villa við að setja á vef"));
+            Assert.Empty(Prufugrunnur.sækja(Prufugrunnur.Vefur, "SELECT `id` FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '%')", ("@a", auðkenni(4))).Rows);
+            // Sú þriðja er ekki skráð á vef hjá skjalamyndaranum.
+            Assert.Empty(Prufugrunnur.sækja(Prufugrunnur.Vefur, "SELECT `id` FROM `skjalamyndarar_afhendingar` WHERE `auðkenni` = @a", ("@a", auðkenni(3))).Rows);
 
             string strSql = "SELECT s.`auðkenni`, s.`tilheyrir_skráningu`, f.`auðkenni` FROM `skráningar` s " +
                 "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` LIKE CONCAT(@a, '%') ORDER BY s.`auðkenni`";
@@ -254,13 +270,20 @@ namespace Geymsluskra.Tests
                 Prufugluggi.velja(frmGluggi, "m_nodSkraSkjal");
                 Prufugluggi.velja(frmGluggi, strÖrk);
                 frmSkraSkjal frm = frmGluggi.OwnedForms.OfType<frmSkraSkjal>().Single();
-                // Mappan eins og "Sækja myndir" setur hana (skráarvali Mono er ekki treyst á möppu með myndum).
+                Button btnStaðfesta = Prufugluggi.svið<Button>(frm, "m_btnStaðfesta");
+                // Heitið fyrst, svo mappan slegin inn (hálfslegin slóð er ekki mappa) og loks eins og
+                // "Sækja myndir" setur hana (skráarvali Mono er ekki treyst á möppu með myndum).
+                Prufugluggi.svið<TextBox>(frm, "m_tboHeitiSkjals").Text = "Bréf sýslumanns";
+                Prufugluggi.svið<TextBox>(frm, "m_tboSlodMynda").Text = m_strMappa.Substring(0, m_strMappa.Length - 1);
                 Prufugluggi.svið<TextBox>(frm, "m_tboSlodMynda").Text = m_strMappa;
                 Assert.Equal(2, Prufugluggi.svið<ListView>(frm, "listView1").Items.Count);
-                Prufugluggi.svið<TextBox>(frm, "m_tboHeitiSkjals").Text = "Bréf sýslumanns";
+                Assert.True(btnStaðfesta.Enabled);
                 Prufugluggi.svið<TextBox>(frm, "m_tboInnhald").Text = "Tvær síður";
-                Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
-                Assert.Contains("Skráningu lokið", m_lstBoð);
+                // Smellt aftur (einu sinni) meðan myndirnar fara upp.
+                bool bSmellt = false;
+                Prufugluggi.svið<Label>(frm, "m_lblStatus").TextChanged += (s, e) => { if (!bSmellt) { bSmellt = true; btnStaðfesta.PerformClick(); } };
+                btnStaðfesta.PerformClick();
+                Assert.Single(m_lstBoð, "Skráningu lokið");
             }
 
             string strSlóð = "geymsluskrar_stafraen_afrit/Hreppur_" + m_strSkjalamyndari + "/" + strÖrk + "/";
@@ -270,6 +293,7 @@ namespace Geymsluskra.Tests
                 "LEFT JOIN `skráningar` f ON f.`id` = s.`tilheyrir_skráningu` WHERE s.`auðkenni` = @a";
             foreach (string strTenging in new[] { Prufugrunnur.Innri, Prufugrunnur.Vefur })
             {
+                Assert.Single(Prufugrunnur.sækja(strTenging, "SELECT `id` FROM `skráningar` WHERE `auðkenni` LIKE CONCAT(@a, '-%')", ("@a", strÖrk)).Rows);
                 DataRow dr = Prufugrunnur.sækja(strTenging, strSql, ("@a", strÖrk + "-001")).Rows[0];
                 Assert.Equal(new object[] { "Skjal", "Bréf sýslumanns", strÖrk }, new[] { dr[0], dr[1], dr[3] });
                 Assert.Equal(new[] { "sida1.jpg", "sida2.jpg" }.Select(x => "http://127.0.0.1/myndir/" + strSlóð + x),
