@@ -68,8 +68,7 @@ namespace Geymsluskra.Tests
                 TextEdit undirflokkur = Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur");
                 Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "B - Skýrslur";
                 Assert.Equal("B", undirflokkur.Text);
-                typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(frm, new object[] { undirflokkur, new KeyPressEventArgs((char)14) });
+                lykill(frm, undirflokkur, (char)14);
                 Assert.Equal("Vantar að tilgreina lýsingu", Prufugluggi.svið<ErrorProvider>(frm, "eprVillur").GetError(undirflokkur));
                 Assert.Equal(2, Prufugluggi.svið<DataTable>(frm, "m_dtArkir").Rows.Count);
                 Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "A - Bréf";
@@ -359,8 +358,7 @@ namespace Geymsluskra.Tests
                 Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
                 kassi.AppendText(" b");
                 // Ný örk 4 bætist við (Ctrl+N á auðu örkina, Ctrl+D) og safnið er vistað í innsláttarröð.
-                typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)14) });
+                lykill(frm, memo, (char)14);
                 örk(frm, "4", "1952", "", "Bréf sýslumanns");
                 Prufugluggi.svið<SimpleButton>(frm, "m_btnVista").PerformClick();
                 frm.Close();
@@ -396,8 +394,14 @@ namespace Geymsluskra.Tests
             Prufugluggi.svið<TextEdit>(frm, "m_tboTilAr").Text = strTil;
             MemoEdit memo = Prufugluggi.svið<MemoEdit>(frm, "m_tboYfirlit_innihald");
             memo.Text = strInnihald;
+            lykill(frm, memo, (char)4);
+        }
+
+        /// <summary>Stýrilykill ch (Ctrl+D 4, Ctrl+E 5, Ctrl+N 14) sleginn í reitinn c skráningarskjásins.</summary>
+        static void lykill(frmFullSkraGeymsluSkra frm, Control c, char ch)
+        {
             typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)4) });
+                .Invoke(frm, new object[] { c, new KeyPressEventArgs(ch) });
         }
 
         /// <summary>Auðkenni geymsluskrár afhendingar númer iNr prófsins.</summary>
@@ -515,12 +519,11 @@ namespace Geymsluskra.Tests
                 Prufugluggi.svið<Button>(frm, "m_btnFyrsta").PerformClick();
                 Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
                 MemoEdit memo = Prufugluggi.svið<MemoEdit>(frm, "m_tboYfirlit_innihald");
-                MethodInfo lykill = typeof(frmFullSkraGeymsluSkra).GetMethod("m_tboYfirlit_innihald_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-                lykill.Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)5) });
+                lykill(frm, memo, (char)5);
                 for (int i = 0; i < 3; i++)
                     Prufugluggi.svið<Button>(frm, "m_btnNæsta").PerformClick();
                 Assert.Equal("Reikningar", memo.Text);
-                lykill.Invoke(frm, new object[] { memo, new KeyPressEventArgs((char)5) });
+                lykill(frm, memo, (char)5);
                 Prufugluggi.svið<SimpleButton>(frm, "m_btnVista").PerformClick();
                 frm.Close();
             }
