@@ -634,7 +634,8 @@ namespace Geymsluskrá
                     airyrTxt = m_tboSkjalaFlokkur.Text.Split('-');
                     m_strAuðkenniSkjal = strAuðkenniBuaTil("skjalaflokkur");
                     rowInnaUpl2["auðkenni"] = m_strAuðkenniSkjal;
-                    rowInnaUpl2["tilheyrir_skráningu"] = m_strAuðkenniYfir;
+                    // The parent is the series identifier, rebuilt from the editors.
+                    rowInnaUpl2["tilheyrir_skráningu"] = strAuðkenniBuaTil("yfirskjalaflokkur");
                     m_iID += 1;
                     fyllaSkraningar(rowInnaUpl2);
                     m_dtGrunnurInnri.Rows.Add(rowInnaUpl2);
@@ -1994,7 +1995,8 @@ namespace Geymsluskrá
                         // Fields are joined by '|', and each row ends in '#'. Rows are separated
                         // by a newline, with none after the last. Booleans are written as 1 or 0,
                         // and DateTime as yyyy-MM-dd HH:mm:ss, or \N when null. Other types use
-                        // ToString, so DBNull gives an empty field. The else-if skips Booleans so
+                        // ToString, so DBNull gives an empty field, with the bulk file's escape "\"
+                        // before each "\", "|" and "#" in it. The else-if skips Booleans so
                         // they are not written twice.
                         foreach (DataColumn dataColumn in  dtInnra.Columns)
                         {
@@ -2021,7 +2023,7 @@ namespace Geymsluskrá
                                     }
                                 }
                                 else if (dataColumn.DataType.ToString() != "System.Boolean" && dataColumn.DataType.ToString() != "System.DateTime")
-                                    newTableLine += dataRow[dataColumn].ToString();
+                                    newTableLine += dataRow[dataColumn].ToString().Replace("\\", "\\\\").Replace("|", "\\|").Replace("#", "\\#");
                                 firstTime =  false;
                             }
                             
@@ -2093,7 +2095,7 @@ namespace Geymsluskrá
                                     }
                                 }
                                 else if (dataColumn.DataType.ToString() != "System.Boolean" && dataColumn.DataType.ToString() != "System.DateTime")
-                                    newTableLine += dataRow[dataColumn].ToString();
+                                    newTableLine += dataRow[dataColumn].ToString().Replace("\\", "\\\\").Replace("|", "\\|").Replace("#", "\\#");
                                 firstTime = false;
                             }
 

@@ -61,7 +61,7 @@ namespace Geymsluskra.Tests
                 Prufugluggi.svið<TextEdit>(frm, "m_tboYfirSkjalaFlokkur").Text = "A - Bréf";
                 Prufugluggi.svið<TextEdit>(frm, "m_tboSkjalaFlokkur").Text = "A - Innkomin bréf";
                 örk(frm, "1", "1950", "1960", "Bréf frá sýslumanni");
-                örk(frm, "2", "1955", "1972", "Bréf frá ráðuneyti");
+                örk(frm, "2", "1955", "1972", "Bréf frá ráðuneyti #2 | afrit");
                 Assert.Equal(2, Prufugluggi.svið<DataTable>(frm, "m_dtArkir").Rows.Count);
 
                 // Nýr flokkur setur bert auðkenni í undirflokkinn; Ctrl+N bætir þá engu við fyrr en lýsing er komin.
@@ -96,7 +96,7 @@ namespace Geymsluskra.Tests
                 Assert.Equal(new[] { "Afhending", "Yfirskjalaflokkur", "Skjalaflokkur", "Kassi", "Örk", "Örk" },
                     dt.Rows.Cast<DataRow>().Select(r => r["upplýsingastig"].ToString()));
                 Assert.Equal("Bréf frá sýslumanni og hreppstjóra", dt.Rows[4]["yfirlit_innihald"]);
-                Assert.Equal("Bréf frá ráðuneyti", dt.Rows[5]["yfirlit_innihald"]);
+                Assert.Equal("Bréf frá ráðuneyti #2 | afrit", dt.Rows[5]["yfirlit_innihald"]);
                 Assert.Equal("1955-1972", dt.Rows[5]["tímabil"]);
             }
             Assert.Equal(strAuðkenni, new cAfhendingaskra(afh.ID).Geymsluskrár.Rows[0]["skraning"]);
@@ -340,6 +340,12 @@ namespace Geymsluskra.Tests
                     t.Text = strTexti;
                     kassi.Focus();
                 };
+                skrá(flokkur, "B - Skýrslur");
+                skrá(undirflokkur, "B - Skýrslur");
+                // Og aftur í flokk A, í undirflokk AB sem hann á ekki: AB fer undir A, ekki B.
+                skrá(flokkur, "A - Bréf");
+                skrá(undirflokkur, "AB - Útsend bréf");
+                Assert.Equal(auðkenni(1) + "-A", Prufugluggi.svið<DataTable>(frm, "m_dtGrunnurInnri").Select("auðkenni = '" + auðkenni(1) + "-A-AB'")[0]["tilheyrir_skráningu"]);
                 skrá(flokkur, "B - Skýrslur");
                 skrá(undirflokkur, "B - Skýrslur");
                 Prufugluggi.svið<Button>(frm, "m_btnFyrri").PerformClick();
