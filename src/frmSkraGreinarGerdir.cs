@@ -454,14 +454,15 @@ namespace Geymsluskrá
                 }
                 if (path.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                 {
-                    int iFyrri = dsXML.Tables.Contains("Afhending_UpplUmStofnun") ? dsXML.Tables["Afhending_UpplUmStofnun"].Rows.Count : 0;
+                    int iFyrri = dsXML.Tables.Cast<DataTable>().Where(t => t.TableName == "Afhending_UpplUmStofnun").Sum(t => t.Rows.Count);
                     lesaXml(dsXML, path);
                     // dsXML is reused for every XML file in the selection, so these tables collect
                     // rows from each XML file read in this import (fyllaFraXml looks a form up in
                     // them); only the rows this file added, from iFyrri on, are listed below. A
                     // file of another form type lists none: it has no such table, or one without
                     // the series name (the creators' form, whose table's name differs only in
-                    // case, which the lookup also takes).
+                    // case, which the lookup also takes while no report table is there; iFyrri
+                    // counts the report table alone).
                     m_dtXMLISSAR = dsXML.Tables["Afhending_UpplUmStofnun"] ?? new DataTable();
                     m_dtXMRest = dsXML.Tables["Skjalavorslukerfi_Sida2"];
                     

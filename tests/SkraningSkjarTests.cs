@@ -149,6 +149,8 @@ namespace Geymsluskra.Tests
             // Með henni eru valdar xml-skrár annarra gerða: útflutt geymsluskrá og lýsing skjalamyndara.
             File.WriteAllText(Path.Combine(m_strMappa, "geymsluskra.xml"), "<FMPDSORESULT><ROW><heiti>Bréf</heiti></ROW></FMPDSORESULT>");
             File.WriteAllText(Path.Combine(m_strMappa, "lysing.xml"), "<Lysing><Afhending_upplUmStofnun><Textfield1>Ölfushreppur</Textfield1></Afhending_upplUmStofnun></Lysing>");
+            // Og greinargerð á xml-formi á eftir lýsingunni: skjalaflokkur hennar finnst ekki.
+            File.WriteAllText(Path.Combine(m_strMappa, "skyrsla.xml"), "<Skyrsla><Afhending_UpplUmStofnun><form1_Id>7</form1_Id><HeitiSkjalaflokks_3.1.2>Óþekktur</HeitiSkjalaflokks_3.1.2></Afhending_UpplUmStofnun></Skyrsla>");
 
             // Afhending með geymsluskránni, valin í lista aðalgluggans.
             cAfhendingaskra afh = new cAfhendingaskra { Afhendingaár = AfhendingarTests.óNotaðÁr(), Afhendinganúmer = 1, Heiti = m_strAfh, Vörslustofnun = cNotandi.VirkurNotandi.VörslustofnunID };
@@ -164,12 +166,12 @@ namespace Geymsluskra.Tests
                 // Afhendingin, sem er sýnd, staðfest fyrst: innflutningurinn breytir henni ekki.
                 Prufugluggi.svið<Button>(frm, "m_btnStaðfesta").PerformClick();
                 Prufugluggi.svaraSkráarglugga(Prufugluggi.svið<OpenFileDialog>(frm, "openFileDialog1"),
-                    Path.Combine(m_strMappa, "\"greinargerd_A2.pdf\" \"geymsluskra.xml\" \"lysing.xml\""));
+                    Path.Combine(m_strMappa, "\"greinargerd_A2.pdf\" \"geymsluskra.xml\" \"lysing.xml\" \"skyrsla.xml\""));
                 Prufugluggi.svið<Button>(frm, "m_btnSækja").PerformClick();
 
                 // Greinargerðin parast við skjalaflokkinn A2, sem er valinn og sýndur fylltur úr henni.
                 DataGridView dgv = Prufugluggi.svið<DataGridView>(frm, "m_dgvGreinarGerðir");
-                Assert.Equal(m_strAfh + "-A-2", dgv.Rows.Cast<DataGridViewRow>().Single().Cells["auðkenni"].Value);
+                Assert.Equal(new object[] { m_strAfh + "-A-2", "Fannst ekki" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["auðkenni"].Value));
                 Assert.Equal(m_strAfh + "-A-2", Prufugluggi.svið<TreeView>(frm, "treeView1").SelectedNode.Name);
                 uclSkráning ucl = Prufugluggi.svið<uclSkráning>(frm, "uclSkráning1");
                 Assert.Equal("Raðað eftir árum og þá bréfriturum.", Prufugluggi.stýring<MemoEdit>(ucl, "tboInnri_skipan").Text);
