@@ -22,7 +22,7 @@ namespace Geymsluskra.Tests
     public class AfhendingarSkjarTests : IDisposable
     {
         readonly string m_strFyrriMappa = Environment.CurrentDirectory;
-        // The spreadsheet import sets the thread's culture to en-US (uclAfhendingar.3.cs); put back after each test.
+        // The spreadsheet import sets the thread's culture to en-US (uclAfhendingar.Aðgerðir.cs); put back after each test.
         readonly CultureInfo m_menningFyrri = Thread.CurrentThread.CurrentCulture;
         readonly string m_strMerki = Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly List<int> m_lstAfhendingar = new List<int>();
