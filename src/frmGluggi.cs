@@ -84,7 +84,7 @@ namespace Geymsluskrá
         }
 
         /// <summary>
-        /// Opens the delivery's storage register for typing by hand; uclAfhendingar's i callback
+        /// Opens the delivery's storage register for typing by hand; uclAfhendingar's skráGeymsluskrá callback
         /// points here. An existing register keeps its identifier, title and creator. A new one
         /// takes the records creator named as the delivery's depositor (afhendingaraðili) and the
         /// identifier IS-institution-creator-year-number, as frmForskoða builds it.
@@ -162,9 +162,9 @@ namespace Geymsluskrá
             if (m_uclAfhendingar == null)
             {
                 m_uclAfhendingar = new uclAfhendingar();
-                m_uclAfhendingar.h = prentaSkýrslu;
-                m_uclAfhendingar.g = sýnaSkráningu;
-                m_uclAfhendingar.i = skráGeymsluskrá;
+                m_uclAfhendingar.prentaSkýrslu = prentaSkýrslu;
+                m_uclAfhendingar.sýnaSkráningu = sýnaSkráningu;
+                m_uclAfhendingar.skráGeymsluskrá = skráGeymsluskrá;
             }
             sýnaStjórn(m_uclAfhendingar);
             m_uclAfhendingar.sýna(iID, bReadOnly);

@@ -308,7 +308,7 @@ namespace Geymsluskrá
         public void Prenta(string strSkýrsla)
         {
             DataTable tbl = cSkýrslur.sækjaStakaAfhendingu(this.RecordId);
-            h.Invoke(strSkýrsla, tbl);
+            prentaSkýrslu.Invoke(strSkýrsla, tbl);
         }
 
         private void m_btnPrentaAfhendingu_Click(object sender, EventArgs e)
@@ -351,7 +351,7 @@ namespace Geymsluskrá
 
         public void skraGeymslu(cAfhendingaskra skra)
         {
-            this.i.Invoke(skra);
+            this.skráGeymsluskrá.Invoke(skra);
         }
 
         public void OpnaPostLink(string strTexti)
@@ -625,7 +625,7 @@ namespace Geymsluskrá
                 if (NR == string.Empty) return;
                 cSkráning tmpSkráning = new cSkráning();
                 tmpSkráning.sækjaSkráningu(NR);
-                this.g.Invoke(tmpSkráning.ID);
+                this.sýnaSkráningu.Invoke(tmpSkráning.ID);
             }
         }
 

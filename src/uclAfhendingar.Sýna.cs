@@ -24,9 +24,9 @@ namespace Geymsluskrá
         private string m_strMappa = string.Empty;
 
         /// <summary>Set by the host: prints a report, opens a register record, stores a register.</summary>
-        public PrentaSkýrsluDelegate h;
-        public SkráningNavDelegate g;
-        public skráGeymsluskráDelegate i;
+        public PrentaSkýrsluDelegate prentaSkýrslu;
+        public SkráningNavDelegate sýnaSkráningu;
+        public skráGeymsluskráDelegate skráGeymsluskrá;
 
         public uclAfhendingar()
         {
