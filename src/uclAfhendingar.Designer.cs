@@ -36,7 +36,7 @@ namespace Geymsluskrá
             this.m_lblDagsMott = new System.Windows.Forms.Label();
             this.m_tboDagsMott = new DevExpress.XtraEditors.TextEdit();
             this.m_lblTimabil = new System.Windows.Forms.Label();
-            this.fromYear = new DevExpress.XtraEditors.TextEdit();
+            this.m_tboFráÁr = new DevExpress.XtraEditors.TextEdit();
             this.m_lblBandstrik = new System.Windows.Forms.Label();
             this.m_tboTilar = new DevExpress.XtraEditors.TextEdit();
             this.m_lblAdgengi = new System.Windows.Forms.Label();
@@ -46,7 +46,7 @@ namespace Geymsluskrá
             this.m_rdbEinka = new System.Windows.Forms.RadioButton();
             this.m_rdbOpinbert = new System.Windows.Forms.RadioButton();
             this.m_rdbThrotabu = new System.Windows.Forms.RadioButton();
-            this.healthRadio = new System.Windows.Forms.RadioButton();
+            this.m_rdbSjúkraskrá = new System.Windows.Forms.RadioButton();
             this.m_grbGerd = new System.Windows.Forms.GroupBox();
             this.m_rdbPappir = new System.Windows.Forms.RadioButton();
             this.m_rdbRafraent = new System.Windows.Forms.RadioButton();
@@ -109,7 +109,7 @@ namespace Geymsluskrá
             ((System.ComponentModel.ISupportInitialize)(this.m_tboAfhentAnnad.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboMottakandi.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboDagsMott.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fromYear.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_tboFráÁr.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboTilar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboAdgengi.Properties)).BeginInit();
             this.m_grbTegund.SuspendLayout();
@@ -141,7 +141,7 @@ namespace Geymsluskrá
             this.m_grbAfhending.Controls.Add(this.m_lblAdgengi);
             this.m_grbAfhending.Controls.Add(this.m_tboTilar);
             this.m_grbAfhending.Controls.Add(this.m_lblBandstrik);
-            this.m_grbAfhending.Controls.Add(this.fromYear);
+            this.m_grbAfhending.Controls.Add(this.m_tboFráÁr);
             this.m_grbAfhending.Controls.Add(this.m_lblTimabil);
             this.m_grbAfhending.Controls.Add(this.m_tboDagsMott);
             this.m_grbAfhending.Controls.Add(this.m_lblDagsMott);
@@ -343,16 +343,16 @@ namespace Geymsluskrá
             this.m_lblTimabil.TabIndex = 18;
             this.m_lblTimabil.Text = "Tímabil";
             // 
-            // fromYear
+            // m_tboFráÁr
             // 
-            this.fromYear.EditValue = "";
-            this.fromYear.Location = new System.Drawing.Point(105, 212);
-            this.fromYear.Name = "fromYear";
-            this.fromYear.Properties.Mask.EditMask = "([0-9][0-9])?[0-9][0-9]";
-            this.fromYear.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.fromYear.Size = new System.Drawing.Size(100, 20);
-            this.fromYear.TabIndex = 19;
-            this.fromYear.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.default_EditValueChanging);
+            this.m_tboFráÁr.EditValue = "";
+            this.m_tboFráÁr.Location = new System.Drawing.Point(105, 212);
+            this.m_tboFráÁr.Name = "m_tboFráÁr";
+            this.m_tboFráÁr.Properties.Mask.EditMask = "([0-9][0-9])?[0-9][0-9]";
+            this.m_tboFráÁr.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.m_tboFráÁr.Size = new System.Drawing.Size(100, 20);
+            this.m_tboFráÁr.TabIndex = 19;
+            this.m_tboFráÁr.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.default_EditValueChanging);
             // 
             // m_lblBandstrik
             // 
@@ -404,7 +404,7 @@ namespace Geymsluskrá
             // 
             // m_grbTegund
             // 
-            this.m_grbTegund.Controls.Add(this.healthRadio);
+            this.m_grbTegund.Controls.Add(this.m_rdbSjúkraskrá);
             this.m_grbTegund.Controls.Add(this.m_rdbThrotabu);
             this.m_grbTegund.Controls.Add(this.m_rdbOpinbert);
             this.m_grbTegund.Controls.Add(this.m_rdbEinka);
@@ -451,17 +451,17 @@ namespace Geymsluskrá
             this.m_rdbThrotabu.UseVisualStyleBackColor = true;
             this.m_rdbThrotabu.CheckedChanged += new System.EventHandler(this.m_rdbThrotabu_CheckedChanged);
             // 
-            // healthRadio
+            // m_rdbSjúkraskrá
             // 
-            this.healthRadio.AutoSize = true;
-            this.healthRadio.Location = new System.Drawing.Point(170, 40);
-            this.healthRadio.Name = "healthRadio";
-            this.healthRadio.Size = new System.Drawing.Size(76, 17);
-            this.healthRadio.TabIndex = 29;
-            this.healthRadio.TabStop = true;
-            this.healthRadio.Text = "Sjúkraskrá";
-            this.healthRadio.UseVisualStyleBackColor = true;
-            this.healthRadio.CheckedChanged += new System.EventHandler(this.m_rdbThrotabu_CheckedChanged);
+            this.m_rdbSjúkraskrá.AutoSize = true;
+            this.m_rdbSjúkraskrá.Location = new System.Drawing.Point(170, 40);
+            this.m_rdbSjúkraskrá.Name = "m_rdbSjúkraskrá";
+            this.m_rdbSjúkraskrá.Size = new System.Drawing.Size(76, 17);
+            this.m_rdbSjúkraskrá.TabIndex = 29;
+            this.m_rdbSjúkraskrá.TabStop = true;
+            this.m_rdbSjúkraskrá.Text = "Sjúkraskrá";
+            this.m_rdbSjúkraskrá.UseVisualStyleBackColor = true;
+            this.m_rdbSjúkraskrá.CheckedChanged += new System.EventHandler(this.m_rdbThrotabu_CheckedChanged);
             // 
             // m_grbGerd
             // 
@@ -1020,7 +1020,7 @@ namespace Geymsluskrá
             ((System.ComponentModel.ISupportInitialize)(this.m_tboAfhentAnnad.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboMottakandi.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboDagsMott.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fromYear.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_tboFráÁr.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboTilar.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboAdgengi.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_tboHilluMetrar.Properties)).EndInit();
@@ -1080,7 +1080,7 @@ namespace Geymsluskrá
         private System.Windows.Forms.Label m_lblDagsMott;
         private DevExpress.XtraEditors.TextEdit m_tboDagsMott;
         private System.Windows.Forms.Label m_lblTimabil;
-        private DevExpress.XtraEditors.TextEdit fromYear;
+        private DevExpress.XtraEditors.TextEdit m_tboFráÁr;
         private System.Windows.Forms.Label m_lblBandstrik;
         private DevExpress.XtraEditors.TextEdit m_tboTilar;
         private System.Windows.Forms.Label m_lblAdgengi;
@@ -1090,7 +1090,7 @@ namespace Geymsluskrá
         private System.Windows.Forms.RadioButton m_rdbEinka;
         private System.Windows.Forms.RadioButton m_rdbOpinbert;
         private System.Windows.Forms.RadioButton m_rdbThrotabu;
-        private System.Windows.Forms.RadioButton healthRadio;
+        private System.Windows.Forms.RadioButton m_rdbSjúkraskrá;
         private System.Windows.Forms.GroupBox m_grbGerd;
         private System.Windows.Forms.RadioButton m_rdbPappir;
         private System.Windows.Forms.RadioButton m_rdbRafraent;

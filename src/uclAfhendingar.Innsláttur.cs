@@ -86,14 +86,14 @@ namespace Geymsluskrá
             // Runs after the per-field checks and may overwrite their result for the year fields.
             // It applies only to the two range boxes, and only when both hold exactly four digits
             // once the mask placeholders "_" are stripped, which is the paper (year-only) mask.
-            if ((c1.Name == m_tboTilar.Name || c1.Name == fromYear.Name) && e.NewValue.ToString().Length == 4 && fromYear.Text.Replace("_", "").Length == 4 && m_tboTilar.Text.Replace("_", "").Length == 4)
+            if ((c1.Name == m_tboTilar.Name || c1.Name == m_tboFráÁr.Name) && e.NewValue.ToString().Length == 4 && m_tboFráÁr.Text.Replace("_", "").Length == 4 && m_tboTilar.Text.Replace("_", "").Length == 4)
             {
                 // For the "to" field the new value must not be below the stored "from" year.
                 // Example: from 1990, typing 1985 into "to" sets the error.
-                if (fromYear.Text != string.Empty && c1.Name == m_tboTilar.Name && Convert.ToInt32(e.NewValue) < Convert.ToInt32(fromYear.Text.Replace("_", "")))
+                if (m_tboFráÁr.Text != string.Empty && c1.Name == m_tboTilar.Name && Convert.ToInt32(e.NewValue) < Convert.ToInt32(m_tboFráÁr.Text.Replace("_", "")))
 
                     eprVillur.SetError(c1, "Til ár er lægra en frá ár ", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-                else if (fromYear.Text != string.Empty && c1.Name == fromYear.Name && Convert.ToInt32(e.NewValue) > Convert.ToInt32(m_tboTilar.Text.Replace("_", "")))
+                else if (m_tboFráÁr.Text != string.Empty && c1.Name == m_tboFráÁr.Name && Convert.ToInt32(e.NewValue) > Convert.ToInt32(m_tboTilar.Text.Replace("_", "")))
 
                     eprVillur.SetError(c1, "Til ár er lægra en frá ár ", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 else
@@ -101,13 +101,13 @@ namespace Geymsluskrá
                     // A valid range clears both boxes, because an error left on the other box
                     // would otherwise remain after the range is fixed.
                     eprVillur.SetError(m_tboTilar, "");
-                    eprVillur.SetError(fromYear, "");
+                    eprVillur.SetError(m_tboFráÁr, "");
                 }
             }
             // Values longer than four characters are full dates from the electronic masks. Any
             // parse failure clears both errors instead of flagging, so a half-typed date never
             // shows a range error.
-            if (e.NewValue.ToString().Length > 4 && c1.Name == fromYear.Name)
+            if (e.NewValue.ToString().Length > 4 && c1.Name == m_tboFráÁr.Name)
             {
 
                 try
@@ -122,13 +122,13 @@ namespace Geymsluskrá
                     else
                     {
                         eprVillur.SetError(m_tboTilar, "");
-                        eprVillur.SetError(fromYear, "");
+                        eprVillur.SetError(m_tboFráÁr, "");
                     }
                 }
                 catch
                 {
                     eprVillur.SetError(m_tboTilar, "");
-                    eprVillur.SetError(fromYear, "");
+                    eprVillur.SetError(m_tboFráÁr, "");
                 }
 
             }
@@ -139,7 +139,7 @@ namespace Geymsluskrá
                 try
                 {
 
-                    DateTime Fra = Convert.ToDateTime(fromYear.Text);
+                    DateTime Fra = Convert.ToDateTime(m_tboFráÁr.Text);
                     DateTime Til = Convert.ToDateTime(e.NewValue);
                     if (Fra > Til)
                     {
@@ -150,13 +150,13 @@ namespace Geymsluskrá
                     else
                     {
                         eprVillur.SetError(m_tboTilar, "");
-                        eprVillur.SetError(fromYear, "");
+                        eprVillur.SetError(m_tboFráÁr, "");
                     }
                 }
                 catch
                 {
                     eprVillur.SetError(m_tboTilar, "");
-                    eprVillur.SetError(fromYear, "");
+                    eprVillur.SetError(m_tboFráÁr, "");
                 }
             }
             // In paper mode a year box that is neither four characters nor empty gets a length
@@ -167,13 +167,13 @@ namespace Geymsluskrá
                 if (c1.Name == m_tboTilar.Name && e.NewValue.ToString().Length != 4 && e.NewValue.ToString() != string.Empty)
 
                     eprVillur.SetError(c1, "Til ár þarf að vera 4 tölustafir ", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-                else if (c1.Name == fromYear.Name && e.NewValue.ToString().Length != 4 && e.NewValue.ToString() != string.Empty)
+                else if (c1.Name == m_tboFráÁr.Name && e.NewValue.ToString().Length != 4 && e.NewValue.ToString() != string.Empty)
 
                     eprVillur.SetError(c1, "Frá ár þarf að vera 4 tölustafir ", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-                else if (c1.Name == m_tboTilar.Name || c1.Name == fromYear.Name)
+                else if (c1.Name == m_tboTilar.Name || c1.Name == m_tboFráÁr.Name)
                 {
                     eprVillur.SetError(m_tboTilar, "");
-                    eprVillur.SetError(fromYear, "");
+                    eprVillur.SetError(m_tboFráÁr, "");
                 }
             }
 
@@ -222,7 +222,7 @@ namespace Geymsluskrá
                 m_grbGerd.BackColor = m_currentColor;
                 m_lblGerdVorslu.Visible = false;
                 m_comGerdVorsluUtgafu.Visible = false;
-                fromYear.Properties.Mask.EditMask = "([0-9][0-9])?[0-9][0-9]";
+                m_tboFráÁr.Properties.Mask.EditMask = "([0-9][0-9])?[0-9][0-9]";
                 m_tboTilar.Properties.Mask.EditMask = "([0-9][0-9])?[0-9][0-9]";
             }
         }
@@ -250,7 +250,7 @@ namespace Geymsluskrá
                 m_comGerdVorsluUtgafu.EditValue = skra.VorsuGerd;   
                 m_lblGerdVorslu.Visible = true;
                 m_comGerdVorsluUtgafu.Visible = true;
-                fromYear.Properties.Mask.EditMask = "([012]?[1-9]|[123]0|31)\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]";
+                m_tboFráÁr.Properties.Mask.EditMask = "([012]?[1-9]|[123]0|31)\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]";
                 m_tboTilar.Properties.Mask.EditMask = "([012]?[1-9]|[123]0|31)\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]";
             }
         }
@@ -278,7 +278,7 @@ namespace Geymsluskrá
                 m_comGerdVorsluUtgafu.EditValue = skra.VorsuGerd;            
                 m_lblGerdVorslu.Visible = true;
                 m_comGerdVorsluUtgafu.Visible = true;
-                fromYear.Properties.Mask.EditMask = "([012]?[1-9]|[123]0|31)\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]";
+                m_tboFráÁr.Properties.Mask.EditMask = "([012]?[1-9]|[123]0|31)\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]";
                 m_tboTilar.Properties.Mask.EditMask = "([012]?[1-9]|[123]0|31)\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]";
             }
         }
@@ -380,7 +380,7 @@ namespace Geymsluskrá
         /// </summary>
         private void m_rdbThrotabu_CheckedChanged(object sender, EventArgs e)
         {
-            if (healthRadio.Checked == true)
+            if (m_rdbSjúkraskrá.Checked == true)
             {
                 m_tboAdgengi.EditValue = "Vegna laga";
             }

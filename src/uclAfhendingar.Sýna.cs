@@ -47,12 +47,12 @@ namespace Geymsluskrá
             m_bReadOnly = bReadOnly;
 
             // The type, form and status first: their handlers set the masks and what is shown.
-            foreach (RadioButton rdb in new[] { m_rdbEinka, m_rdbOpinbert, m_rdbThrotabu, healthRadio, m_rdbPappir, m_rdbRafraent, m_rdbPappirRafraent, m_rdbOfragengid, m_rdbFrágengið, m_rdbIvinnslu })
+            foreach (RadioButton rdb in new[] { m_rdbEinka, m_rdbOpinbert, m_rdbThrotabu, m_rdbSjúkraskrá, m_rdbPappir, m_rdbRafraent, m_rdbPappirRafraent, m_rdbOfragengid, m_rdbFrágengið, m_rdbIvinnslu })
                 rdb.Checked = false;
             m_rdbEinka.Checked = skra.Tegundin.ToLower() == "einkaskjalasafn";
             m_rdbOpinbert.Checked = skra.Tegundin == "Opinbert safn";
             m_rdbThrotabu.Checked = skra.Tegundin == "þrotabú";
-            healthRadio.Checked = skra.Tegundin == "Sjúkraskrá";
+            m_rdbSjúkraskrá.Checked = skra.Tegundin == "Sjúkraskrá";
             m_rdbPappir.Checked = skra.Gerðin == "Pappir" || skra.Gerðin == "Pappír";
             m_rdbRafraent.Checked = skra.Gerðin == "Rafrænt";
             m_rdbPappirRafraent.Checked = skra.Gerðin == "Pappír/Rafrænt";
@@ -70,7 +70,7 @@ namespace Geymsluskrá
             m_tboAfhentAnnad.Text = skra.Afhent_annað;
             m_tboMottakandi.Text = skra.Móttakandi;
             m_tboDagsMott.Text = skra.Dags_mótt;
-            fromYear.Text = skra.FráÁr;
+            m_tboFráÁr.Text = skra.FráÁr;
             m_tboTilar.Text = skra.TilÁr;
             m_tboAdgengi.Text = skra.Adgangur;
             m_tboInniHald.Text = skra.Innihald;

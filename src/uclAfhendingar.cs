@@ -227,7 +227,7 @@ namespace Geymsluskrá
 
             skra.Athugasemdir = m_tboAthugasemdir.Text;
             skra.Dags_mótt = m_tboDagsMott.Text;
-            skra.FráÁr = fromYear.Text;
+            skra.FráÁr = m_tboFráÁr.Text;
             skra.Heiti = m_tboHeitiSafns.Text;
             string strHillumetrar = string.Empty;
             if (m_tboHilluMetrar.Text != string.Empty)
@@ -280,7 +280,7 @@ namespace Geymsluskrá
 
 
             }
-            if (healthRadio.Checked) { skra.Tegundin = "Sjúkraskrá"; }
+            if (m_rdbSjúkraskrá.Checked) { skra.Tegundin = "Sjúkraskrá"; }
 
 
             if (m_rdbPappir.Checked) { skra.Gerðin = "Pappir"; }

@@ -48,7 +48,7 @@ namespace Geymsluskra.Tests
             s<RadioButton>("m_rdbPappir").Checked = true;
             Action<string, string> slá = (strNafn, strTexti) => s<TextEdit>(strNafn).Controls[0].Text = strTexti;
             Func<string> villaTilárs = () => s<ErrorProvider>("eprVillur").GetError(s<TextEdit>("m_tboTilar"));
-            slá("fromYear", "1990");
+            slá("m_tboFráÁr", "1990");
             slá("m_tboTilar", "1985");
             s<TextEdit>("m_tboAfhendingár").Text = m_iÁr.ToString();
             Assert.Equal("001", s<TextEdit>("m_tboAfhendingNumer").Text);
