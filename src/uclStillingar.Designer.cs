@@ -43,7 +43,7 @@ namespace Geymsluskrá
             this.m_tboMyndirStadur = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.m_tboTolvuPostur = new System.Windows.Forms.TextBox();
-            this.m_grpPantanir = new System.Windows.Forms.GroupBox();
+            this.m_grbPantanir = new System.Windows.Forms.GroupBox();
             this.m_comUppStig = new System.Windows.Forms.ComboBox();
             this.m_tboFjoldiPantana = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -51,7 +51,7 @@ namespace Geymsluskrá
             this.m_tboFylgiSkjol = new System.Windows.Forms.TextBox();
             this.m_grbServer.SuspendLayout();
             this.m_grbSamskipti.SuspendLayout();
-            this.m_grpPantanir.SuspendLayout();
+            this.m_grbPantanir.SuspendLayout();
             this.SuspendLayout();
             // 
             // m_btnBreyta
@@ -62,7 +62,7 @@ namespace Geymsluskrá
             this.m_btnBreyta.TabIndex = 0;
             this.m_btnBreyta.Text = "Breyta";
             this.m_btnBreyta.UseVisualStyleBackColor = true;
-            this.m_btnBreyta.Click += new System.EventHandler(this.m_uclBreyta_Click);
+            this.m_btnBreyta.Click += new System.EventHandler(this.m_btnBreyta_Click);
             // 
             // m_lblServer
             // 
@@ -193,17 +193,17 @@ namespace Geymsluskrá
             this.m_tboTolvuPostur.Size = new System.Drawing.Size(215, 20);
             this.m_tboTolvuPostur.TabIndex = 0;
             // 
-            // m_grpPantanir
+            // m_grbPantanir
             // 
-            this.m_grpPantanir.Controls.Add(this.m_comUppStig);
-            this.m_grpPantanir.Controls.Add(this.m_tboFjoldiPantana);
-            this.m_grpPantanir.Controls.Add(this.label1);
-            this.m_grpPantanir.Location = new System.Drawing.Point(58, 14);
-            this.m_grpPantanir.Name = "m_grpPantanir";
-            this.m_grpPantanir.Size = new System.Drawing.Size(671, 129);
-            this.m_grpPantanir.TabIndex = 10;
-            this.m_grpPantanir.TabStop = false;
-            this.m_grpPantanir.Text = "Pantanir";
+            this.m_grbPantanir.Controls.Add(this.m_comUppStig);
+            this.m_grbPantanir.Controls.Add(this.m_tboFjoldiPantana);
+            this.m_grbPantanir.Controls.Add(this.label1);
+            this.m_grbPantanir.Location = new System.Drawing.Point(58, 14);
+            this.m_grbPantanir.Name = "m_grbPantanir";
+            this.m_grbPantanir.Size = new System.Drawing.Size(671, 129);
+            this.m_grbPantanir.TabIndex = 10;
+            this.m_grbPantanir.TabStop = false;
+            this.m_grbPantanir.Text = "Pantanir";
             // 
             // m_comUppStig
             // 
@@ -256,7 +256,7 @@ namespace Geymsluskrá
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.m_grpPantanir);
+            this.Controls.Add(this.m_grbPantanir);
             this.Controls.Add(this.m_grbSamskipti);
             this.Controls.Add(this.m_btnBreyta);
             this.Controls.Add(this.m_grbServer);
@@ -266,8 +266,8 @@ namespace Geymsluskrá
             this.m_grbServer.PerformLayout();
             this.m_grbSamskipti.ResumeLayout(false);
             this.m_grbSamskipti.PerformLayout();
-            this.m_grpPantanir.ResumeLayout(false);
-            this.m_grpPantanir.PerformLayout();
+            this.m_grbPantanir.ResumeLayout(false);
+            this.m_grbPantanir.PerformLayout();
             this.ResumeLayout(false);
 
         }

@@ -14,7 +14,7 @@ namespace Geymsluskrá
         private TextBox m_tboServer;
         private GroupBox m_grbServer;
         private GroupBox m_grbSamskipti;
-        private GroupBox m_grpPantanir;
+        private GroupBox m_grbPantanir;
         private TextBox m_tboFjoldiPantana;
         private Label label1;
         private ComboBox m_comUppStig;
@@ -56,20 +56,20 @@ namespace Geymsluskrá
                 m_comUppStig.SelectedItem = dtt.Rows[0]["uppStig"].ToString();
                 m_tboMyndirStadur.Text = dtt.Rows[0]["myndServer"].ToString();
                 m_btnBreyta.Text = "Breyta";
-                enableDisenable();
+                setjaVirkni();
             }
             else if (cNotandi.VirkurNotandi.Notendanafn == "admin")
             {
                 m_tboVefSlod.Text = cVörslustofnun.sækjaVefslod();
                 m_btnBreyta.Text = "Breyta";
-                enableDisenable();
+                setjaVirkni();
             }
 
             if (cNotandi.VirkurNotandi.Notendanafn == "admin")
             {
                 m_tboVefSlod.Visible = true;
                 m_lblVefSlod.Visible = true;
-                m_grpPantanir.Visible = false;
+                m_grbPantanir.Visible = false;
                 m_grbSamskipti.Visible = false;
                 m_lblServer.Visible = false;
                 m_tboServer.Visible = false;
@@ -84,7 +84,7 @@ namespace Geymsluskrá
             {
                 m_tboVefSlod.Visible = false;
                 m_lblVefSlod.Visible = false;
-                m_grpPantanir.Visible = true;
+                m_grbPantanir.Visible = true;
                 m_grbSamskipti.Visible = true;
                 m_lblServer.Visible = true;
                 m_tboServer.Visible = true;
@@ -107,19 +107,19 @@ namespace Geymsluskrá
             m_tboPass.Text = string.Empty;
             m_comUppStig.SelectedIndex = -1;
         }
-        public void enableDisenable()
+        public void setjaVirkni()
         {
             switch (m_btnBreyta.Text)
             {
                 case "Skrá":
                        m_grbServer.Enabled = true;
                        m_grbSamskipti.Enabled = true;
-                       m_grpPantanir.Enabled = true;
+                       m_grbPantanir.Enabled = true;
                     break;
                 case "Breyta":
                     m_grbServer.Enabled = false;
                     m_grbSamskipti.Enabled = false;
-                    m_grpPantanir.Enabled = false;
+                    m_grbPantanir.Enabled = false;
                     break;
             }
         }
@@ -156,14 +156,14 @@ namespace Geymsluskrá
                throw new Exception("Error in base64Decode" + ex.Message);
             }
         }
-        private void m_uclBreyta_Click(object sender, EventArgs e)
+        private void m_btnBreyta_Click(object sender, EventArgs e)
         {
             switch (m_btnBreyta.Text)
             {
                 case "Breyta":
                     m_btnBreyta.Text = "Skrá";
                     m_strMyndServerOld = m_tboMyndirStadur.Text;
-                    this.enableDisenable();
+                    this.setjaVirkni();
                     break;
                 case "Skrá":
                     if (cNotandi.VirkurNotandi.Notendanafn != "admin")
@@ -206,7 +206,7 @@ namespace Geymsluskrá
                         }
                     }
                     m_btnBreyta.Text = "Breyta";
-                    this.enableDisenable();
+                    this.setjaVirkni();
                     break;
             }
         }
