@@ -159,14 +159,14 @@ namespace Geymsluskrá
                 int rnCount = 0;
 
                 //BÚIÐ TIL DATATABLE SEM INNIHELDUR FRÆÐIN er búin var til HÉR
-                DataTable dblYfirlit = new DataTable();
+                DataTable dtYfirlit = new DataTable();
 
                 //BÚIÐ TIL COLUMN/HAUS og SVO ER DATATABLE MEÐ FRÆÐIN tengt við DATAGRIDVIEW efst.
-                dblYfirlit.Columns.Add("id");
-                dblYfirlit.Columns.Add("afhending");
-                dblYfirlit.Columns.Add("heiti");
-                dblYfirlit.Columns.Add("skiptalok");
-                dblYfirlit.Columns.Add("hillumetrar");
+                dtYfirlit.Columns.Add("id");
+                dtYfirlit.Columns.Add("afhending");
+                dtYfirlit.Columns.Add("heiti");
+                dtYfirlit.Columns.Add("skiptalok");
+                dtYfirlit.Columns.Add("hillumetrar");
 
                 // Bound once filled (below): Mono's grid drops a row added to a bound table.
                 // Lets the grid repaint and the form respond while rows are read.
@@ -175,7 +175,7 @@ namespace Geymsluskrá
                 // Row 1 is taken as the header row. Data starts at row 2 of the used range.
                 for (rnCount = 2; rnCount <= rng1.Rows.Count; rnCount++)
                 {
-                    DataRow dr2 = dblYfirlit.NewRow(); //NÝR DATATABLE
+                    DataRow dr2 = dtYfirlit.NewRow(); //NÝR DATATABLE
                     for (colCount = 1; colCount <= rng1.Columns.Count; colCount++)
                     {
                         // Empty cells become empty strings, which are later counted as 0 shelf
@@ -196,8 +196,8 @@ namespace Geymsluskrá
                     // Every imported row is tied to this record, whatever the sheet held.
                     dr2["afhending"] = this.RecordId;
 
-                    dblYfirlit.Rows.Add(dr2);
-                    dblYfirlit.AcceptChanges();
+                    dtYfirlit.Rows.Add(dr2);
+                    dtYfirlit.AcceptChanges();
                     Application.DoEvents();
                 }
 
@@ -210,7 +210,7 @@ namespace Geymsluskrá
                 //Reikna út heildarhillumetra
                 double totalHillumetrar = 0.0;
 
-                foreach (DataRow dr2 in dblYfirlit.Rows)
+                foreach (DataRow dr2 in dtYfirlit.Rows)
                 {
                     if (dr2["hillumetrar"].ToString() == string.Empty)
                         dr2["hillumetrar"] = 0;
@@ -222,20 +222,20 @@ namespace Geymsluskrá
 
                 if (boolTokstkv == true)
                 {
-                    m_dgvThrottabu.DataSource = dblYfirlit;
+                    m_dgvThrottabu.DataSource = dtYfirlit;
                     MessageBox.Show("Búið að sækja", "Búið");
                 }
                 else
                 {
                     MessageBox.Show(strErr, "Vinsamlegast laga");
-                    m_dgvThrottabu.DataSource = dblYfirlit;
+                    m_dgvThrottabu.DataSource = dtYfirlit;
                 }
 
                 //Kveikja svo á gögnunum sem voru í þessum reit áður til baka og gera hann ósýnilegan.
                 m_tboInniHald.Visible = false;
                 m_dgvThrottabu.Visible = true;
                 m_tboHilluMetrar.Text = totalHillumetrar.ToString();
-                m_lblThrottabuFjoldi.Text = String.Format("{0} þrotabú", dblYfirlit.Rows.Count);
+                m_lblThrottabuFjoldi.Text = String.Format("{0} þrotabú", dtYfirlit.Rows.Count);
             }
         }
 

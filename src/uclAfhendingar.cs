@@ -250,7 +250,7 @@ namespace Geymsluskrá
       
                 string strTmpThrotHeiti = string.Empty;
                 string strTmpSkiptalok = string.Empty;
-                double strTmpHillu = 0;
+                double dTmpHillu = 0;
                 int counter = 0;
                 // For estates the content text is replaced by a tab-separated table: a header
                 // line, then one line per entered estate.
@@ -267,13 +267,13 @@ namespace Geymsluskrá
                         strTmpThrotHeiti = row.Cells["colHeiti"].Value.ToString();
                         strTmpSkiptalok = row.Cells["colSkiptalok"].Value.ToString();
 
-                        strTmpHillu = 0;
+                        dTmpHillu = 0;
                         if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                         {
 
-                            strTmpHillu = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
+                            dTmpHillu = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
                         }
-                        skra.Innihald = skra.Innihald + strTmpThrotHeiti + " \t " + strTmpSkiptalok + " \t " + strTmpHillu.ToString() + "\r\n";
+                        skra.Innihald = skra.Innihald + strTmpThrotHeiti + " \t " + strTmpSkiptalok + " \t " + dTmpHillu.ToString() + "\r\n";
                     }
                     counter++;
                 }
@@ -354,7 +354,7 @@ namespace Geymsluskrá
                     {
                         string strTmpGjaldthrotHeiti = string.Empty;
                         string strTmpGjaldthrotSkiptalok = string.Empty;
-                        double strTmpGjaldthrotHillumetrar = 0;
+                        double dTmpGjaldthrotHillumetrar = 0;
                         int counter1 = 0;
 
                         foreach (DataGridViewRow row in m_dgvThrottabu.Rows)
@@ -366,12 +366,12 @@ namespace Geymsluskrá
                                 strTmpGjaldthrotHeiti = row.Cells["colHeiti"].Value.ToString();
                                 strTmpGjaldthrotSkiptalok = row.Cells["colSkiptalok"].Value.ToString().Trim();
 
-                                strTmpGjaldthrotHillumetrar = 0;
+                                dTmpGjaldthrotHillumetrar = 0;
                                 if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                                 {
-                                    strTmpGjaldthrotHillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
+                                    dTmpGjaldthrotHillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
                                 }
-                                cAfhendingaskra.VistaGjaldþrot(cNotandi.VirkurNotandi.ID, skra.ID, strTmpGjaldthrotHeiti, strTmpGjaldthrotSkiptalok, strTmpGjaldthrotHillumetrar);
+                                cAfhendingaskra.VistaGjaldþrot(cNotandi.VirkurNotandi.ID, skra.ID, strTmpGjaldthrotHeiti, strTmpGjaldthrotSkiptalok, dTmpGjaldthrotHillumetrar);
                             }
                             counter1++;
                         }
@@ -395,7 +395,7 @@ namespace Geymsluskrá
                     {
                         string strTmpGjaldTmpHheiti = string.Empty;
                         string strTmpGjaldTmpSkiptalok = string.Empty;
-                        double strTmpGjaldTmpillumetrar = 0;
+                        double dTmpGjaldTmpHillumetrar = 0;
                         int counter = 0;
 
                         foreach (DataGridViewRow row in m_dgvThrottabu.Rows)
@@ -406,12 +406,12 @@ namespace Geymsluskrá
                                 strTmpGjaldTmpHheiti = row.Cells["colHeiti"].Value.ToString();
                                 strTmpGjaldTmpSkiptalok = row.Cells["colSkiptalok"].Value.ToString();
 
-                                strTmpGjaldTmpillumetrar = 0;
+                                dTmpGjaldTmpHillumetrar = 0;
                                 if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                                 {
-                                    strTmpGjaldTmpillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
+                                    dTmpGjaldTmpHillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
                                 }
-                                cAfhendingaskra.VistaGjaldþrot(cNotandi.VirkurNotandi.ID, skra.ID, strTmpGjaldTmpHheiti, strTmpGjaldTmpSkiptalok, strTmpGjaldTmpillumetrar);
+                                cAfhendingaskra.VistaGjaldþrot(cNotandi.VirkurNotandi.ID, skra.ID, strTmpGjaldTmpHheiti, strTmpGjaldTmpSkiptalok, dTmpGjaldTmpHillumetrar);
                             }
 
                             counter++;
@@ -446,11 +446,11 @@ namespace Geymsluskrá
                     }
                     catch (Exception ex)
                     {
-                        string StrEmail;
+                        string strLæstarSkrár;
                         // If the move fails, the locked files in the old tree are listed, and the
                         // name, year and number are restored so skra matches the folder on disk.
-                        StrEmail = ErSkjalOpið(strFullPath);
-                        System.Windows.Forms.MessageBox.Show("Ekki hægt að breyta vinnumöppu, loka þarf eftirfarandi skrám " + Environment.NewLine + " " + StrEmail, "Villa");
+                        strLæstarSkrár = ErSkjalOpið(strFullPath);
+                        System.Windows.Forms.MessageBox.Show("Ekki hægt að breyta vinnumöppu, loka þarf eftirfarandi skrám " + Environment.NewLine + " " + strLæstarSkrár, "Villa");
                         skra.Heiti = strTmpHeiti;
                         skra.Afhendingaár = iTmpAfhendingaAr;
                         skra.Afhendinganúmer = iTmpAfhendinganr;
@@ -467,7 +467,7 @@ namespace Geymsluskrá
                     cAfhendingaskra.eyðaÞrotabúumFráAfhendingu(skra.ID);
                     string strTmpGjaldTmpHheiti = string.Empty;
                     string strTmpGjaldTmpSkiptalok = string.Empty;
-                    double strTmpGjaldTmpillumetrar = 0;
+                    double dTmpGjaldTmpHillumetrar = 0;
                     int counter = 0;
 
                     foreach (DataGridViewRow row in m_dgvThrottabu.Rows)
@@ -478,12 +478,12 @@ namespace Geymsluskrá
                             strTmpGjaldTmpHheiti = row.Cells["colHeiti"].Value.ToString();
                             strTmpGjaldTmpSkiptalok = row.Cells["colSkiptalok"].Value.ToString();
 
-                            strTmpGjaldTmpillumetrar = 0;
+                            dTmpGjaldTmpHillumetrar = 0;
                             if (row.Cells["colHillumetrar"].Value != DBNull.Value)
                             {
-                                strTmpGjaldTmpillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
+                                dTmpGjaldTmpHillumetrar = Convert.ToDouble(row.Cells["colHillumetrar"].Value);
                             }
-                            cAfhendingaskra.VistaGjaldþrot(cNotandi.VirkurNotandi.ID, skra.ID, strTmpGjaldTmpHheiti, strTmpGjaldTmpSkiptalok, strTmpGjaldTmpillumetrar);
+                            cAfhendingaskra.VistaGjaldþrot(cNotandi.VirkurNotandi.ID, skra.ID, strTmpGjaldTmpHheiti, strTmpGjaldTmpSkiptalok, dTmpGjaldTmpHillumetrar);
                         }
 
                         counter++;
