@@ -29,27 +29,27 @@ namespace Geymsluskrá
             {
                 ClassLibrary.cAfhendingaskra skra = new ClassLibrary.cAfhendingaskra(Convert.ToInt32(dr["ID"]));
 
-                string[] eines;
+                string[] arrLínur;
 
                 // Content is split into lines on any line ending, with empty lines dropped.
-                eines = skra.Innihald.Split(new string[] { "\n","\r\n","\r"}, StringSplitOptions.RemoveEmptyEntries);
+                arrLínur = skra.Innihald.Split(new string[] { "\n","\r\n","\r"}, StringSplitOptions.RemoveEmptyEntries);
                 
                 if (Convert.ToInt32(dr["ID"]) == 11869)
                 {
 
                      // For this one ID the content is split on commas instead, and empty entries
                      // are kept.
-                     eines = skra.Innihald.Split(new char[] { ',' });
+                     arrLínur = skra.Innihald.Split(new char[] { ',' });
                 }
 
                 progressBar1.PerformStep();
                 Application.DoEvents();
-                foreach (string eine in eines)
+                foreach (string strLína in arrLínur)
                 {
-                    if (eine != "Gjaldþrot / Þrotabú.")
+                    if (strLína != "Gjaldþrot / Þrotabú.")
                     {
                         // The delivery screen's estate table starts with its header line.
-                        if (!eine.StartsWith("Heiti þrotabús \t")) iFjöldi++;
+                        if (!strLína.StartsWith("Heiti þrotabús \t")) iFjöldi++;
                     }
                 }
             }
