@@ -37,7 +37,7 @@ namespace Geymsluskrá
         public void Sýna(int iVarsla)
         {
             this.hreinsaForm();            
-            m_btnBreyta.Enabled = cNotandi.VirkurNotandi.Réttindi_Exists("vörslustilling_breyta") ? true : false;
+            m_btnBreyta.Enabled = cNotandi.VirkurNotandi.Réttindi_Exists("vörslustilling_breyta");
 
             DataTable dtt = null;
             dtt = cVörslustofnun.sækjaVörslustofnunStillingar(iVarsla);
