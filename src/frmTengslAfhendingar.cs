@@ -54,7 +54,7 @@ namespace Geymsluskrá
                     Close();
                 }
             }
-            catch (MySql.Data.MySqlClient.MySqlException ex) when (ex.Number == 1062)
+            catch (MySql.Data.MySqlClient.MySqlException ex) when (ex.Number == (int)MySql.Data.MySqlClient.MySqlErrorCode.DuplicateKeyEntry)
             {
                 // A duplicate key: the pair is already linked.
                 System.Windows.Forms.MessageBox.Show("Þessi tengsl eru þegar skráð", "Villa");
