@@ -25,12 +25,12 @@ namespace Geymsluskrá
                 string strFlokkur = ClassLibrary.cNotandi.VirkurNotandi.Réttindi;
 
                 #region <Móttaka og vinnusvæðið, nýji herbergin>
-                if (NewValue.ToString() == "Unchecked" && Item == "móttaka 02 216")
+                if (NewValue == "Unchecked" && Item == "móttaka 02 216")
                 {
                     m_arrStaðir.Remove("02 216 000 0000");
                 }
 
-                if (NewValue.ToString() == "Checked" && Item == "móttaka 02 216")
+                if (NewValue == "Checked" && Item == "móttaka 02 216")
                 {
                     // The Contains guard keeps one copy per code, so a single Remove on untick
                     // clears it.
@@ -40,7 +40,7 @@ namespace Geymsluskrá
                     }
                 }
                 //<vinnusvæði>
-                if (NewValue.ToString() == "Unchecked" && Item.Contains("vinnusvæði") == true)
+                if (NewValue == "Unchecked" && Item.Contains("vinnusvæði") == true)
                 {
                     // Needs at least three space-separated words, or split[2] throws. "vinnusvæði
                     // 14 216" gives "14 216 000 0000".
@@ -48,7 +48,7 @@ namespace Geymsluskrá
                     m_arrStaðir.Remove(split[1] + " " + split[2] + " 000 0000");
                 }
 
-                if (NewValue.ToString() == "Checked" && Item.Contains("vinnusvæði") == true)
+                if (NewValue == "Checked" && Item.Contains("vinnusvæði") == true)
                 {
                     string[] split = Item.Split(' ');
                     if (m_arrStaðir.Contains(split[1] + " " + split[2] + " 000 0000") == false)
@@ -60,7 +60,7 @@ namespace Geymsluskrá
                 #endregion
 
                 #region <original móttakan>
-                if (NewValue.ToString() == "Checked" && nr != 0)
+                if (NewValue == "Checked" && nr != 0)
                 {
                     // Ticking any item other than the first drops the original reception code "00
                     // 000 000 0000". That location only stays while nothing else is ticked after
@@ -68,12 +68,12 @@ namespace Geymsluskrá
                     m_arrStaðir.Remove("00 000 000 0000");
                 }
 
-                if (NewValue.ToString() == "Unchecked" && nr == 0)
+                if (NewValue == "Unchecked" && nr == 0)
                 {
                     m_arrStaðir.Remove("00 000 000 0000");
                 }
 
-                if (NewValue.ToString() == "Checked" && nr == 0)
+                if (NewValue == "Checked" && nr == 0)
                 {
                     if (m_arrStaðir.Contains("00 000 000 0000") == false)
                     {
@@ -86,7 +86,7 @@ namespace Geymsluskrá
 
                 // Only reception, work-area and "ekki komið í hús" items can be unticked.
                 // Unticking any other location is undone by putting back the current value.
-                if (NewValue.ToString() == "Unchecked" && Item.Contains("móttaka") == false && Item.Contains("vinnusvæði") == false && Item.Contains("ekki komið í hús") == false)
+                if (NewValue == "Unchecked" && Item.Contains("móttaka") == false && Item.Contains("vinnusvæði") == false && Item.Contains("ekki komið í hús") == false)
                 {
                     e.NewValue = e.CurrentValue;
                 }
@@ -99,7 +99,7 @@ namespace Geymsluskrá
         {
             String strStaðaTakki;
 
-            strStaðaTakki = Convert.ToString(m_btnStaðsetningarChangeView.Text);
+            strStaðaTakki = m_btnStaðsetningarChangeView.Text;
 
             // The button caption doubles as the view state, so changing either caption text
             // without changing this case breaks the toggle.
