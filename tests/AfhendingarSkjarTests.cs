@@ -22,7 +22,7 @@ namespace Geymsluskra.Tests
     public class AfhendingarSkjarTests : IDisposable
     {
         readonly string m_strFyrriMappa = Environment.CurrentDirectory;
-        // The spreadsheet import sets the thread's culture to en-US (uclAfhendingar.3.cs); put back after each test.
+        // The spreadsheet import sets the thread's culture to en-US (uclAfhendingar.Aðgerðir.cs); put back after each test.
         readonly CultureInfo m_menningFyrri = Thread.CurrentThread.CurrentCulture;
         readonly string m_strMerki = Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly List<int> m_lstAfhendingar = new List<int>();
@@ -48,7 +48,7 @@ namespace Geymsluskra.Tests
             s<RadioButton>("m_rdbPappir").Checked = true;
             Action<string, string> slá = (strNafn, strTexti) => s<TextEdit>(strNafn).Controls[0].Text = strTexti;
             Func<string> villaTilárs = () => s<ErrorProvider>("eprVillur").GetError(s<TextEdit>("m_tboTilar"));
-            slá("fromYear", "1990");
+            slá("m_tboFráÁr", "1990");
             slá("m_tboTilar", "1985");
             s<TextEdit>("m_tboAfhendingár").Text = m_iÁr.ToString();
             Assert.Equal("001", s<TextEdit>("m_tboAfhendingNumer").Text);

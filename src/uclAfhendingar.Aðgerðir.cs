@@ -25,12 +25,12 @@ namespace Geymsluskrá
                 string strFlokkur = ClassLibrary.cNotandi.VirkurNotandi.Réttindi;
 
                 #region <Móttaka og vinnusvæðið, nýji herbergin>
-                if (NewValue.ToString() == "Unchecked" && Item == "móttaka 02 216")
+                if (NewValue == "Unchecked" && Item == "móttaka 02 216")
                 {
                     m_arrStaðir.Remove("02 216 000 0000");
                 }
 
-                if (NewValue.ToString() == "Checked" && Item == "móttaka 02 216")
+                if (NewValue == "Checked" && Item == "móttaka 02 216")
                 {
                     // The Contains guard keeps one copy per code, so a single Remove on untick
                     // clears it.
@@ -40,7 +40,7 @@ namespace Geymsluskrá
                     }
                 }
                 //<vinnusvæði>
-                if (NewValue.ToString() == "Unchecked" && Item.Contains("vinnusvæði") == true)
+                if (NewValue == "Unchecked" && Item.Contains("vinnusvæði") == true)
                 {
                     // Needs at least three space-separated words, or split[2] throws. "vinnusvæði
                     // 14 216" gives "14 216 000 0000".
@@ -48,7 +48,7 @@ namespace Geymsluskrá
                     m_arrStaðir.Remove(split[1] + " " + split[2] + " 000 0000");
                 }
 
-                if (NewValue.ToString() == "Checked" && Item.Contains("vinnusvæði") == true)
+                if (NewValue == "Checked" && Item.Contains("vinnusvæði") == true)
                 {
                     string[] split = Item.Split(' ');
                     if (m_arrStaðir.Contains(split[1] + " " + split[2] + " 000 0000") == false)
@@ -60,7 +60,7 @@ namespace Geymsluskrá
                 #endregion
 
                 #region <original móttakan>
-                if (NewValue.ToString() == "Checked" && nr != 0)
+                if (NewValue == "Checked" && nr != 0)
                 {
                     // Ticking any item other than the first drops the original reception code "00
                     // 000 000 0000". That location only stays while nothing else is ticked after
@@ -68,12 +68,12 @@ namespace Geymsluskrá
                     m_arrStaðir.Remove("00 000 000 0000");
                 }
 
-                if (NewValue.ToString() == "Unchecked" && nr == 0)
+                if (NewValue == "Unchecked" && nr == 0)
                 {
                     m_arrStaðir.Remove("00 000 000 0000");
                 }
 
-                if (NewValue.ToString() == "Checked" && nr == 0)
+                if (NewValue == "Checked" && nr == 0)
                 {
                     if (m_arrStaðir.Contains("00 000 000 0000") == false)
                     {
@@ -86,7 +86,7 @@ namespace Geymsluskrá
 
                 // Only reception, work-area and "ekki komið í hús" items can be unticked.
                 // Unticking any other location is undone by putting back the current value.
-                if (NewValue.ToString() == "Unchecked" && Item.Contains("móttaka") == false && Item.Contains("vinnusvæði") == false && Item.Contains("ekki komið í hús") == false)
+                if (NewValue == "Unchecked" && Item.Contains("móttaka") == false && Item.Contains("vinnusvæði") == false && Item.Contains("ekki komið í hús") == false)
                 {
                     e.NewValue = e.CurrentValue;
                 }
@@ -99,7 +99,7 @@ namespace Geymsluskrá
         {
             String strStaðaTakki;
 
-            strStaðaTakki = Convert.ToString(m_btnStaðsetningarChangeView.Text);
+            strStaðaTakki = m_btnStaðsetningarChangeView.Text;
 
             // The button caption doubles as the view state, so changing either caption text
             // without changing this case breaks the toggle.
@@ -159,14 +159,14 @@ namespace Geymsluskrá
                 int rnCount = 0;
 
                 //BÚIÐ TIL DATATABLE SEM INNIHELDUR FRÆÐIN er búin var til HÉR
-                DataTable dblYfirlit = new DataTable();
+                DataTable dtYfirlit = new DataTable();
 
                 //BÚIÐ TIL COLUMN/HAUS og SVO ER DATATABLE MEÐ FRÆÐIN tengt við DATAGRIDVIEW efst.
-                dblYfirlit.Columns.Add("id");
-                dblYfirlit.Columns.Add("afhending");
-                dblYfirlit.Columns.Add("heiti");
-                dblYfirlit.Columns.Add("skiptalok");
-                dblYfirlit.Columns.Add("hillumetrar");
+                dtYfirlit.Columns.Add("id");
+                dtYfirlit.Columns.Add("afhending");
+                dtYfirlit.Columns.Add("heiti");
+                dtYfirlit.Columns.Add("skiptalok");
+                dtYfirlit.Columns.Add("hillumetrar");
 
                 // Bound once filled (below): Mono's grid drops a row added to a bound table.
                 // Lets the grid repaint and the form respond while rows are read.
@@ -175,7 +175,7 @@ namespace Geymsluskrá
                 // Row 1 is taken as the header row. Data starts at row 2 of the used range.
                 for (rnCount = 2; rnCount <= rng1.Rows.Count; rnCount++)
                 {
-                    DataRow dr2 = dblYfirlit.NewRow(); //NÝR DATATABLE
+                    DataRow dr2 = dtYfirlit.NewRow(); //NÝR DATATABLE
                     for (colCount = 1; colCount <= rng1.Columns.Count; colCount++)
                     {
                         // Empty cells become empty strings, which are later counted as 0 shelf
@@ -196,8 +196,8 @@ namespace Geymsluskrá
                     // Every imported row is tied to this record, whatever the sheet held.
                     dr2["afhending"] = this.RecordId;
 
-                    dblYfirlit.Rows.Add(dr2);
-                    dblYfirlit.AcceptChanges();
+                    dtYfirlit.Rows.Add(dr2);
+                    dtYfirlit.AcceptChanges();
                     Application.DoEvents();
                 }
 
@@ -210,7 +210,7 @@ namespace Geymsluskrá
                 //Reikna út heildarhillumetra
                 double totalHillumetrar = 0.0;
 
-                foreach (DataRow dr2 in dblYfirlit.Rows)
+                foreach (DataRow dr2 in dtYfirlit.Rows)
                 {
                     if (dr2["hillumetrar"].ToString() == string.Empty)
                         dr2["hillumetrar"] = 0;
@@ -222,20 +222,20 @@ namespace Geymsluskrá
 
                 if (boolTokstkv == true)
                 {
-                    m_dgvThrottabu.DataSource = dblYfirlit;
+                    m_dgvThrottabu.DataSource = dtYfirlit;
                     MessageBox.Show("Búið að sækja", "Búið");
                 }
                 else
                 {
                     MessageBox.Show(strErr, "Vinsamlegast laga");
-                    m_dgvThrottabu.DataSource = dblYfirlit;
+                    m_dgvThrottabu.DataSource = dtYfirlit;
                 }
 
                 //Kveikja svo á gögnunum sem voru í þessum reit áður til baka og gera hann ósýnilegan.
                 m_tboInniHald.Visible = false;
                 m_dgvThrottabu.Visible = true;
                 m_tboHilluMetrar.Text = totalHillumetrar.ToString();
-                m_lblThrottabuFjoldi.Text = String.Format("{0} þrotabú", dblYfirlit.Rows.Count);
+                m_lblThrottabuFjoldi.Text = String.Format("{0} þrotabú", dtYfirlit.Rows.Count);
             }
         }
 
