@@ -316,8 +316,8 @@ namespace Geymsluskrá
 			// Drops everything from the first dot, e.g. "101.0" becomes "101".
 			if (postnr.Contains("."))
 			{
-				var method1 = postnr.IndexOf('.');
-				postnr = postnr.Remove(method1);
+				var iPunktur = postnr.IndexOf('.');
+				postnr = postnr.Remove(iPunktur);
 			}
 			m_lblAfhending.Text += "Heimilisfang: " + dt.Rows[0]["heimilisfang"] + ", "
 			                       + postnr + " " + dt.Rows[0]["Sveitarfelag"] + Environment.NewLine;
@@ -329,14 +329,14 @@ namespace Geymsluskrá
 			skjalagaur.ErlentHeiti = dt.Rows[0]["Erlentheiti_5.1.3"].ToString();
 			skjalagaur.AnnaðHeitiAðlagað = dt.Rows[0]["Annaðheitiaðlagað_5.1.4"].ToString();
 			skjalagaur.AnnaðHeiti = dt.Rows[0]["Annaðheiti_5.1.5"].ToString();
-			var method = dt.Rows[0]["Stofnár_5.2.1"].ToString();
+			var strStofnár = dt.Rows[0]["Stofnár_5.2.1"].ToString();
 			// Same truncation for the founding year, e.g. "1965.0" becomes "1965".
-			if (method.Contains("."))
+			if (strStofnár.Contains("."))
 			{
-				var method1 = method.IndexOf('.');
-				method = method.Remove(method1);
+				var iPunktur = strStofnár.IndexOf('.');
+				strStofnár = strStofnár.Remove(iPunktur);
 			}
-			skjalagaur.Tímabil = method;
+			skjalagaur.Tímabil = strStofnár;
 			// Saga must be assigned before the directors' list below is appended to it.
 			skjalagaur.Saga = dt2.Rows[0]["Saga_5.2.2"].ToString();
 			string s = string.Empty;
