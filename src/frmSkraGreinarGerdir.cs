@@ -582,8 +582,7 @@ namespace Geymsluskrá
         private DataRow[] erFlokkurTil(string strTexti, string strExtension)
         {
             // klipping eftir tegund
-            string text = strTexti;
-            string[] partialText = text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            string[] partialText = strTexti.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             int index = 0;
             int iendr = 0;
             string svarstrengur = string.Empty;
@@ -664,8 +663,7 @@ namespace Geymsluskrá
         /// </summary>
         public void fyllaFraPdf(String strTexti)
         {
-            string text = strTexti;
-            string[] partialText = text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            string[] partialText = strTexti.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             int index = 0;
             int iendr = 0;
             string svarstrengur = string.Empty;

@@ -163,8 +163,7 @@ namespace Geymsluskrá
 			{
 				skjalagaur.hreinsaHlut();
 			}
-			var strAllTextString = strTexti;
-			var allLines = strAllTextString.Split(new[] {"\r\n", "\n"}, StringSplitOptions.None);
+			var allLines = strTexti.Split(new[] {"\r\n", "\n"}, StringSplitOptions.None);
 			int iParCounter = 0;
 			int iSplitCounter = 0;
 			var strReitur = string.Empty;
