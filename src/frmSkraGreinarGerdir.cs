@@ -618,7 +618,7 @@ namespace Geymsluskrá
                 }
                 if (newText.Length == 3)
                 {
-                    String[] atlatext = newText[1].ToString().Split('.');
+                    String[] atlatext = newText[1].Split('.');
                     allt = atlatext[1];
                 }
             }

@@ -59,7 +59,7 @@ namespace Geymsluskrá
                         // Only names ending exactly in "pdf" or "PDF" are listed here, and only
                         // "jpg" or "JPG" below. Other files get no item, and their progress step
                         // is skipped.
-                        if(fnames[i].ToString().EndsWith("pdf") || fnames[i].ToString().EndsWith("PDF"))
+                        if(fnames[i].EndsWith("pdf") || fnames[i].EndsWith("PDF"))
                         {
                              Bitmap b = new Bitmap(p.Width, p.Height);
                              p.Image = Geymsluskrá.Properties.Resources.pdf_imate;
@@ -67,7 +67,7 @@ namespace Geymsluskrá
                              il.Images.Add(b);
                              // The index is Count - 1, the bitmap just added, which keeps each
                              // item paired with its thumbnail.
-                             ListViewItem liend = new ListViewItem(Path.GetFileName(fnames[i].ToString()), il.Images.Count - 1);
+                             ListViewItem liend = new ListViewItem(Path.GetFileName(fnames[i]), il.Images.Count - 1);
 
                             
 
@@ -85,19 +85,19 @@ namespace Geymsluskrá
                              Application.DoEvents();
                         }
 
-                        if (fnames[i].ToString().EndsWith("jpg") || fnames[i].ToString().EndsWith("JPG"))
+                        if (fnames[i].EndsWith("jpg") || fnames[i].EndsWith("JPG"))
                         {
                             
 
                             Bitmap b = new Bitmap(p.Width, p.Height);
 
-                            p.Image = System.Drawing.Image.FromFile(fnames[i].ToString());
+                            p.Image = System.Drawing.Image.FromFile(fnames[i]);
                             
                             p.DrawToBitmap(b, p.ClientRectangle);
                             // The thumbnail is drawn, so the image and its file are released.
                             p.Image.Dispose();
                             il.Images.Add(b);
-                            ListViewItem li = new ListViewItem(Path.GetFileName(fnames[i].ToString()), il.Images.Count -1);
+                            ListViewItem li = new ListViewItem(Path.GetFileName(fnames[i]), il.Images.Count -1);
                             
                             listView1.Items.Add(li);
     

@@ -136,7 +136,7 @@ namespace Geymsluskrá
             string strPath = m_dtbPath.Rows[iNúmer][4].ToString();
             sýna(strPath, m_dtbPath);
             // This runs after sýna so it replaces the counter value sýna derived from the path.
-            m_tboFærsla.Text = strNúmerMinus.ToString();
+            m_tboFærsla.Text = strNúmerMinus;
             if (m_tboFærsla.Text == "1")
             {
                 m_btnFyrri.Enabled = false;
@@ -158,7 +158,7 @@ namespace Geymsluskrá
 
             string strPath = m_dtbPath.Rows[iNúmer][4].ToString();
             sýna(strPath, m_dtbPath);
-            m_tboFærsla.Text = strNúmerPlus.ToString();
+            m_tboFærsla.Text = strNúmerPlus;
 
             if (m_tboFærsla.Text == m_dtbPath.Rows.Count.ToString())
             {
