@@ -75,7 +75,7 @@ namespace Geymsluskrá
             this.m_btnSækjaMyndir.TabIndex = 4;
             this.m_btnSækjaMyndir.Text = "Sækja myndir";
             this.m_btnSækjaMyndir.UseVisualStyleBackColor = true;
-            this.m_btnSækjaMyndir.Click += new System.EventHandler(this.button1_Click);
+            this.m_btnSækjaMyndir.Click += new System.EventHandler(this.m_btnSækjaMyndir_Click);
             // 
             // openFileDialog1
             // 
@@ -99,7 +99,7 @@ namespace Geymsluskrá
             this.m_tboHeitiSkjals.Name = "m_tboHeitiSkjals";
             this.m_tboHeitiSkjals.Size = new System.Drawing.Size(313, 20);
             this.m_tboHeitiSkjals.TabIndex = 6;
-            this.m_tboHeitiSkjals.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.m_tboHeitiSkjals.TextChanged += new System.EventHandler(this.m_tboHeitiSkjals_TextChanged);
             // 
             // label1
             // 

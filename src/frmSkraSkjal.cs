@@ -118,7 +118,7 @@ namespace Geymsluskrá
                 this.m_lbFjoldiMynda.Text = string.Format("Skjalið innheldur {0} myndir", listView1.Items.Count);
             }
             // The listed items changed, so confirm is checked again.
-            textBox1_TextChanged(sender, e);
+            m_tboHeitiSkjals_TextChanged(sender, e);
         }
 
         private void listView1_MouseClick(object sender, MouseEventArgs e)
@@ -129,7 +129,7 @@ namespace Geymsluskrá
             pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void m_btnSækjaMyndir_Click(object sender, EventArgs e)
         {
 
             
@@ -142,7 +142,7 @@ namespace Geymsluskrá
                 this.m_tboSlodMynda.Text = Path.GetDirectoryName(openFileDialog1.FileName);
             }
         }
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void m_tboHeitiSkjals_TextChanged(object sender, EventArgs e)
         {
             // Confirm needs a name and at least one listed item. This is checked when the name or
             // the folder changes.
