@@ -96,7 +96,7 @@ namespace Geymsluskrá
             resources.ApplyResources(this.m_btnSetjaAvef, "m_btnSetjaAvef");
             this.m_btnSetjaAvef.Name = "m_btnSetjaAvef";
             this.m_btnSetjaAvef.UseVisualStyleBackColor = true;
-            this.m_btnSetjaAvef.Click += new System.EventHandler(this.button1_Click);
+            this.m_btnSetjaAvef.Click += new System.EventHandler(this.m_btnSetjaAvef_Click);
             // 
             // nbcNavSlá
             // 
@@ -194,7 +194,7 @@ namespace Geymsluskrá
             resources.ApplyResources(this.m_btnHaettaVid, "m_btnHaettaVid");
             this.m_btnHaettaVid.Name = "m_btnHaettaVid";
             this.m_btnHaettaVid.UseVisualStyleBackColor = true;
-            this.m_btnHaettaVid.Click += new System.EventHandler(this.button2_Click);
+            this.m_btnHaettaVid.Click += new System.EventHandler(this.m_btnHaettaVid_Click);
             // 
             // navBarGroup1
             // 

@@ -124,7 +124,7 @@ namespace Geymsluskrá
                                     hreinsa();
                                     break;
                                 }
-                                // The work runs on the UI thread. DoEvents lets button2_Click set
+                                // The work runs on the UI thread. DoEvents lets m_btnHaettaVid_Click set
                                 // m_bHaetta and lets the labels repaint, so a cancel is seen after
                                 // the next saved record.
                                 Application.DoEvents();
@@ -386,7 +386,7 @@ namespace Geymsluskrá
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void m_btnSetjaAvef_Click(object sender, EventArgs e)
         {
             // If cancel was pressed before publishing started, this runs hreinsa and closes
             // instead of publishing.
@@ -403,7 +403,7 @@ namespace Geymsluskrá
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void m_btnHaettaVid_Click(object sender, EventArgs e)
         {
             // This only raises the flag, which the publishing loop checks after each record. The
             // button is also the form's CancelButton, so Esc clicks it too.
