@@ -121,15 +121,13 @@ namespace Geymsluskrá
                 string str = cSkráning.sækjaEinindi(iSkráningInnri, "dagsetningar");
                 if (!str.Contains("Innflutt"))
                 {
-                    sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
-                    method("Skráð af : " + string.Format("{1} ( {0} )", Skráning.Dags_skráð,
+                    sýnaBotnsláTexta("Skráð af : " + string.Format("{1} ( {0} )", Skráning.Dags_skráð,
                         cNotandi.sækjaEinindi(Skráning.Hver_skráði, "nafn")) + "  -  " + string.Format("Breytt af : {1} ( {0} )",
                         cSkráning.sækjaEinindi(iSkráningInnri, "dags_breytt"), cNotandi.sækjaEinindi(Skráning.Hver_breytti, "nafn")));
                 }
                 else
                 {
-                    sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
-                    method("Innflutt af : " + string.Format("{1} ( {0} )", Skráning.Dags_skráð,
+                    sýnaBotnsláTexta("Innflutt af : " + string.Format("{1} ( {0} )", Skráning.Dags_skráð,
                         cNotandi.sækjaEinindi(Skráning.Hver_skráði, "nafn")) + "  -  " + string.Format("Breytt af : {1} ( {0} )",
                         cSkráning.sækjaEinindi(iSkráningInnri, "dags_breytt"), cNotandi.sækjaEinindi(Skráning.Hver_breytti, "nafn")));
                 }
@@ -221,8 +219,7 @@ namespace Geymsluskrá
                 Skráning.hreinsaHlut();
                 m_dtbStaðsetningar = null;
                 m_strStaðsetningar = "";
-                sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
-                method("");
+                sýnaBotnsláTexta("");
             }
 
             string strAuðkenni = Skráning.Auðkenni;
@@ -313,8 +310,7 @@ namespace Geymsluskrá
             aðlagaTextabox();
             tlpProperties.Focus();
 
-            sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
-            method("");
+            sýnaBotnsláTexta("");
         }
 
         public void SýnaForSkráð(cSkráning skrá)
@@ -330,8 +326,7 @@ namespace Geymsluskrá
             aðlagaTextabox();
             tlpProperties.Focus();
 
-            sýnaBotnsláTextaDelegate method = new sýnaBotnsláTextaDelegate(sýnaBotnsláTexta);
-            method("");
+            sýnaBotnsláTexta("");
         }
 
         private void hreinsaForm()
