@@ -58,20 +58,20 @@ namespace Geymsluskrá
             
             foreach (DataRow row in dt.Rows)
             {
-                string test = row["auðkenni"].ToString();
+                string strAuðkenni = row["auðkenni"].ToString();
 
-                string[] parsedString = test.Split('-');                                
-                string tmp = row["Upplysingastig"].ToString();
+                string[] parsedString = strAuðkenni.Split('-');                                
+                string strUpplýsingastig = row["Upplysingastig"].ToString();
                 DataRow newRow = m_dtVidgerdir.NewRow();
-                newRow["Upplýsingastig"] = tmp;
+                newRow["Upplýsingastig"] = strUpplýsingastig;
                 // auðkenni is split on '-'. A folder with 8 parts or a box with 7 takes the box
                 // from parts 5 and 6. Any other count, or any other level, is read one part
                 // further on. That needs at least 9 parts for a folder and 8 otherwise, or the
                 // index throws.
-                if (tmp == "Örk" && parsedString.Length == 8 || tmp == "Kassi" && parsedString.Length == 7)
+                if (strUpplýsingastig == "Örk" && parsedString.Length == 8 || strUpplýsingastig == "Kassi" && parsedString.Length == 7)
                 {
                     newRow["Kassi"] = parsedString[5] + "/" + parsedString[6];
-                    if (tmp == "Örk")
+                    if (strUpplýsingastig == "Örk")
                     {
                         newRow["Örk"] = parsedString[7];
                         newRow["fj_skjala"] = row["fj_skjala"];
@@ -86,7 +86,7 @@ namespace Geymsluskrá
                 else
                 {
                     newRow["Kassi"] = parsedString[6] + "/" + parsedString[7];
-                    if (tmp == "Örk")
+                    if (strUpplýsingastig == "Örk")
                     {
                         newRow["Örk"] = parsedString[8];
                         newRow["fj_skjala"] = row["fj_skjala"];
