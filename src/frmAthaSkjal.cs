@@ -125,7 +125,6 @@ namespace Geymsluskrá
         }
         public void sýnaAthugsemdir()
         {
-            string strSkjalOgEkki = m_strGerð;
             if (m_strGerð == "skjal")
             {
                 this.Text = "Athugsemdir skjalvarða";
