@@ -30,12 +30,12 @@ namespace Geymsluskrá
 		string m_strAudkenni;
 		bool m_booReikna;
 		private DevExpress.XtraEditors.ProgressBarControl m_prbTimabil;
-		private DevExpress.XtraEditors.SimpleButton simpleButton1;
+		private DevExpress.XtraEditors.SimpleButton m_btnReikna;
 		private DevExpress.XtraEditors.LabelControl m_lbKassi;
 		private DevExpress.XtraEditors.LabelControl m_lbSkjalaflokka;
 		private DevExpress.XtraEditors.LabelControl m_lbYfirskjalaflokka;
 		private DevExpress.XtraEditors.LabelControl m_lbHeild;
-		private DevExpress.XtraEditors.SimpleButton simpleButton2;
+		private DevExpress.XtraEditors.SimpleButton m_btnHætta;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -192,7 +192,7 @@ namespace Geymsluskrá
 			this.Close();
 		}
 
-		private void simpleButton1_Click(object sender, System.EventArgs e)
+		private void m_btnReikna_Click(object sender, System.EventArgs e)
 		{
 			m_booReikna = true;
 			skraLokid(m_strAudkenni);
@@ -203,7 +203,7 @@ namespace Geymsluskrá
 		/// Only clears the flag; the running loop sees it at its next row, once DoEvents has
 		/// handled this click.
 		/// </summary>
-		private void simpleButton2_Click(object sender, System.EventArgs e)
+		private void m_btnHætta_Click(object sender, System.EventArgs e)
 		{
 			m_booReikna = false;
 		}
@@ -231,12 +231,12 @@ namespace Geymsluskrá
 		private void InitializeComponent()
 		{
 			this.m_prbTimabil = new DevExpress.XtraEditors.ProgressBarControl();
-			this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+			this.m_btnReikna = new DevExpress.XtraEditors.SimpleButton();
 			this.m_lbKassi = new DevExpress.XtraEditors.LabelControl();
 			this.m_lbSkjalaflokka = new DevExpress.XtraEditors.LabelControl();
 			this.m_lbYfirskjalaflokka = new DevExpress.XtraEditors.LabelControl();
 			this.m_lbHeild = new DevExpress.XtraEditors.LabelControl();
-			this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+			this.m_btnHætta = new DevExpress.XtraEditors.SimpleButton();
 			((System.ComponentModel.ISupportInitialize)(this.m_prbTimabil.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -247,14 +247,14 @@ namespace Geymsluskrá
 			this.m_prbTimabil.Size = new System.Drawing.Size(182, 18);
 			this.m_prbTimabil.TabIndex = 0;
 			// 
-			// simpleButton1
+			// m_btnReikna
 			// 
-			this.simpleButton1.Location = new System.Drawing.Point(71, 163);
-			this.simpleButton1.Name = "simpleButton1";
-			this.simpleButton1.Size = new System.Drawing.Size(75, 23);
-			this.simpleButton1.TabIndex = 1;
-			this.simpleButton1.Text = "Reikna tímabil";
-			this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+			this.m_btnReikna.Location = new System.Drawing.Point(71, 163);
+			this.m_btnReikna.Name = "m_btnReikna";
+			this.m_btnReikna.Size = new System.Drawing.Size(75, 23);
+			this.m_btnReikna.TabIndex = 1;
+			this.m_btnReikna.Text = "Reikna tímabil";
+			this.m_btnReikna.Click += new System.EventHandler(this.m_btnReikna_Click);
 			// 
 			// m_lbKassi
 			// 
@@ -290,26 +290,26 @@ namespace Geymsluskrá
 			this.m_lbHeild.TabIndex = 5;
 			this.m_lbHeild.Text = "Heildar fjöldi";
 			// 
-			// simpleButton2
+			// m_btnHætta
 			// 
-			this.simpleButton2.Location = new System.Drawing.Point(154, 163);
-			this.simpleButton2.Name = "simpleButton2";
-			this.simpleButton2.Size = new System.Drawing.Size(75, 23);
-			this.simpleButton2.TabIndex = 6;
-			this.simpleButton2.Text = "Hætta við";
-			this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+			this.m_btnHætta.Location = new System.Drawing.Point(154, 163);
+			this.m_btnHætta.Name = "m_btnHætta";
+			this.m_btnHætta.Size = new System.Drawing.Size(75, 23);
+			this.m_btnHætta.TabIndex = 6;
+			this.m_btnHætta.Text = "Hætta við";
+			this.m_btnHætta.Click += new System.EventHandler(this.m_btnHætta_Click);
 			// 
 			// frmTimabil
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(276, 220);
-			this.Controls.Add(this.simpleButton2);
+			this.Controls.Add(this.m_btnHætta);
 			this.Controls.Add(this.m_lbHeild);
 			this.Controls.Add(this.m_lbYfirskjalaflokka);
 			this.Controls.Add(this.m_lbSkjalaflokka);
 			this.Controls.Add(this.m_lbKassi);
-			this.Controls.Add(this.simpleButton1);
+			this.Controls.Add(this.m_btnReikna);
 			this.Controls.Add(this.m_prbTimabil);
 			this.Name = "frmTimabil";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -111,7 +111,7 @@ namespace Geymsluskra.Tests
                 velja(frmGluggi, afh.ID);
                 Prufugluggi.velja(frmGluggi, "m_nodTimabil");
                 frmTimabil frm = frmGluggi.OwnedForms.OfType<frmTimabil>().Single();
-                Prufugluggi.svið<SimpleButton>(frm, "simpleButton1").PerformClick();
+                Prufugluggi.svið<SimpleButton>(frm, "m_btnReikna").PerformClick();
                 Assert.False(frm.Visible);
             }
 
