@@ -104,7 +104,7 @@ namespace Geymsluskrá
        this.m_btnHætta.TabIndex = 6;
        this.m_btnHætta.Text = "Hætta við";
        this.m_btnHætta.UseVisualStyleBackColor = true;
-       this.m_btnHætta.Click += new System.EventHandler(this.button1_Click);
+       this.m_btnHætta.Click += new System.EventHandler(this.m_btnHætta_Click);
        // 
        // m_tboHusVelja
        // 

@@ -190,7 +190,7 @@ namespace Geymsluskrá
             Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void m_btnHætta_Click(object sender, EventArgs e)
         {
             // The caller reads this value as the cancel signal, so a real location list must never
             // equal it.
