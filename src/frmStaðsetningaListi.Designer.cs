@@ -40,7 +40,7 @@ namespace Geymsluskrá
        this.m_tboHilla = new System.Windows.Forms.TextBox();
        this.m_lblHús = new System.Windows.Forms.Label();
        this.m_lblHerbergi = new System.Windows.Forms.Label();
-       this.m_lbsStæða = new System.Windows.Forms.Label();
+       this.m_lblStæða = new System.Windows.Forms.Label();
        this.m_lblHilla = new System.Windows.Forms.Label();
        this.m_lblMetrar = new System.Windows.Forms.Label();
        this.m_dgvListi = new System.Windows.Forms.DataGridView();
@@ -157,14 +157,14 @@ namespace Geymsluskrá
        this.m_lblHerbergi.TabIndex = 12;
        this.m_lblHerbergi.Text = "Herbergi:";
        // 
-       // m_lbsStæða
+       // m_lblStæða
        // 
-       this.m_lbsStæða.AutoSize = true;
-       this.m_lbsStæða.Location = new System.Drawing.Point(235, 15);
-       this.m_lbsStæða.Name = "m_lbsStæða";
-       this.m_lbsStæða.Size = new System.Drawing.Size(70, 13);
-       this.m_lbsStæða.TabIndex = 13;
-       this.m_lbsStæða.Text = "Stæða/Rými:";
+       this.m_lblStæða.AutoSize = true;
+       this.m_lblStæða.Location = new System.Drawing.Point(235, 15);
+       this.m_lblStæða.Name = "m_lblStæða";
+       this.m_lblStæða.Size = new System.Drawing.Size(70, 13);
+       this.m_lblStæða.TabIndex = 13;
+       this.m_lblStæða.Text = "Stæða/Rými:";
        // 
        // m_lblHilla
        // 
@@ -594,7 +594,7 @@ namespace Geymsluskrá
        this.Controls.Add(this.m_spcStadirVelja);
        this.Controls.Add(this.m_lblMetrar);
        this.Controls.Add(this.m_lblHilla);
-       this.Controls.Add(this.m_lbsStæða);
+       this.Controls.Add(this.m_lblStæða);
        this.Controls.Add(this.m_lblHerbergi);
        this.Controls.Add(this.m_lblHús);
        this.Controls.Add(this.m_tboHilla);

@@ -19,7 +19,7 @@ namespace Geymsluskrá
         private TextBox m_tboHilla;
         private Label m_lblHús;
         private Label m_lblHerbergi;
-        private Label m_lbsStæða;
+        private Label m_lblStæða;
         private Label m_lblHilla;
         private Label m_lblMetrar;
         private DataGridView m_dgvListi;
