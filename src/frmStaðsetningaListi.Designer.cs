@@ -242,7 +242,7 @@ namespace Geymsluskrá
        this.m_dgvListi.DataSourceChanged += new System.EventHandler(this.m_dgvListi_DataSourceChanged);
        this.m_dgvListi.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvListi_CellValueChanged);
        this.m_dgvListi.CurrentCellDirtyStateChanged += new System.EventHandler(this.m_dgvListi_CurrentCellDirtyStateChanged);
-       this.m_dgvListi.Enter += new System.EventHandler(this.m_dgvStaðsetningar_Enter);
+       this.m_dgvListi.Enter += new System.EventHandler(this.m_dgvListi_Enter);
        // 
        // m_chbValid
        // 

@@ -198,7 +198,7 @@ namespace Geymsluskrá
             Close();
         }
 
-        private void m_dgvStaðsetningar_Enter(object sender, EventArgs e)
+        private void m_dgvListi_Enter(object sender, EventArgs e)
         {
 
         }
