@@ -19,7 +19,7 @@ namespace Geymsluskrá
         private TextBox m_tboHilla;
         private Label m_lblHús;
         private Label m_lblHerbergi;
-        private Label m_lbsStæða;
+        private Label m_lblStæða;
         private Label m_lblHilla;
         private Label m_lblMetrar;
         private DataGridView m_dgvListi;
@@ -190,7 +190,7 @@ namespace Geymsluskrá
             Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void m_btnHætta_Click(object sender, EventArgs e)
         {
             // The caller reads this value as the cancel signal, so a real location list must never
             // equal it.
@@ -198,7 +198,7 @@ namespace Geymsluskrá
             Close();
         }
 
-        private void m_dgvStaðsetningar_Enter(object sender, EventArgs e)
+        private void m_dgvListi_Enter(object sender, EventArgs e)
         {
 
         }

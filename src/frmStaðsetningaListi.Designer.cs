@@ -40,7 +40,7 @@ namespace Geymsluskrá
        this.m_tboHilla = new System.Windows.Forms.TextBox();
        this.m_lblHús = new System.Windows.Forms.Label();
        this.m_lblHerbergi = new System.Windows.Forms.Label();
-       this.m_lbsStæða = new System.Windows.Forms.Label();
+       this.m_lblStæða = new System.Windows.Forms.Label();
        this.m_lblHilla = new System.Windows.Forms.Label();
        this.m_lblMetrar = new System.Windows.Forms.Label();
        this.m_dgvListi = new System.Windows.Forms.DataGridView();
@@ -104,7 +104,7 @@ namespace Geymsluskrá
        this.m_btnHætta.TabIndex = 6;
        this.m_btnHætta.Text = "Hætta við";
        this.m_btnHætta.UseVisualStyleBackColor = true;
-       this.m_btnHætta.Click += new System.EventHandler(this.button1_Click);
+       this.m_btnHætta.Click += new System.EventHandler(this.m_btnHætta_Click);
        // 
        // m_tboHusVelja
        // 
@@ -157,14 +157,14 @@ namespace Geymsluskrá
        this.m_lblHerbergi.TabIndex = 12;
        this.m_lblHerbergi.Text = "Herbergi:";
        // 
-       // m_lbsStæða
+       // m_lblStæða
        // 
-       this.m_lbsStæða.AutoSize = true;
-       this.m_lbsStæða.Location = new System.Drawing.Point(235, 15);
-       this.m_lbsStæða.Name = "m_lbsStæða";
-       this.m_lbsStæða.Size = new System.Drawing.Size(70, 13);
-       this.m_lbsStæða.TabIndex = 13;
-       this.m_lbsStæða.Text = "Stæða/Rými:";
+       this.m_lblStæða.AutoSize = true;
+       this.m_lblStæða.Location = new System.Drawing.Point(235, 15);
+       this.m_lblStæða.Name = "m_lblStæða";
+       this.m_lblStæða.Size = new System.Drawing.Size(70, 13);
+       this.m_lblStæða.TabIndex = 13;
+       this.m_lblStæða.Text = "Stæða/Rými:";
        // 
        // m_lblHilla
        // 
@@ -242,7 +242,7 @@ namespace Geymsluskrá
        this.m_dgvListi.DataSourceChanged += new System.EventHandler(this.m_dgvListi_DataSourceChanged);
        this.m_dgvListi.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_dgvListi_CellValueChanged);
        this.m_dgvListi.CurrentCellDirtyStateChanged += new System.EventHandler(this.m_dgvListi_CurrentCellDirtyStateChanged);
-       this.m_dgvListi.Enter += new System.EventHandler(this.m_dgvStaðsetningar_Enter);
+       this.m_dgvListi.Enter += new System.EventHandler(this.m_dgvListi_Enter);
        // 
        // m_chbValid
        // 
@@ -594,7 +594,7 @@ namespace Geymsluskrá
        this.Controls.Add(this.m_spcStadirVelja);
        this.Controls.Add(this.m_lblMetrar);
        this.Controls.Add(this.m_lblHilla);
-       this.Controls.Add(this.m_lbsStæða);
+       this.Controls.Add(this.m_lblStæða);
        this.Controls.Add(this.m_lblHerbergi);
        this.Controls.Add(this.m_lblHús);
        this.Controls.Add(this.m_tboHilla);
