@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Stand-in for the image server that ftpSenda (frmSkraSkjal.cs, frmForsko_a.3.cs) uploads scanned
+# Stand-in for the image server that ftpSenda (frmSkraSkjal.cs, frmForskoða.Viðmót.cs) uploads scanned
 # images to by FTP: a small FTP server on 127.0.0.1 that takes the login the program sends, makes
 # the folders it asks for (MKD, with any missing above them) and stores the files it sends (STOR, passive mode) under one folder.
 #   python3 myndaserver.py [port (21)] [folder (/tmp/geymsluskra-myndir)]
