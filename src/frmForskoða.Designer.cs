@@ -89,7 +89,7 @@ namespace Geymsluskrá
             this.m_flpAfhending.Name = "m_flpAfhending";
             this.m_flpAfhending.TabIndex = 0;
             this.m_flpAfhending.WrapContents = false;
-            this.m_flpAfhending.Click += new System.EventHandler(this.flowLayoutPanel1_Click);
+            this.m_flpAfhending.Click += new System.EventHandler(this.m_flpAfhending_Click);
             // 
             // m_lblAfhHeiti
             // 
@@ -162,7 +162,7 @@ namespace Geymsluskrá
             this.m_flpSkjalamyndari.Name = "m_flpSkjalamyndari";
             this.m_flpSkjalamyndari.TabIndex = 0;
             this.m_flpSkjalamyndari.WrapContents = false;
-            this.m_flpSkjalamyndari.Click += new System.EventHandler(this.flowLayoutPanel1_Click);
+            this.m_flpSkjalamyndari.Click += new System.EventHandler(this.m_flpAfhending_Click);
             // 
             // m_lblSkjalNafnFra
             // 
@@ -227,7 +227,7 @@ namespace Geymsluskrá
             this.m_flpGeymsluskra.Name = "m_flpGeymsluskra";
             this.m_flpGeymsluskra.TabIndex = 0;
             this.m_flpGeymsluskra.WrapContents = false;
-            this.m_flpGeymsluskra.Click += new System.EventHandler(this.flowLayoutPanel1_Click);
+            this.m_flpGeymsluskra.Click += new System.EventHandler(this.m_flpAfhending_Click);
             // 
             // m_tboHeitiSafns
             // 
@@ -243,7 +243,7 @@ namespace Geymsluskrá
             this.m_btnTre.TabIndex = 1;
             this.m_btnTre.Text = "Athuga skrá";
             this.m_btnTre.UseVisualStyleBackColor = true;
-            this.m_btnTre.Click += new System.EventHandler(this.button1_Click);
+            this.m_btnTre.Click += new System.EventHandler(this.m_btnTre_Click);
             // 
             // m_btnGreinGerd
             // 
@@ -282,7 +282,7 @@ namespace Geymsluskrá
             this.m_flpStaðsetning.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.m_flpStaðsetning.Name = "m_flpStaðsetning";
             this.m_flpStaðsetning.TabIndex = 0;
-            this.m_flpStaðsetning.Click += new System.EventHandler(this.flowLayoutPanel1_Click);
+            this.m_flpStaðsetning.Click += new System.EventHandler(this.m_flpAfhending_Click);
             // 
             // m_lblStadurGeymsla
             // 
@@ -306,7 +306,7 @@ namespace Geymsluskrá
             this.m_flpPantnir.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_flpPantnir.Name = "m_flpPantnir";
             this.m_flpPantnir.TabIndex = 0;
-            this.m_flpPantnir.Click += new System.EventHandler(this.flowLayoutPanel1_Click);
+            this.m_flpPantnir.Click += new System.EventHandler(this.m_flpAfhending_Click);
             // 
             // m_prgBuaTil
             // 

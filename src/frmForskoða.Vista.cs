@@ -709,7 +709,7 @@ namespace Geymsluskrá
         /// <summary>
         /// Ef smellt er á einhvern hluta í flowLayoutPanel:number er viðmótið stillt rétt
         /// </summary>
-        private void flowLayoutPanel1_Click(object sender, EventArgs e)
+        private void m_flpAfhending_Click(object sender, EventArgs e)
         {
             FlowLayoutPanel flp = (FlowLayoutPanel)sender;
             string sName = flp.Name;

@@ -254,7 +254,7 @@ namespace Geymsluskrá
             m_lblBuaTil.ForeColor = Color.Black;
         }
 
-        /// <summary>Ends a check: a finished one can be saved and explained, a stopped one not (button1_Click).</summary>
+        /// <summary>Ends a check: a finished one can be saved and explained, a stopped one not (m_btnTre_Click).</summary>
         private void ljúkaAthugun()
         {
             m_btnTre.Text = "Athuga skrá";
@@ -928,7 +928,7 @@ namespace Geymsluskrá
         /// <summary>
         /// Buum til Geymsluskránna heirarchilega
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void m_btnTre_Click(object sender, EventArgs e)
         {
             // The same button starts and stops the check. The action depends on the button text,
             // so the captions must stay exactly "Athuga skrá" and "Hætta".
@@ -1005,9 +1005,9 @@ namespace Geymsluskrá
             // copies of a duplicate are shown.
             string strAid = m_dgvVillur.CurrentRow.Cells["auðkenni"].Value.ToString(); ;
 
-            TreeNode[] trntò = m_trwForskoða.Nodes.Find(strAid, true);
+            TreeNode[] arrHnútar = m_trwForskoða.Nodes.Find(strAid, true);
 
-            foreach (System.Windows.Forms.TreeNode tn in trntò)
+            foreach (System.Windows.Forms.TreeNode tn in arrHnútar)
             {
                 tn.EnsureVisible();
             }
@@ -1048,63 +1048,63 @@ namespace Geymsluskrá
             column = new DataColumn("innihald");
             dtTaflan.Columns.Add(column);
 
-            DataTable dt12 = (DataTable)m_dgvVillur.DataSource;
+            DataTable dtVillur = (DataTable)m_dgvVillur.DataSource;
             List<string> lstKassar = new List<string>();
             string strKassa = string.Empty;
 
 
-            foreach (DataRow dr213 in dt12.Rows)
+            foreach (DataRow drVilla in dtVillur.Rows)
             {
                 // Only box and folder errors are used, and each box once, however many of its
                 // rows have errors.
-                if (dr213["upplysingastig"].ToString() == "Örk" || dr213["upplysingastig"].ToString() == "Kassi")
+                if (drVilla["upplysingastig"].ToString() == "Örk" || drVilla["upplysingastig"].ToString() == "Kassi")
                 {
                     // The identifier must have at least eight dash-separated parts. The first
                     // eight are joined back to form the box's identifier, the prefix that all
                     // entries inside the box share.
-                    string[] AafskarkassaAvillaStren = dr213["auðkenni"].ToString().Split('-');
+                    string[] arrAuðkenni = drVilla["auðkenni"].ToString().Split('-');
 
-                    string strKassaFrekariKassa = AafskarkassaAvillaStren[0] + "-" + AafskarkassaAvillaStren[1] + "-" + AafskarkassaAvillaStren[2] + "-" + AafskarkassaAvillaStren[3] + "-" + AafskarkassaAvillaStren[4]
-                                                    + "-" + AafskarkassaAvillaStren[5] + "-" + AafskarkassaAvillaStren[6] + "-" + AafskarkassaAvillaStren[7];
+                    string strAuðkenniKassa = arrAuðkenni[0] + "-" + arrAuðkenni[1] + "-" + arrAuðkenni[2] + "-" + arrAuðkenni[3] + "-" + arrAuðkenni[4]
+                                                    + "-" + arrAuðkenni[5] + "-" + arrAuðkenni[6] + "-" + arrAuðkenni[7];
 
-                    if (!lstKassar.Contains(strKassaFrekariKassa))
+                    if (!lstKassar.Contains(strAuðkenniKassa))
                     {
-                        lstKassar.Add(strKassaFrekariKassa);
+                        lstKassar.Add(strAuðkenniKassa);
 
                         // The box number is the last part of the box's identifier, e.g. "0012"
                         // (the titles may hold other words).
-                        strKassa = AafskarkassaAvillaStren[7];
+                        strKassa = arrAuðkenni[7];
 
-                        string strSkjalaML = string.Format("auðkenni like '{0}%'", strKassaFrekariKassa);
+                        string strSkjalaML = string.Format("auðkenni like '{0}%'", strAuðkenniKassa);
 
                         // The censorship mode decides whether the internal or the external
                         // register supplies the folder titles and content summaries.
                         if (m_strRitskoðun == "læst" || m_strRitskoðun == "opið")
                         {
                             #region kassalistiGS
-                            DataRow[] dr2137;
-                            dr2137 = m_dtGrunnur.Select(strSkjalaML);
+                            DataRow[] arrArkir;
+                            arrArkir = m_dtGrunnur.Select(strSkjalaML);
                             int teljariaorkum = 0;
-                            foreach (DataRow dr214 in dr2137)
+                            foreach (DataRow drÖrk in arrArkir)
                             {
                                 //"kassi Nr.	örk	innihald kassa
-                                DataRow dr215 = dr214;
-                                DataRow dr216 = dtTaflan.NewRow();
+                                DataRow dr215 = drÖrk;
+                                DataRow drLína = dtTaflan.NewRow();
 
                                 // Only the first row of each box shows the box number, so the
                                 // printed list groups the folders under their box.
                                 if (teljariaorkum == 0)
                                 {
-                                    dr216["kassi"] = strKassa;
+                                    drLína["kassi"] = strKassa;
                                 }
 
-                                dr216["örk"] = dr215["heiti"];
-                                dr216["innihald"] = dr215["yfirlit_innihald"];
+                                drLína["örk"] = dr215["heiti"];
+                                drLína["innihald"] = dr215["yfirlit_innihald"];
 
                                 strSkjalaML = string.Format("auðkenni = '{0}'", dr215["auðkenni"]);
 
                                
-                                dtTaflan.Rows.Add(dr216);
+                                dtTaflan.Rows.Add(drLína);
                                 teljariaorkum++;
                             }
                             #endregion
@@ -1112,29 +1112,29 @@ namespace Geymsluskrá
                         else
                         {
                             #region LLGS
-                            DataRow[] dr2137;
-                            dr2137 = m_dtGrunnurYtri.Select(strSkjalaML);
+                            DataRow[] arrArkir;
+                            arrArkir = m_dtGrunnurYtri.Select(strSkjalaML);
 
                             int teljariaorkum = 0;
 
-                            foreach (DataRow dr214 in dr2137)
+                            foreach (DataRow drÖrk in arrArkir)
                             {
                                 //"kassi Nr.	örk	innihald kassa
-                                DataRow dr215 = dr214;
-                                DataRow dr216 = dtTaflan.NewRow();
+                                DataRow dr215 = drÖrk;
+                                DataRow drLína = dtTaflan.NewRow();
 
                                 if (teljariaorkum == 0)
                                 {
-                                    dr216["kassi"] = strKassa;
+                                    drLína["kassi"] = strKassa;
                                 }
 
-                                dr216["örk"] = dr215["heiti"];
-                                dr216["innihald"] = dr215["yfirlit_innihald"];
+                                drLína["örk"] = dr215["heiti"];
+                                drLína["innihald"] = dr215["yfirlit_innihald"];
 
                                 strSkjalaML = string.Format("auðkenni = '{0}'", dr215["auðkenni"]);
 
 
-                                dtTaflan.Rows.Add(dr216);
+                                dtTaflan.Rows.Add(drLína);
                                 teljariaorkum++;
                             }
                             #endregion
