@@ -249,7 +249,7 @@ namespace Geymsluskrá
                         // A failure here is swallowed, so the record load above still counts as
                         // done even if the creator link or the accession update below did not
                         // happen.
-                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, (int)ClassLibrary.cNotandi.VirkurNotandi.ID);
+                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, ClassLibrary.cNotandi.VirkurNotandi.ID);
                         cSkjalamyndari.eydaTilvistAfhendingar(m_strAuðkenni);
                         cSkjalamyndari.vistaTilvistAfhendingSkjalamyndara(skrá.Auðkenni, skrá.Skjalamyndari, skrá.Vörslustofnun, cNotandi.VirkurNotandi.Nafn, skrá.Dags_skráð);
                     }
@@ -259,8 +259,8 @@ namespace Geymsluskrá
                     // Upplýsingum færðar um innri skráningar í ytri töflu
                     try
                     {
-                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, (int)ClassLibrary.cNotandi.VirkurNotandi.ID);
-                        cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar((int)Handover.Afhendingaár, (int)Handover.Afhendinganúmer, m_strAuðkenni, skrá.ID);
+                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, ClassLibrary.cNotandi.VirkurNotandi.ID);
+                        cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(Handover.Afhendingaár, Handover.Afhendinganúmer, m_strAuðkenni, skrá.ID);
                     }
                     catch (Exception Ex)
                     {

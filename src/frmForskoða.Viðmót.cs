@@ -20,8 +20,6 @@ namespace Geymsluskrá
         /// </summary>
         private void stillaViðmót(string strName)
         {
-            Font drFontGrTitil = m_fontGrTitil;
-            Font drFontGrLitill = m_fontGrLitill;
             switch (strName)
             {
                 case "m_flpAfhending":
@@ -34,13 +32,13 @@ namespace Geymsluskrá
                     m_grbAfhStaðsetningar.Height = 120;
                     m_btnGreinGerd.Width = 300;
 
-                    m_grbAfhending.Font = drFontGrTitil;
-                    m_lblAfhHeiti.Font = drFontGrTitil;
+                    m_grbAfhending.Font = m_fontGrTitil;
+                    m_lblAfhHeiti.Font = m_fontGrTitil;
 
-                    m_grbSkjalamyndari.Font = drFontGrLitill;
-                    m_grbGeymsluskra.Font = drFontGrLitill;
-                    m_grbStaðsetningar.Font = drFontGrLitill;
-                    m_grbPantanir.Font = drFontGrLitill;
+                    m_grbSkjalamyndari.Font = m_fontGrLitill;
+                    m_grbGeymsluskra.Font = m_fontGrLitill;
+                    m_grbStaðsetningar.Font = m_fontGrLitill;
+                    m_grbPantanir.Font = m_fontGrLitill;
 
                     m_grbSkjalamyndari.Width = 200;
                     m_grbGeymsluskra.Width = 200;
@@ -99,13 +97,13 @@ namespace Geymsluskrá
                     m_btnGreinGerd.Width = 300;
                     m_btnSkraSkjalamynara.Width = 300;
 
-                    m_grbAfhending.Font = drFontGrLitill;
-                    m_lblAfhHeiti.Font = drFontGrLitill;
+                    m_grbAfhending.Font = m_fontGrLitill;
+                    m_lblAfhHeiti.Font = m_fontGrLitill;
 
-                    m_grbSkjalamyndari.Font = drFontGrTitil;
-                    m_grbGeymsluskra.Font = drFontGrLitill;
-                    m_grbStaðsetningar.Font = drFontGrLitill;
-                    m_grbPantanir.Font = drFontGrLitill;
+                    m_grbSkjalamyndari.Font = m_fontGrTitil;
+                    m_grbGeymsluskra.Font = m_fontGrLitill;
+                    m_grbStaðsetningar.Font = m_fontGrLitill;
+                    m_grbPantanir.Font = m_fontGrLitill;
 
                     // Same chaining as in the handover case. With Afhending now 200 wide,
                     // Skjalamyndari starts at x0+200 and its 400 width pushes the rest to x0+600,
@@ -141,13 +139,13 @@ namespace Geymsluskrá
                     m_tboHeitiSafns.Width = 400;
                     m_btnGreinGerd.Width = 300;
 
-                    m_grbAfhending.Font = drFontGrLitill;
-                    m_lblAfhHeiti.Font = drFontGrLitill;
+                    m_grbAfhending.Font = m_fontGrLitill;
+                    m_lblAfhHeiti.Font = m_fontGrLitill;
 
-                    m_grbSkjalamyndari.Font = drFontGrLitill;
-                    m_grbGeymsluskra.Font = drFontGrTitil;
-                    m_grbStaðsetningar.Font = drFontGrLitill;
-                    m_grbPantanir.Font = drFontGrLitill;
+                    m_grbSkjalamyndari.Font = m_fontGrLitill;
+                    m_grbGeymsluskra.Font = m_fontGrTitil;
+                    m_grbStaðsetningar.Font = m_fontGrLitill;
+                    m_grbPantanir.Font = m_fontGrLitill;
 
                     Point pLocSkjalamyndari3 = new Point();
                     pLocSkjalamyndari3.Y = m_grbAfhending.Location.Y;
@@ -186,13 +184,13 @@ namespace Geymsluskrá
                     m_btnGreinGerd.Width = 300;
                     
 
-                    m_grbAfhending.Font = drFontGrLitill;
-                    m_lblAfhHeiti.Font = drFontGrLitill;
+                    m_grbAfhending.Font = m_fontGrLitill;
+                    m_lblAfhHeiti.Font = m_fontGrLitill;
 
-                    m_grbSkjalamyndari.Font = drFontGrLitill;
-                    m_grbGeymsluskra.Font = drFontGrLitill;
-                    m_grbStaðsetningar.Font = drFontGrTitil;
-                    m_grbPantanir.Font = drFontGrLitill;
+                    m_grbSkjalamyndari.Font = m_fontGrLitill;
+                    m_grbGeymsluskra.Font = m_fontGrLitill;
+                    m_grbStaðsetningar.Font = m_fontGrTitil;
+                    m_grbPantanir.Font = m_fontGrLitill;
 
                     Point pLocSkjalamyndari4 = new Point();
                     pLocSkjalamyndari4.Y = m_grbAfhending.Location.Y;
@@ -224,13 +222,13 @@ namespace Geymsluskrá
                     m_grbStaðsetningar.Width = 200;
                     m_grbPantanir.Width = 400;
 
-                    m_grbAfhending.Font = drFontGrLitill;
-                    m_lblAfhHeiti.Font = drFontGrLitill;
+                    m_grbAfhending.Font = m_fontGrLitill;
+                    m_lblAfhHeiti.Font = m_fontGrLitill;
 
-                    m_grbSkjalamyndari.Font = drFontGrLitill;
-                    m_grbGeymsluskra.Font = drFontGrLitill;
-                    m_grbStaðsetningar.Font = drFontGrLitill;
-                    m_grbPantanir.Font = drFontGrTitil;
+                    m_grbSkjalamyndari.Font = m_fontGrLitill;
+                    m_grbGeymsluskra.Font = m_fontGrLitill;
+                    m_grbStaðsetningar.Font = m_fontGrLitill;
+                    m_grbPantanir.Font = m_fontGrTitil;
 
                     m_btnGreinGerd.Width = 300;
 

@@ -1020,11 +1020,9 @@ namespace Geymsluskrá
         {
             DataTable dt = (DataTable)m_dgvVillur.DataSource;
 
-            DataTable dt2 = dt;
-
             string strPrentMot = "msrImportVillur.rdlc";
 
-            frmSkýrslaBirta frm = new frmSkýrslaBirta(dt2, strPrentMot, m_strHeitiSkjalamyndara + " " + Handover.Afhendingaár + "/" + Handover.Afhendinganúmer);
+            frmSkýrslaBirta frm = new frmSkýrslaBirta(dt, strPrentMot, m_strHeitiSkjalamyndara + " " + Handover.Afhendingaár + "/" + Handover.Afhendinganúmer);
             frm.ShowDialog();
         }
 
@@ -1088,7 +1086,6 @@ namespace Geymsluskrá
                             foreach (DataRow drÖrk in arrArkir)
                             {
                                 //"kassi Nr.	örk	innihald kassa
-                                DataRow dr215 = drÖrk;
                                 DataRow drLína = dtTaflan.NewRow();
 
                                 // Only the first row of each box shows the box number, so the
@@ -1098,10 +1095,10 @@ namespace Geymsluskrá
                                     drLína["kassi"] = strKassa;
                                 }
 
-                                drLína["örk"] = dr215["heiti"];
-                                drLína["innihald"] = dr215["yfirlit_innihald"];
+                                drLína["örk"] = drÖrk["heiti"];
+                                drLína["innihald"] = drÖrk["yfirlit_innihald"];
 
-                                strSkjalaML = string.Format("auðkenni = '{0}'", dr215["auðkenni"]);
+                                strSkjalaML = string.Format("auðkenni = '{0}'", drÖrk["auðkenni"]);
 
                                
                                 dtTaflan.Rows.Add(drLína);
@@ -1120,7 +1117,6 @@ namespace Geymsluskrá
                             foreach (DataRow drÖrk in arrArkir)
                             {
                                 //"kassi Nr.	örk	innihald kassa
-                                DataRow dr215 = drÖrk;
                                 DataRow drLína = dtTaflan.NewRow();
 
                                 if (teljariaorkum == 0)
@@ -1128,10 +1124,10 @@ namespace Geymsluskrá
                                     drLína["kassi"] = strKassa;
                                 }
 
-                                drLína["örk"] = dr215["heiti"];
-                                drLína["innihald"] = dr215["yfirlit_innihald"];
+                                drLína["örk"] = drÖrk["heiti"];
+                                drLína["innihald"] = drÖrk["yfirlit_innihald"];
 
-                                strSkjalaML = string.Format("auðkenni = '{0}'", dr215["auðkenni"]);
+                                strSkjalaML = string.Format("auðkenni = '{0}'", drÖrk["auðkenni"]);
 
 
                                 dtTaflan.Rows.Add(drLína);
@@ -1143,11 +1139,9 @@ namespace Geymsluskrá
                 }
             }
 
-            DataTable dt2 = dtTaflan;
-
             string strPrentMot = "msrImportInnihaldVillur.rdlc";
 
-            frmSkýrslaBirta frm = new frmSkýrslaBirta(dt2, strPrentMot, m_strHeitiSkjalamyndara + " " + Handover.Afhendingaár + "/" + Handover.Afhendinganúmer);
+            frmSkýrslaBirta frm = new frmSkýrslaBirta(dtTaflan, strPrentMot, m_strHeitiSkjalamyndara + " " + Handover.Afhendingaár + "/" + Handover.Afhendinganúmer);
             frm.ShowDialog();
         }
     }
