@@ -29,7 +29,7 @@ namespace Geymsluskrá
             this.m_lblSkjalamyndariGerð = new System.Windows.Forms.Label();
             this.m_lblAuðkenni = new System.Windows.Forms.Label();
             this.m_comSkjalTegund = new System.Windows.Forms.ComboBox();
-            this.m_btnSkraSkjalamynara = new System.Windows.Forms.Button();
+            this.m_btnSkraSkjalamyndara = new System.Windows.Forms.Button();
             this.m_grbGeymsluskra = new System.Windows.Forms.GroupBox();
             this.m_flpGeymsluskra = new System.Windows.Forms.FlowLayoutPanel();
             this.m_tboHeitiSafns = new System.Windows.Forms.TextBox();
@@ -40,7 +40,7 @@ namespace Geymsluskrá
             this.m_flpStaðsetning = new System.Windows.Forms.FlowLayoutPanel();
             this.m_lblStadurGeymsla = new System.Windows.Forms.Label();
             this.m_grbPantanir = new System.Windows.Forms.GroupBox();
-            this.m_flpPantnir = new System.Windows.Forms.FlowLayoutPanel();
+            this.m_flpPantanir = new System.Windows.Forms.FlowLayoutPanel();
             this.m_prgBuaTil = new System.Windows.Forms.ProgressBar();
             this.m_lblBuaTil = new System.Windows.Forms.Label();
             this.m_btnExpand = new System.Windows.Forms.Button();
@@ -156,7 +156,7 @@ namespace Geymsluskrá
             this.m_flpSkjalamyndari.Controls.Add(this.m_lblSkjalamyndariGerð);
             this.m_flpSkjalamyndari.Controls.Add(this.m_lblAuðkenni);
             this.m_flpSkjalamyndari.Controls.Add(this.m_comSkjalTegund);
-            this.m_flpSkjalamyndari.Controls.Add(this.m_btnSkraSkjalamynara);
+            this.m_flpSkjalamyndari.Controls.Add(this.m_btnSkraSkjalamyndara);
             this.m_flpSkjalamyndari.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_flpSkjalamyndari.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.m_flpSkjalamyndari.Name = "m_flpSkjalamyndari";
@@ -196,14 +196,14 @@ namespace Geymsluskrá
             this.m_comSkjalTegund.TabIndex = 4;
             this.m_comSkjalTegund.Click += new System.EventHandler(this.m_comSkjalTegund_Click);
             // 
-            // m_btnSkraSkjalamynara
+            // m_btnSkraSkjalamyndara
             // 
-            this.m_btnSkraSkjalamynara.Name = "m_btnSkraSkjalamynara";
-            this.m_btnSkraSkjalamynara.Size = new System.Drawing.Size(180, 25);
-            this.m_btnSkraSkjalamynara.TabIndex = 5;
-            this.m_btnSkraSkjalamynara.Text = "Skrá skjalamyndara";
-            this.m_btnSkraSkjalamynara.UseVisualStyleBackColor = true;
-            this.m_btnSkraSkjalamynara.Click += new System.EventHandler(this.m_btnSkraSkjalamynara_Click);
+            this.m_btnSkraSkjalamyndara.Name = "m_btnSkraSkjalamyndara";
+            this.m_btnSkraSkjalamyndara.Size = new System.Drawing.Size(180, 25);
+            this.m_btnSkraSkjalamyndara.TabIndex = 5;
+            this.m_btnSkraSkjalamyndara.Text = "Skrá skjalamyndara";
+            this.m_btnSkraSkjalamyndara.UseVisualStyleBackColor = true;
+            this.m_btnSkraSkjalamyndara.Click += new System.EventHandler(this.m_btnSkraSkjalamyndara_Click);
             // 
             // m_grbGeymsluskra
             // 
@@ -293,7 +293,7 @@ namespace Geymsluskrá
             // 
             // m_grbPantanir
             // 
-            this.m_grbPantanir.Controls.Add(this.m_flpPantnir);
+            this.m_grbPantanir.Controls.Add(this.m_flpPantanir);
             this.m_grbPantanir.Location = new System.Drawing.Point(1003, 3);
             this.m_grbPantanir.Name = "m_grbPantanir";
             this.m_grbPantanir.Size = new System.Drawing.Size(200, 230);
@@ -301,12 +301,12 @@ namespace Geymsluskrá
             this.m_grbPantanir.TabStop = false;
             this.m_grbPantanir.Text = "5. Pantanir";
             // 
-            // m_flpPantnir
+            // m_flpPantanir
             // 
-            this.m_flpPantnir.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_flpPantnir.Name = "m_flpPantnir";
-            this.m_flpPantnir.TabIndex = 0;
-            this.m_flpPantnir.Click += new System.EventHandler(this.m_flpAfhending_Click);
+            this.m_flpPantanir.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_flpPantanir.Name = "m_flpPantanir";
+            this.m_flpPantanir.TabIndex = 0;
+            this.m_flpPantanir.Click += new System.EventHandler(this.m_flpAfhending_Click);
             // 
             // m_prgBuaTil
             // 
@@ -484,7 +484,7 @@ namespace Geymsluskrá
         private System.Windows.Forms.Label m_lblSkjalamyndariGerð;
         private System.Windows.Forms.Label m_lblAuðkenni;
         private System.Windows.Forms.ComboBox m_comSkjalTegund;
-        private System.Windows.Forms.Button m_btnSkraSkjalamynara;
+        private System.Windows.Forms.Button m_btnSkraSkjalamyndara;
         private System.Windows.Forms.GroupBox m_grbGeymsluskra;
         private System.Windows.Forms.FlowLayoutPanel m_flpGeymsluskra;
         private System.Windows.Forms.TextBox m_tboHeitiSafns;
@@ -495,7 +495,7 @@ namespace Geymsluskrá
         private System.Windows.Forms.FlowLayoutPanel m_flpStaðsetning;
         private System.Windows.Forms.Label m_lblStadurGeymsla;
         private System.Windows.Forms.GroupBox m_grbPantanir;
-        private System.Windows.Forms.FlowLayoutPanel m_flpPantnir;
+        private System.Windows.Forms.FlowLayoutPanel m_flpPantanir;
         private System.Windows.Forms.ProgressBar m_prgBuaTil;
         private System.Windows.Forms.Label m_lblBuaTil;
         private System.Windows.Forms.Button m_btnExpand;

@@ -598,7 +598,7 @@ namespace Geymsluskrá
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void m_btnSkraSkjalamynara_Click(object sender, EventArgs e)
+        private void m_btnSkraSkjalamyndara_Click(object sender, EventArgs e)
         {
             stillaViðmót(m_flpSkjalamyndari.Name);
             // A creator name is only taken from the import while no creator has been picked yet;
@@ -650,7 +650,7 @@ namespace Geymsluskrá
             // table has no year and number columns; its root row carries the identifier.
             m_strAuðkenni = EadTable.TableName == "EAD" ? EadTable.Rows[0]["auðkenni"].ToString() : "IS-" + cVörslustofnun.sækjaEinindi(cNotandi.VirkurNotandi.VörslustofnunID, "auðkenni") + "-" + Creator.Auðkenni + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._ár"]).ToString("0000") + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._nr"]).ToString("000");
             m_lblAuðkenni.Text = m_strAuðkenni;
-            m_btnSkraSkjalamynara.Text = "Breyta skjalamyndara";
+            m_btnSkraSkjalamyndara.Text = "Breyta skjalamyndara";
             // The creator only counts as set when it has an ID and the imported name matched one
             // of its names; otherwise the stored creator identifier is cleared.
             if (Creator.ID != 0 && fannstAthugun)

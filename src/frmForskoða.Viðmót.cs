@@ -85,7 +85,7 @@ namespace Geymsluskrá
                     m_flpSkjalamyndari.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpGeymsluskra.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpStaðsetning.BackColor = Color.FromKnownColor(KnownColor.Control);
-                    m_flpPantnir.BackColor = Color.FromKnownColor(KnownColor.Control);
+                    m_flpPantanir.BackColor = Color.FromKnownColor(KnownColor.Control);
                     break;
 
                 case "m_flpSkjalamyndari":
@@ -95,7 +95,7 @@ namespace Geymsluskrá
                     m_grbStaðsetningar.Width = 200;
                     m_grbPantanir.Width = 200;
                     m_btnGreinGerd.Width = 300;
-                    m_btnSkraSkjalamynara.Width = 300;
+                    m_btnSkraSkjalamyndara.Width = 300;
 
                     m_grbAfhending.Font = m_fontGrLitill;
                     m_lblAfhHeiti.Font = m_fontGrLitill;
@@ -126,7 +126,7 @@ namespace Geymsluskrá
                     m_flpSkjalamyndari.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
                     m_flpGeymsluskra.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpStaðsetning.BackColor = Color.FromKnownColor(KnownColor.Control);
-                    m_flpPantnir.BackColor = Color.FromKnownColor(KnownColor.Control);
+                    m_flpPantanir.BackColor = Color.FromKnownColor(KnownColor.Control);
 
                     break;
 
@@ -165,7 +165,7 @@ namespace Geymsluskrá
                     m_flpSkjalamyndari.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpGeymsluskra.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
                     m_flpStaðsetning.BackColor = Color.FromKnownColor(KnownColor.Control);
-                    m_flpPantnir.BackColor = Color.FromKnownColor(KnownColor.Control);
+                    m_flpPantanir.BackColor = Color.FromKnownColor(KnownColor.Control);
 
                     break;
 
@@ -211,11 +211,11 @@ namespace Geymsluskrá
                     m_flpSkjalamyndari.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpGeymsluskra.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpStaðsetning.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
-                    m_flpPantnir.BackColor = Color.FromKnownColor(KnownColor.Control);
+                    m_flpPantanir.BackColor = Color.FromKnownColor(KnownColor.Control);
 
                     break;
 
-                case "m_flpPantnir":
+                case "m_flpPantanir":
                     m_grbAfhending.Width = 200;
                     m_grbSkjalamyndari.Width = 200;
                     m_grbGeymsluskra.Width = 200;
@@ -251,7 +251,7 @@ namespace Geymsluskrá
                     m_flpSkjalamyndari.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpGeymsluskra.BackColor = Color.FromKnownColor(KnownColor.Control);
                     m_flpStaðsetning.BackColor = Color.FromKnownColor(KnownColor.Control);
-                    m_flpPantnir.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
+                    m_flpPantanir.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
                     break;
             }
         }

@@ -290,7 +290,7 @@ namespace Geymsluskra.Tests
                 AfhendingaSkjairTests.svaraGlugga("Skráning skjalamyndara", "Yes");
                 Prufugluggi.svið<Button>(glugginn, "m_btnVista").PerformClick();
             });
-            Prufugluggi.svið<Button>(frm, "m_btnSkraSkjalamynara").PerformClick();
+            Prufugluggi.svið<Button>(frm, "m_btnSkraSkjalamyndara").PerformClick();
             Assert.Equal(new[] { "Prófunarhreppur", bSkráður ? m_strSkjalamyndari : "" }, arrSýnt);
         }
 
