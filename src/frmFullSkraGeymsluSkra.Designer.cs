@@ -31,7 +31,7 @@ namespace Geymsluskrá
             this.m_lblTimabil = new System.Windows.Forms.Label();
             this.m_lblBandstrik = new System.Windows.Forms.Label();
             this.m_lblFaerslaAf = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
+            this.m_btnSíðasta = new System.Windows.Forms.Button();
             this.m_btnNæsta = new System.Windows.Forms.Button();
             this.m_btnFyrsta = new System.Windows.Forms.Button();
             this.m_tboFærsla = new System.Windows.Forms.TextBox();
@@ -40,7 +40,7 @@ namespace Geymsluskrá
             this.m_tboFraAr = new DevExpress.XtraEditors.TextEdit();
             this.m_lblAthugasemdir = new System.Windows.Forms.Label();
             this.m_lblYfirSkjalaFlokkur = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.m_lblSkjalaFlokkur = new System.Windows.Forms.Label();
             this.m_lblInnihald = new System.Windows.Forms.Label();
             this.m_lblÖrk = new System.Windows.Forms.Label();
             this.m_lblKassi = new System.Windows.Forms.Label();
@@ -107,7 +107,7 @@ namespace Geymsluskrá
             this.splitContainer1.Panel2.Controls.Add(this.m_lblTimabil);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblBandstrik);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblFaerslaAf);
-            this.splitContainer1.Panel2.Controls.Add(this.button4);
+            this.splitContainer1.Panel2.Controls.Add(this.m_btnSíðasta);
             this.splitContainer1.Panel2.Controls.Add(this.m_btnNæsta);
             this.splitContainer1.Panel2.Controls.Add(this.m_btnFyrsta);
             this.splitContainer1.Panel2.Controls.Add(this.m_tboFærsla);
@@ -116,7 +116,7 @@ namespace Geymsluskrá
             this.splitContainer1.Panel2.Controls.Add(this.m_tboFraAr);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblAthugasemdir);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblYfirSkjalaFlokkur);
-            this.splitContainer1.Panel2.Controls.Add(this.label4);
+            this.splitContainer1.Panel2.Controls.Add(this.m_lblSkjalaFlokkur);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblInnihald);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblÖrk);
             this.splitContainer1.Panel2.Controls.Add(this.m_lblKassi);
@@ -255,15 +255,15 @@ namespace Geymsluskrá
             this.m_lblFaerslaAf.TabIndex = 24;
             this.m_lblFaerslaAf.Text = "/?";
             // 
-            // button4
+            // m_btnSíðasta
             // 
-            this.button4.Location = new System.Drawing.Point(467, 602);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(50, 23);
-            this.button4.TabIndex = 14;
-            this.button4.Text = ">|";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.m_btnSíðasta.Location = new System.Drawing.Point(467, 602);
+            this.m_btnSíðasta.Name = "m_btnSíðasta";
+            this.m_btnSíðasta.Size = new System.Drawing.Size(50, 23);
+            this.m_btnSíðasta.TabIndex = 14;
+            this.m_btnSíðasta.Text = ">|";
+            this.m_btnSíðasta.UseVisualStyleBackColor = true;
+            this.m_btnSíðasta.Click += new System.EventHandler(this.m_btnSíðasta_Click);
             // 
             // m_btnNæsta
             // 
@@ -274,7 +274,7 @@ namespace Geymsluskrá
             this.m_btnNæsta.TabIndex = 13;
             this.m_btnNæsta.Text = "næsta";
             this.m_btnNæsta.UseVisualStyleBackColor = true;
-            this.m_btnNæsta.Click += new System.EventHandler(this.button3_Click);
+            this.m_btnNæsta.Click += new System.EventHandler(this.m_btnNæsta_Click);
             // 
             // m_btnFyrsta
             // 
@@ -359,14 +359,14 @@ namespace Geymsluskrá
             this.m_lblYfirSkjalaFlokkur.TabIndex = 15;
             this.m_lblYfirSkjalaFlokkur.Text = "YfirlSkjalaflokkur";
             // 
-            // label4
+            // m_lblSkjalaFlokkur
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(83, 457);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(86, 13);
-            this.label4.TabIndex = 14;
-            this.label4.Text = "Heiti skjalaflokks";
+            this.m_lblSkjalaFlokkur.AutoSize = true;
+            this.m_lblSkjalaFlokkur.Location = new System.Drawing.Point(83, 457);
+            this.m_lblSkjalaFlokkur.Name = "m_lblSkjalaFlokkur";
+            this.m_lblSkjalaFlokkur.Size = new System.Drawing.Size(86, 13);
+            this.m_lblSkjalaFlokkur.TabIndex = 14;
+            this.m_lblSkjalaFlokkur.Text = "Heiti skjalaflokks";
             // 
             // m_lblInnihald
             // 
@@ -448,7 +448,7 @@ namespace Geymsluskrá
             this.m_tboYfirSkjalaFlokkur.Properties.MaxLength = 2000;
             this.m_tboYfirSkjalaFlokkur.Size = new System.Drawing.Size(660, 18);
             this.m_tboYfirSkjalaFlokkur.TabIndex = 7;
-            this.m_tboYfirSkjalaFlokkur.EditValueChanged += new System.EventHandler(this.m_tboYfirSkjalaFlokkur_EnabledChanged);
+            this.m_tboYfirSkjalaFlokkur.EditValueChanged += new System.EventHandler(this.m_tboYfirSkjalaFlokkur_EditValueChanged);
             this.m_tboYfirSkjalaFlokkur.Leave += new System.EventHandler(this.m_tboOrk_EditValueChanged);
             // 
             // m_tboSkjalaFlokkur
@@ -512,7 +512,7 @@ namespace Geymsluskrá
         private DevExpress.XtraEditors.TextEdit m_tboOrk;
         private System.Windows.Forms.Label m_lblAthugasemdir;
         private System.Windows.Forms.Label m_lblYfirSkjalaFlokkur;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label m_lblSkjalaFlokkur;
         private System.Windows.Forms.Label m_lblInnihald;
         private System.Windows.Forms.Label m_lblÖrk;
         private System.Windows.Forms.Label m_lblKassi;
@@ -521,7 +521,7 @@ namespace Geymsluskrá
         private System.Windows.Forms.Label m_lblTimabil;
         private System.Windows.Forms.Label m_lblBandstrik;
         private System.Windows.Forms.Label m_lblFaerslaAf;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button m_btnSíðasta;
         private System.Windows.Forms.Button m_btnNæsta;
         private System.Windows.Forms.Button m_btnFyrsta;
         private System.Windows.Forms.TextBox m_tboFærsla;

@@ -981,7 +981,7 @@ namespace Geymsluskrá
             }
             m_bFletta = false;
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void m_btnNæsta_Click(object sender, EventArgs e)
         {
             næstaFærsla();
         }
@@ -1046,7 +1046,7 @@ namespace Geymsluskrá
             }
             m_bFletta = false;
         }
-        private void button4_Click(object sender, EventArgs e)
+        private void m_btnSíðasta_Click(object sender, EventArgs e)
         {
             sidastaFærsla();
         }
@@ -1133,7 +1133,7 @@ namespace Geymsluskrá
         /// name. Puts the series code into the sub-series editor, replacing its text, and reformats
         /// "ab - x" to "AB - X".
         /// </summary>
-        private void m_tboYfirSkjalaFlokkur_EnabledChanged(object sender, EventArgs e)
+        private void m_tboYfirSkjalaFlokkur_EditValueChanged(object sender, EventArgs e)
         {
             if (m_tboYfirSkjalaFlokkur.Text != m_strYfirskjalaflokkur)
             {
