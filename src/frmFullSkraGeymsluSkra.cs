@@ -31,7 +31,7 @@ namespace Geymsluskrá
         private int m_iIDAfhending = 0;
         private int m_iIDYfirSkjal = 0;
         private int m_iIDSkjal = 0;
-        private int m_iIDIDKassi = 0;
+        private int m_iIDKassi = 0;
         private int m_iIDOrk = 0;
 
         private string m_StrSkjalaMyndari = string.Empty;
@@ -82,7 +82,7 @@ namespace Geymsluskrá
 
         private bool m_bNyrKassi = false;
         private bool m_bNyrSkjalaFlokkur = false;
-        private bool m_bNyrYfirSkjalaFlokkr = false;
+        private bool m_bNyrYfirSkjalaFlokkur = false;
 
         /// <summary>
         /// Upphafsstillingar
@@ -149,10 +149,10 @@ namespace Geymsluskrá
             // Rows added later take their ids after the last one given here.
             m_iID = iMaxInnNew - 1;
 
-            DataTable dtTableVour = cSkráning.sækjaAllaAfhendinguYtri(m_strAuðkenni);
+            DataTable dtVefur = cSkráning.sækjaAllaAfhendinguYtri(m_strAuðkenni);
             // Clone copies only the schema. The save builds the public rows from a copy of the
             // internal table instead.
-            m_dtGrunnurVefur = dtTableVour.Clone();
+            m_dtGrunnurVefur = dtVefur.Clone();
             // Must run before skraFaerslu("Afhending"), which reads skráInnri.ID to choose between
             // the stored id and a new one.
             skráInnri.sækjaSkráningu(m_strAuðkenni);
@@ -251,8 +251,8 @@ namespace Geymsluskrá
                     if (m_dtArkir.Rows.Count != 0)
                     {
                         string strAuðkennið = strAuðkenniBuaTil("örk");
-                        string[] AirrayTmp = strAuðkennið.Split('-');
-                        m_iOrk = Convert.ToInt32(AirrayTmp[8]);
+                        string[] arrAuðkenni = strAuðkennið.Split('-');
+                        m_iOrk = Convert.ToInt32(arrAuðkenni[8]);
                     }
                     else
                     {
@@ -612,7 +612,7 @@ namespace Geymsluskrá
                     m_iIDYfirSkjal = m_iID + 1;
                     rowInnaUpl1["upplýsingastig"] = "Yfirskjalaflokkur";
                     rowInnaUpl1["heiti"] = m_tboYfirSkjalaFlokkur.Text;
-                    string[] airyrTxt = m_tboYfirSkjalaFlokkur.Text.Split('-');
+                    string[] arrTexti = m_tboYfirSkjalaFlokkur.Text.Split('-');
                     m_strAuðkenniYfir = strAuðkenniBuaTil("yfirskjalaflokkur");
                     rowInnaUpl1["auðkenni"] = m_strAuðkenniYfir;
                     rowInnaUpl1["tilheyrir_skráningu"] = m_strAuðkenni;
@@ -628,10 +628,10 @@ namespace Geymsluskrá
 
                     // Needs a '-' in the text, or index 1 is out of range. Reformats "ab -
                     // minutes" to "AB - Minutes", and drops any text after a second '-'.
-                    airyrTxt = m_tboSkjalaFlokkur.Text.Split('-');
-                    m_tboSkjalaFlokkur.Text = airyrTxt[0].Trim().ToUpper() + " - " + UppercaseFirst(airyrTxt[1].Trim());
+                    arrTexti = m_tboSkjalaFlokkur.Text.Split('-');
+                    m_tboSkjalaFlokkur.Text = arrTexti[0].Trim().ToUpper() + " - " + UppercaseFirst(arrTexti[1].Trim());
                     rowInnaUpl2["heiti"] = m_tboSkjalaFlokkur.Text;
-                    airyrTxt = m_tboSkjalaFlokkur.Text.Split('-');
+                    arrTexti = m_tboSkjalaFlokkur.Text.Split('-');
                     m_strAuðkenniSkjal = strAuðkenniBuaTil("skjalaflokkur");
                     rowInnaUpl2["auðkenni"] = m_strAuðkenniSkjal;
                     // The parent is the series identifier, rebuilt from the editors.
@@ -647,7 +647,7 @@ namespace Geymsluskrá
                     {
                         DataRow rowInnaUpl3 = m_dtGrunnurInnri.NewRow();
                         rowInnaUpl3["ID"] = m_iID + 1;
-                        m_iIDIDKassi = m_iID + 1;
+                        m_iIDKassi = m_iID + 1;
                         rowInnaUpl3["upplýsingastig"] = "Kassi";
                         Int32 iKassatmp = Convert.ToInt32(this.m_tboKassi.Text);
                         rowInnaUpl3["heiti"] = "Kassi: " + iKassatmp.ToString("0000");
@@ -706,8 +706,8 @@ namespace Geymsluskrá
             DataRow[] foundRows = m_dtGrunnurInnri.Select(filterExpression);
             foundRows[0]["auðkenni"] = strAuðkenniBuaTil("örk");
             foundRows[0]["tilheyrir_skráningu"] = strAuðkenniBuaTil("kassi");
-            string[] AirrayTmp = strAuk.Split('-');
-            int iOrk = Convert.ToInt32(AirrayTmp[8]);
+            string[] arrAuðkenni = strAuk.Split('-');
+            int iOrk = Convert.ToInt32(arrAuðkenni[8]);
             foundRows[0]["heiti"] = "Örk: " + iOrk.ToString("00");
             foundRows[0]["yfirlit_innihald"] = this.m_tboYfirlit_innihald.Text;
             foundRows[0]["athugasemdir"] = this.m_tboEldriAuðkenni.Text;
@@ -822,7 +822,7 @@ namespace Geymsluskrá
 
             string strAuðkenni = m_dtArkir.Rows[m_dtArkir.Rows.Count - 1]["auðkenni"].ToString();
             string[] array = strAuðkenni.Split('-');
-            if (!m_bNyrYfirSkjalaFlokkr)
+            if (!m_bNyrYfirSkjalaFlokkur)
             {
                 string strAuðkenniLeit = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5];
                 strExpression = string.Format("auðkenni = '{0}'", strAuðkenniLeit);
@@ -830,7 +830,7 @@ namespace Geymsluskrá
                 m_tboYfirSkjalaFlokkur.Text = foundRows[0]["heiti"].ToString();
 
             }
-            m_bNyrYfirSkjalaFlokkr = false;
+            m_bNyrYfirSkjalaFlokkur = false;
             if (!this.m_bNyrSkjalaFlokkur)
             {
                 string strAuðkenniLeit2 = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5] + "-" + array[6];
@@ -1137,7 +1137,7 @@ namespace Geymsluskrá
         {
             if (m_tboYfirSkjalaFlokkur.Text != m_strYfirskjalaflokkur)
             {
-                m_bNyrYfirSkjalaFlokkr = true;
+                m_bNyrYfirSkjalaFlokkur = true;
             }
             string[] setning3 = m_tboYfirSkjalaFlokkur.Text.Split('-');
             m_tboSkjalaFlokkur.Text = setning3[0].Trim().ToUpper();
@@ -1411,8 +1411,8 @@ namespace Geymsluskrá
                 }
                 string strAuðkenni;
                 string strAuðkenniSkjalaflokki = string.Empty;
-                string strAuðkenniYfirskjalalfokki = string.Empty;
-                string strAuðkenniNyttSkjal;
+                string strAuðkenniYfirskjalaflokki = string.Empty;
+                string strAuðkenniKassa;
                 string filterExpression;
 
                 bool bstemmir;
@@ -1424,7 +1424,7 @@ namespace Geymsluskrá
                         strAuðkennið = strAuðkenni.Split('-');
                         // This is the folder's current box identifier, built from its identifier
                         // before the move.
-                        strAuðkenniNyttSkjal = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
+                        strAuðkenniKassa = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
 
                         bstemmir = tékkaÁFærslu("kassi");
                         if (bstemmir == true)
@@ -1439,14 +1439,14 @@ namespace Geymsluskrá
                             breytaSkraningu(rowTmp);
                         }
                         // The old box is removed only if no row still names it as parent.
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniNyttSkjal);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
                         DataRow[] foundRows = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniNyttSkjal)
+                                if (row["auðkenni"].ToString() == strAuðkenniKassa)
                                 {
                                     row.Delete();
                                 }
@@ -1465,10 +1465,10 @@ namespace Geymsluskrá
                         string [] strAuðkennisDálkurSkjalaflokkurSkipting = this.m_tboSkjalaFlokkur.Text.Split('-');
                         strAuðkenni = m_dtArkir.Rows[m_iBendil]["auðkenni"].ToString();
                          strAuðkennið = strAuðkenni.Split('-');
-                         strAuðkenniNyttSkjal = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
+                         strAuðkenniKassa = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
                          strAuðkenniSkjalaflokki = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6];
-                         strAuðkenniYfirskjalalfokki = m_strAuðkenni + "-" + strAuðkennið[5];
-                        bool EretextaSkjaleftirrYfir = false;
+                         strAuðkenniYfirskjalaflokki = m_strAuðkenni + "-" + strAuðkennið[5];
+                        bool bYfirskjalaflokkurBreyttur = false;
 
                         if (strAuðkennisDálkurYfirskjalaflokkurSkipting.Length == 2 )
                         {
@@ -1497,11 +1497,11 @@ namespace Geymsluskrá
                                         DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
                                         breytaSkraningu(rowTmp);
                                     }
-                                    EretextaSkjaleftirrYfir = true;
+                                    bYfirskjalaflokkurBreyttur = true;
                                 }
                             }
                         }
-                        if (strAuðkennisDálkurSkjalaflokkurSkipting.Length == 2 && strAuðkennisDálkurSkjalaflokkurSkipting[1] != " _" && !EretextaSkjaleftirrYfir)
+                        if (strAuðkennisDálkurSkjalaflokkurSkipting.Length == 2 && strAuðkennisDálkurSkjalaflokkurSkipting[1] != " _" && !bYfirskjalaflokkurBreyttur)
                                 if (m_bBreyta)
                             {
                                 bstemmir = tékkaÁFærslu("skjalaflokkur");
@@ -1531,14 +1531,14 @@ namespace Geymsluskrá
                         // Empty parents are removed deepest first: box, then sub-series, then
                         // series. Select leaves out rows marked deleted, so a parent counts as
                         // empty only after its emptied child has been marked deleted.
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniNyttSkjal);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
                         DataRow[] foundRows4 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows4.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniNyttSkjal)
+                                if (row["auðkenni"].ToString() == strAuðkenniKassa)
                                 {
                                     row.Delete();
                                 }
@@ -1557,14 +1557,14 @@ namespace Geymsluskrá
                                 }
                             }
                         }
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalalfokki);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalaflokki);
                         DataRow[] foundRows6 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows6.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalalfokki)
+                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalaflokki)
                                 {
                                     row.Delete();
                                 }
@@ -1577,9 +1577,9 @@ namespace Geymsluskrá
                         string[] strAuðkennisDálkurYfirskjalaflokkurSkipting1 = this.m_tboYfirSkjalaFlokkur.Text.Split('-');
                         strAuðkenni = m_dtArkir.Rows[m_iBendil]["auðkenni"].ToString();
                         string[] strAuðkennisGamlaSkjalaflokkur2 = strAuðkenni.Split('-');
-                        strAuðkenniNyttSkjal = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5] + "-" + strAuðkennisGamlaSkjalaflokkur2[6] + "-" + strAuðkennisGamlaSkjalaflokkur2[7];
+                        strAuðkenniKassa = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5] + "-" + strAuðkennisGamlaSkjalaflokkur2[6] + "-" + strAuðkennisGamlaSkjalaflokkur2[7];
                         strAuðkenniSkjalaflokki = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5] + "-" + strAuðkennisGamlaSkjalaflokkur2[6];
-                        strAuðkenniYfirskjalalfokki = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5];
+                        strAuðkenniYfirskjalaflokki = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5];
                         
                         if (strAuðkennisDálkurYfirskjalaflokkurSkipting1.Length == 2 && strAuðkennisDálkurYfirskjalaflokkurSkipting1[1] != " _")
                         {
@@ -1588,7 +1588,7 @@ namespace Geymsluskrá
                             {
                                 if (strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim() == strAuðkennisGamlaSkjalaflokkur2[5])
                                 {
-                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniYfirskjalalfokki);
+                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniYfirskjalaflokki);
                                     DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
                                     foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim().ToUpper() + " - " + UppercaseFirst(strAuðkennisDálkurYfirskjalaflokkurSkipting1[1].Trim());
                                     foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("yfirskjalaflokkur");
@@ -1607,14 +1607,14 @@ namespace Geymsluskrá
                             }
                            
                         }
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniNyttSkjal);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
                         DataRow[] foundRows1 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows1.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniNyttSkjal)
+                                if (row["auðkenni"].ToString() == strAuðkenniKassa)
                                 {
                                     row.Delete();
                                 }
@@ -1633,14 +1633,14 @@ namespace Geymsluskrá
                                 }
                             }
                         }
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalalfokki);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalaflokki);
                         DataRow[] foundRows3 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows3.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalalfokki)
+                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalaflokki)
                                 {
                                     row.Delete();
                                 }
@@ -1756,11 +1756,11 @@ namespace Geymsluskrá
             {
                 if (strfaersluTemp == row["tilheyrir_skráningu"].ToString())
                 {
-                    string[] AirrayTmp = row["auðkenni"].ToString().Split('-');
-                    iHvadOrk = Convert.ToInt32(AirrayTmp[8]);
+                    string[] arrAuðkenni = row["auðkenni"].ToString().Split('-');
+                    iHvadOrk = Convert.ToInt32(arrAuðkenni[8]);
                     if (!(iHvadOrk < iÖrkNr))
                     {
-                        row["auðkenni"] = AirrayTmp[0] + "-" + AirrayTmp[1] + "-" + AirrayTmp[2] + "-" + AirrayTmp[3] + "-" + AirrayTmp[4] + "-" + AirrayTmp[5] + "-" + AirrayTmp[6] + '-' + iNyrKassi.ToString("0000") + '-' + iNyOrk.ToString("00");
+                        row["auðkenni"] = arrAuðkenni[0] + "-" + arrAuðkenni[1] + "-" + arrAuðkenni[2] + "-" + arrAuðkenni[3] + "-" + arrAuðkenni[4] + "-" + arrAuðkenni[5] + "-" + arrAuðkenni[6] + '-' + iNyrKassi.ToString("0000") + '-' + iNyOrk.ToString("00");
                         row["heiti"] = "Örk: " + iNyOrk.ToString("00");
                         row["tilheyrir_skráningu"] = strNyrKassaAuðkenni;
                         iNyOrk++;
