@@ -851,12 +851,12 @@ namespace Geymsluskrá
         {
             DevExpress.XtraEditors.BaseEdit edit = sender as DevExpress.XtraEditors.BaseEdit;
             bool bVillan = false;
-            switch (((Control)edit).Name)
+            switch (edit.Name)
             {
                 case "m_tboYfirlit_innihald":
-                    if (((object)e.NewValue).ToString() == "")
+                    if (e.NewValue.ToString() == "")
                     {
-                        this.eprVillur.SetError((Control)edit, "Verður að skrá innihald öskju");
+                        this.eprVillur.SetError(edit, "Verður að skrá innihald öskju");
                         bVillan = true;
                     }
                     if (m_bBreyta && m_tboYfirlit_innihald.IsEditorActive)
@@ -917,7 +917,7 @@ namespace Geymsluskrá
             }
             // Cleared only when no error was set above, so the empty-content mark stays.
             if (!bVillan)
-                this.eprVillur.SetError((Control)edit, "");
+                this.eprVillur.SetError(edit, "");
             this.sækjaArkir();
         }
 
@@ -1417,7 +1417,7 @@ namespace Geymsluskrá
 
                 bool bstemmir;
                 string[] strAuðkennið;
-                switch (((Control)edit).Name)
+                switch (edit.Name)
                 {
                     case "m_tboKassi":
                         strAuðkenni = m_dtArkir.Rows[m_iBendil]["auðkenni"].ToString();
@@ -1651,7 +1651,7 @@ namespace Geymsluskrá
                 }
             }
             // Content edits leave identifiers unchanged, so they need no re-sort.
-            if (((Control)edit).Name != "m_tboYfirlit_innihald")
+            if (edit.Name != "m_tboYfirlit_innihald")
             {
                 if (!m_bFletta)
                 {
@@ -1800,20 +1800,20 @@ namespace Geymsluskrá
         {
             if (!m_tboYfirlit_innihald.IsEditorActive)
             {
-                if (e.KeyValue == 39)
+                if (e.KeyValue == (int)Keys.Right)
                 {
 
                     næstaFærsla();
                 }
-                if (e.KeyValue == 37)
+                if (e.KeyValue == (int)Keys.Left)
                 {
                     fyrriFærsla();
                 }
-                if (e.KeyValue == 38)
+                if (e.KeyValue == (int)Keys.Up)
                 {
                     sidastaFærsla();
                 }
-                if (e.KeyValue == 40)
+                if (e.KeyValue == (int)Keys.Down)
                 {
                     fyrstaFærsla();
                 }
