@@ -222,10 +222,9 @@ namespace Geymsluskrá
                                 {
                                     foreach (DataRow item2 in altformavail)
                                     {
-                                        DataRow itemx = item2;
-                                        if (!string.IsNullOrEmpty(itemx["p"].ToString()))
+                                        if (!string.IsNullOrEmpty(item2["p"].ToString()))
                                         {
-                                            str += itemx["p"].ToString() + " " + Environment.NewLine;
+                                            str += item2["p"].ToString() + " " + Environment.NewLine;
                                         }
                                     }
 
@@ -519,10 +518,9 @@ namespace Geymsluskrá
                                 {
                                     foreach (DataRow item2 in altformavail)
                                     {
-                                        DataRow itemx = item2;
-                                        if (!string.IsNullOrEmpty(itemx["p"].ToString()))
+                                        if (!string.IsNullOrEmpty(item2["p"].ToString()))
                                         {
-                                            str += itemx["p"].ToString() + " " + Environment.NewLine;
+                                            str += item2["p"].ToString() + " " + Environment.NewLine;
                                         }
                                     }
 
@@ -815,10 +813,9 @@ namespace Geymsluskrá
                                 {
                                     foreach (DataRow item2 in altformavail)
                                     {
-                                        DataRow itemx = item2;
-                                        if (!string.IsNullOrEmpty(itemx["p"].ToString()))
+                                        if (!string.IsNullOrEmpty(item2["p"].ToString()))
                                         {
-                                            str += itemx["p"].ToString() + " " + Environment.NewLine;
+                                            str += item2["p"].ToString() + " " + Environment.NewLine;
                                         }
                                     }
 
@@ -1122,10 +1119,9 @@ namespace Geymsluskrá
                                 {
                                     foreach (DataRow item2 in altformavail)
                                     {
-                                        DataRow itemx = item2;
-                                        if (!string.IsNullOrEmpty(itemx["p"].ToString()))
+                                        if (!string.IsNullOrEmpty(item2["p"].ToString()))
                                         {
-                                            str += itemx["p"].ToString() + " " + Environment.NewLine;
+                                            str += item2["p"].ToString() + " " + Environment.NewLine;
                                         }
                                     }
 
@@ -1408,10 +1404,9 @@ namespace Geymsluskrá
                                 {
                                     foreach (DataRow item2 in altformavail)
                                     {
-                                        DataRow itemx = item2;
-                                        if (!string.IsNullOrEmpty(itemx["p"].ToString()))
+                                        if (!string.IsNullOrEmpty(item2["p"].ToString()))
                                         {
-                                            str += itemx["p"].ToString() + " " + Environment.NewLine;
+                                            str += item2["p"].ToString() + " " + Environment.NewLine;
                                         }
                                     }
 
