@@ -1509,7 +1509,7 @@ namespace Geymsluskrá
                         break;
                 }
 
-                string enska = m_ds.Tables["unittitle"].Rows[i]["unittitle_text"].ToString();
+                string strHeiti = m_ds.Tables["unittitle"].Rows[i]["unittitle_text"].ToString();
                 string skjalamyndaririsl = m_ds.Tables["persname"].Rows[i]["persname_text"].ToString();
 
                 dr["vörslustofnun"] = vorslustofnun;
@@ -1519,53 +1519,53 @@ namespace Geymsluskrá
 
                 if (upplýsingastig == "Örk")
                 {
-                    string str1 = arr[0] + "-" + arr[1] + "-" + arr[2] + "-" + arr[3] + "-" + arr[4] + "-" + arr[5] + "-" + arr[6] + "-" + arr[7];
+                    string strAuðkenniKassa = arr[0] + "-" + arr[1] + "-" + arr[2] + "-" + arr[3] + "-" + arr[4] + "-" + arr[5] + "-" + arr[6] + "-" + arr[7];
 
-                    string str2 = arr[0] + "-" + arr[1] + "-" + arr[2] + "-" + arr[3] + "-" + arr[4] + "-" + arr[5] + "-" + arr[6];
+                    string strAuðkenniSkjalaflokks = arr[0] + "-" + arr[1] + "-" + arr[2] + "-" + arr[3] + "-" + arr[4] + "-" + arr[5] + "-" + arr[6];
 
-                    DataRow[] dtFinndur = dt.Select(string.Format("auðkenni = '{0}'", str1));
+                    DataRow[] arrKassi = dt.Select(string.Format("auðkenni = '{0}'", strAuðkenniKassa));
 
-                    string strHeiti = string.Empty, strHeitiKassa = string.Empty;
+                    string strHeitiKassa = string.Empty, strHeitiArkar = string.Empty;
 
-                    if (enska != "Örk: 17 Örk: 01")
+                    if (strHeiti != "Örk: 17 Örk: 01")
                     {
-                        strHeiti = enska.Substring(8, 11);
-                        strHeitiKassa = enska.Substring(0, 7);
+                        strHeitiKassa = strHeiti.Substring(8, 11);
+                        strHeitiArkar = strHeiti.Substring(0, 7);
                     }
                     else
                     {
-                        strHeiti = "Kassi: 0004";
-                        strHeitiKassa = "Öerk: 17";
+                        strHeitiKassa = "Kassi: 0004";
+                        strHeitiArkar = "Öerk: 17";
                     }
 
-                    if (dtFinndur.Length == 0)
+                    if (arrKassi.Length == 0)
                     {
-                        DataRow dr1 = dt.NewRow();
-                        dr1["auðkenni"] = str1;
-                        dr1["heiti"] = strHeiti;
-                        dr1["upplýsingastig"] = "Kassi";
-                        dr1["heiti_skjalamyndara"] = skjalamyndaririsl;
-                        dr1["skjalamyndari"] = skjalamyndari;
-                        dr1["vörslustofnun"] = vorslustofnun;
+                        DataRow drKassi = dt.NewRow();
+                        drKassi["auðkenni"] = strAuðkenniKassa;
+                        drKassi["heiti"] = strHeitiKassa;
+                        drKassi["upplýsingastig"] = "Kassi";
+                        drKassi["heiti_skjalamyndara"] = skjalamyndaririsl;
+                        drKassi["skjalamyndari"] = skjalamyndari;
+                        drKassi["vörslustofnun"] = vorslustofnun;
 
-                        DataRow[] FinnurKassa = dt.Select(string.Format("auðkenni = '{0}'", str2));
-                        dr1["id"] = flukerfisnumerallaskra;
+                        DataRow[] arrSkjalaflokkur = dt.Select(string.Format("auðkenni = '{0}'", strAuðkenniSkjalaflokks));
+                        drKassi["id"] = flukerfisnumerallaskra;
                         flukerfisnumerallaskra++;
 
-                        dr1["tilheyrir_skráningu"] = FinnurKassa.Length != 0 ? Convert.ToInt32(FinnurKassa[0]["id"]) : 0;
+                        drKassi["tilheyrir_skráningu"] = arrSkjalaflokkur.Length != 0 ? Convert.ToInt32(arrSkjalaflokkur[0]["id"]) : 0;
 
-                        dt.Rows.Add(dr1);
+                        dt.Rows.Add(drKassi);
                     }
 
                     dr["auðkenni"] = item["unitid_Text"];
-                    dr["heiti"] = strHeitiKassa;
+                    dr["heiti"] = strHeitiArkar;
 
                     icount++;
                 }
                 else
                 {
                     dr["auðkenni"] = item["unitid_Text"];
-                    dr["heiti"] = enska;
+                    dr["heiti"] = strHeiti;
                 }
 
                 if (upplýsingastig == "Afhending")
