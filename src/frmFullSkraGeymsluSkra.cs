@@ -280,8 +280,7 @@ namespace Geymsluskrá
 
                 if (m_bBreyta)
                 {
-                    DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                    breytaSkraningu(rowTmp);
+                    breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                 }
             }
 
@@ -863,9 +862,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -874,9 +871,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -885,9 +880,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -896,9 +889,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -907,9 +898,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -1429,14 +1418,12 @@ namespace Geymsluskrá
                         bstemmir = tékkaÁFærslu("kassi");
                         if (bstemmir == true)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                         else
                         {
                             skraFaerslu("Kassi");
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                         // The old box is removed only if no row still names it as parent.
                         filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
@@ -1456,8 +1443,7 @@ namespace Geymsluskrá
                     case "m_tboOrk":
                         if (m_dtArkir.Rows.Count != 0)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                         break;
                     case "m_tboSkjalaFlokkur":
@@ -1486,16 +1472,14 @@ namespace Geymsluskrá
                                             skraFaerslu("Skjalaflokkur");
                                         if (!tékkaÁFærslu("kassi"))
                                             skraFaerslu("Kassi");
-                                        DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                        breytaSkraningu(rowTmp);
+                                        breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                     }
                                     else
                                     {
                                         skraFaerslu("Yfirskjalaflokkur");
                                         skraFaerslu("Skjalaflokkur");
                                         skraFaerslu("Kassi");
-                                        DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                        breytaSkraningu(rowTmp);
+                                        breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                     }
                                     bYfirskjalaflokkurBreyttur = true;
                                 }
@@ -1516,15 +1500,13 @@ namespace Geymsluskrá
                                         foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurSkjalaflokkurSkipting[0].Trim().ToUpper()+ " - " + UppercaseFirst(strAuðkennisDálkurSkjalaflokkurSkipting[1].Trim());
                                         foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("skjalaflokkur");
                                     }
-                                    DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                    breytaSkraningu(rowTmp);
+                                    breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                 }
                                 else
                                 {
                                     skraFaerslu("Skjalaflokkur");
                                     skraFaerslu("Kassi");
-                                    DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                    breytaSkraningu(rowTmp);
+                                    breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                 }
                             }
 
@@ -1594,16 +1576,14 @@ namespace Geymsluskrá
                                     foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("yfirskjalaflokkur");
 
                                 }
-                                DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                breytaSkraningu(rowTmp);
+                                breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                             }
                             else
                             {
                                 skraFaerslu("Yfirskjalaflokkur");
                                 skraFaerslu("Skjalaflokkur");
                                 skraFaerslu("Kassi");
-                                DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                breytaSkraningu(rowTmp);
+                                breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                             }
                            
                         }
