@@ -456,7 +456,7 @@ namespace Geymsluskrá
 
 
 
-                                PrintRecursive(node, strAuðkenniTmp);
+                                merkjaHnút(node, strAuðkenniTmp);
 
 
                             }
@@ -762,7 +762,7 @@ namespace Geymsluskrá
         /// Builds the tree from the root row (tilheyrir_skráningu "0"), clearing the view first.
         /// Children are rows whose tilheyrir_skráningu equals the parent's auðkenni. They are
         /// always looked up in m_dtGrunnurInnri, whatever table is passed. A node's Name is the row
-        /// id, which PrintRecursive matches.
+        /// id, which merkjaHnút matches.
         /// </summary>
         public void fyllaTre (DataTable dt, TreeNode node)
         {
@@ -920,7 +920,7 @@ namespace Geymsluskrá
         /// Selects and colours every node whose Name equals the key, and paints all others white,
         /// at every depth. Names hold row ids, so the key must be an id.
         /// </summary>
-        private void PrintRecursive(TreeNode treeNode, string strAuðkenni)
+        private void merkjaHnút(TreeNode treeNode, string strAuðkenni)
         {
             foreach (TreeNode tn in treeNode.Nodes)
             {
@@ -934,7 +934,7 @@ namespace Geymsluskrá
                 {
                     tn.BackColor = Color.White;
                 }
-                PrintRecursive(tn, strAuðkenni);
+                merkjaHnút(tn, strAuðkenni);
             }
         }
         /// <summary>
@@ -964,7 +964,7 @@ namespace Geymsluskrá
                 m_bBreyta = true;
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node, strIDTmp);
+                    merkjaHnút(node, strIDTmp);
                     m_iIndex = 0;
                 }
             }
@@ -996,7 +996,7 @@ namespace Geymsluskrá
 
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node, strIDTmp);
+                    merkjaHnút(node, strIDTmp);
                     m_iIndex = 0;
                 }
                 m_bBreyta = true;
@@ -1028,7 +1028,7 @@ namespace Geymsluskrá
                 splitContainer1.Panel2.BackColor = System.Drawing.Color.DarkSeaGreen;
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node,  strIDTmp);
+                    merkjaHnút(node,  strIDTmp);
                     m_iIndex = 0;
                 }
                 m_bBreyta = true;
@@ -1056,7 +1056,7 @@ namespace Geymsluskrá
 
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node,  strIDTmp);
+                    merkjaHnút(node,  strIDTmp);
                     m_iIndex = 0;
                 }
                 m_bBreyta = true;
@@ -1663,7 +1663,7 @@ namespace Geymsluskrá
                             m_tboFærsla.Text = (m_iBendil + 1).ToString();
                             foreach (TreeNode nodeFærslunúmer in m_trwSkra.Nodes)
                             {
-                                PrintRecursive(nodeFærslunúmer, iFærslanr.ToString());
+                                merkjaHnút(nodeFærslunúmer, iFærslanr.ToString());
                                 m_iIndex = 0;
                             }
                         }
@@ -1699,7 +1699,7 @@ namespace Geymsluskrá
                 string strAuðkenniTmp = m_dtArkir.Rows[m_iBendil]["id"].ToString();
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node, strAuðkenniTmp);
+                    merkjaHnút(node, strAuðkenniTmp);
                     m_iIndex = 0;
                 }
             }
