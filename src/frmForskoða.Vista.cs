@@ -526,7 +526,7 @@ namespace Geymsluskrá
                 cAfhendingaskra.uppfæraHeitiAfhendingar(Handover.ID, nafnaRunan);
                 cAfhendingaskra.uppfæraTimabilAfhendingar(Handover.ID, start_year, end_year);
 
-                int nMynd = 0;
+                int nViðgerðir = 0;
                 if (m_dtViðgerðir.Rows.Count != 0)
                 {
                     foreach (DataRow dr in m_dtViðgerðir.Rows)
@@ -538,13 +538,13 @@ namespace Geymsluskrá
                             string strÚtId = dr["auðkenni"].ToString();
                             string strId = dr["id"].ToString();
                             cMisc.uppFæraAuðkenniViðgerð(strÚtId, strId);
-                            ++nMynd;
+                            ++nViðgerðir;
                         }
                     }
                 }
 
                 string strMsg = "Skráði {0} færslum á innri grunn \r\n Skráði {1} færslum á ytri grunn \r\n uppfærði {2} staðsetningar, {3} pantanir og {4} viðgerðarskýrslur";
-                MessageBox.Show(string.Format(strMsg, nUtHlaðið, nUtHlaðið2, nTmbStadur, nTmbPantanir, nMynd));
+                MessageBox.Show(string.Format(strMsg, nUtHlaðið, nUtHlaðið2, nTmbStadur, nTmbPantanir, nViðgerðir));
                 if (nTmbStadur != 0)
                 {
                     m_lblStadurGeymsla.Text = string.Format("Safn Skráð á {0} staði", nTmbStadur);
