@@ -31,7 +31,7 @@ namespace Geymsluskrá
         private int m_iIDAfhending = 0;
         private int m_iIDYfirSkjal = 0;
         private int m_iIDSkjal = 0;
-        private int m_iIDIDKassi = 0;
+        private int m_iIDKassi = 0;
         private int m_iIDOrk = 0;
 
         private string m_StrSkjalaMyndari = string.Empty;
@@ -82,7 +82,7 @@ namespace Geymsluskrá
 
         private bool m_bNyrKassi = false;
         private bool m_bNyrSkjalaFlokkur = false;
-        private bool m_bNyrYfirSkjalaFlokkr = false;
+        private bool m_bNyrYfirSkjalaFlokkur = false;
 
         /// <summary>
         /// Upphafsstillingar
@@ -149,10 +149,10 @@ namespace Geymsluskrá
             // Rows added later take their ids after the last one given here.
             m_iID = iMaxInnNew - 1;
 
-            DataTable dtTableVour = cSkráning.sækjaAllaAfhendinguYtri(m_strAuðkenni);
+            DataTable dtVefur = cSkráning.sækjaAllaAfhendinguYtri(m_strAuðkenni);
             // Clone copies only the schema. The save builds the public rows from a copy of the
             // internal table instead.
-            m_dtGrunnurVefur = dtTableVour.Clone();
+            m_dtGrunnurVefur = dtVefur.Clone();
             // Must run before skraFaerslu("Afhending"), which reads skráInnri.ID to choose between
             // the stored id and a new one.
             skráInnri.sækjaSkráningu(m_strAuðkenni);
@@ -251,8 +251,8 @@ namespace Geymsluskrá
                     if (m_dtArkir.Rows.Count != 0)
                     {
                         string strAuðkennið = strAuðkenniBuaTil("örk");
-                        string[] AirrayTmp = strAuðkennið.Split('-');
-                        m_iOrk = Convert.ToInt32(AirrayTmp[8]);
+                        string[] arrAuðkenni = strAuðkennið.Split('-');
+                        m_iOrk = Convert.ToInt32(arrAuðkenni[8]);
                     }
                     else
                     {
@@ -280,8 +280,7 @@ namespace Geymsluskrá
 
                 if (m_bBreyta)
                 {
-                    DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                    breytaSkraningu(rowTmp);
+                    breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                 }
             }
 
@@ -457,7 +456,7 @@ namespace Geymsluskrá
 
 
 
-                                PrintRecursive(node, strAuðkenniTmp);
+                                merkjaHnút(node, strAuðkenniTmp);
 
 
                             }
@@ -612,7 +611,7 @@ namespace Geymsluskrá
                     m_iIDYfirSkjal = m_iID + 1;
                     rowInnaUpl1["upplýsingastig"] = "Yfirskjalaflokkur";
                     rowInnaUpl1["heiti"] = m_tboYfirSkjalaFlokkur.Text;
-                    string[] airyrTxt = m_tboYfirSkjalaFlokkur.Text.Split('-');
+                    string[] arrTexti = m_tboYfirSkjalaFlokkur.Text.Split('-');
                     m_strAuðkenniYfir = strAuðkenniBuaTil("yfirskjalaflokkur");
                     rowInnaUpl1["auðkenni"] = m_strAuðkenniYfir;
                     rowInnaUpl1["tilheyrir_skráningu"] = m_strAuðkenni;
@@ -628,10 +627,10 @@ namespace Geymsluskrá
 
                     // Needs a '-' in the text, or index 1 is out of range. Reformats "ab -
                     // minutes" to "AB - Minutes", and drops any text after a second '-'.
-                    airyrTxt = m_tboSkjalaFlokkur.Text.Split('-');
-                    m_tboSkjalaFlokkur.Text = airyrTxt[0].Trim().ToUpper() + " - " + UppercaseFirst(airyrTxt[1].Trim());
+                    arrTexti = m_tboSkjalaFlokkur.Text.Split('-');
+                    m_tboSkjalaFlokkur.Text = arrTexti[0].Trim().ToUpper() + " - " + UppercaseFirst(arrTexti[1].Trim());
                     rowInnaUpl2["heiti"] = m_tboSkjalaFlokkur.Text;
-                    airyrTxt = m_tboSkjalaFlokkur.Text.Split('-');
+                    arrTexti = m_tboSkjalaFlokkur.Text.Split('-');
                     m_strAuðkenniSkjal = strAuðkenniBuaTil("skjalaflokkur");
                     rowInnaUpl2["auðkenni"] = m_strAuðkenniSkjal;
                     // The parent is the series identifier, rebuilt from the editors.
@@ -647,7 +646,7 @@ namespace Geymsluskrá
                     {
                         DataRow rowInnaUpl3 = m_dtGrunnurInnri.NewRow();
                         rowInnaUpl3["ID"] = m_iID + 1;
-                        m_iIDIDKassi = m_iID + 1;
+                        m_iIDKassi = m_iID + 1;
                         rowInnaUpl3["upplýsingastig"] = "Kassi";
                         Int32 iKassatmp = Convert.ToInt32(this.m_tboKassi.Text);
                         rowInnaUpl3["heiti"] = "Kassi: " + iKassatmp.ToString("0000");
@@ -706,8 +705,8 @@ namespace Geymsluskrá
             DataRow[] foundRows = m_dtGrunnurInnri.Select(filterExpression);
             foundRows[0]["auðkenni"] = strAuðkenniBuaTil("örk");
             foundRows[0]["tilheyrir_skráningu"] = strAuðkenniBuaTil("kassi");
-            string[] AirrayTmp = strAuk.Split('-');
-            int iOrk = Convert.ToInt32(AirrayTmp[8]);
+            string[] arrAuðkenni = strAuk.Split('-');
+            int iOrk = Convert.ToInt32(arrAuðkenni[8]);
             foundRows[0]["heiti"] = "Örk: " + iOrk.ToString("00");
             foundRows[0]["yfirlit_innihald"] = this.m_tboYfirlit_innihald.Text;
             foundRows[0]["athugasemdir"] = this.m_tboEldriAuðkenni.Text;
@@ -763,7 +762,7 @@ namespace Geymsluskrá
         /// Builds the tree from the root row (tilheyrir_skráningu "0"), clearing the view first.
         /// Children are rows whose tilheyrir_skráningu equals the parent's auðkenni. They are
         /// always looked up in m_dtGrunnurInnri, whatever table is passed. A node's Name is the row
-        /// id, which PrintRecursive matches.
+        /// id, which merkjaHnút matches.
         /// </summary>
         public void fyllaTre (DataTable dt, TreeNode node)
         {
@@ -822,7 +821,7 @@ namespace Geymsluskrá
 
             string strAuðkenni = m_dtArkir.Rows[m_dtArkir.Rows.Count - 1]["auðkenni"].ToString();
             string[] array = strAuðkenni.Split('-');
-            if (!m_bNyrYfirSkjalaFlokkr)
+            if (!m_bNyrYfirSkjalaFlokkur)
             {
                 string strAuðkenniLeit = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5];
                 strExpression = string.Format("auðkenni = '{0}'", strAuðkenniLeit);
@@ -830,7 +829,7 @@ namespace Geymsluskrá
                 m_tboYfirSkjalaFlokkur.Text = foundRows[0]["heiti"].ToString();
 
             }
-            m_bNyrYfirSkjalaFlokkr = false;
+            m_bNyrYfirSkjalaFlokkur = false;
             if (!this.m_bNyrSkjalaFlokkur)
             {
                 string strAuðkenniLeit2 = array[0] + "-" + array[1] + "-" + array[2] + "-" + array[3] + "-" + array[4] + "-" + array[5] + "-" + array[6];
@@ -851,21 +850,19 @@ namespace Geymsluskrá
         {
             DevExpress.XtraEditors.BaseEdit edit = sender as DevExpress.XtraEditors.BaseEdit;
             bool bVillan = false;
-            switch (((Control)edit).Name)
+            switch (edit.Name)
             {
                 case "m_tboYfirlit_innihald":
-                    if (((object)e.NewValue).ToString() == "")
+                    if (e.NewValue.ToString() == "")
                     {
-                        this.eprVillur.SetError((Control)edit, "Verður að skrá innihald öskju");
+                        this.eprVillur.SetError(edit, "Verður að skrá innihald öskju");
                         bVillan = true;
                     }
                     if (m_bBreyta && m_tboYfirlit_innihald.IsEditorActive)
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -874,9 +871,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -885,9 +880,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -896,9 +889,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -907,9 +898,7 @@ namespace Geymsluskrá
                     {
                         if (!m_bFletta)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                     }
                     break;
@@ -917,7 +906,7 @@ namespace Geymsluskrá
             }
             // Cleared only when no error was set above, so the empty-content mark stays.
             if (!bVillan)
-                this.eprVillur.SetError((Control)edit, "");
+                this.eprVillur.SetError(edit, "");
             this.sækjaArkir();
         }
 
@@ -931,7 +920,7 @@ namespace Geymsluskrá
         /// Selects and colours every node whose Name equals the key, and paints all others white,
         /// at every depth. Names hold row ids, so the key must be an id.
         /// </summary>
-        private void PrintRecursive(TreeNode treeNode, string strAuðkenni)
+        private void merkjaHnút(TreeNode treeNode, string strAuðkenni)
         {
             foreach (TreeNode tn in treeNode.Nodes)
             {
@@ -945,7 +934,7 @@ namespace Geymsluskrá
                 {
                     tn.BackColor = Color.White;
                 }
-                PrintRecursive(tn, strAuðkenni);
+                merkjaHnút(tn, strAuðkenni);
             }
         }
         /// <summary>
@@ -975,13 +964,13 @@ namespace Geymsluskrá
                 m_bBreyta = true;
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node, strIDTmp);
+                    merkjaHnút(node, strIDTmp);
                     m_iIndex = 0;
                 }
             }
             m_bFletta = false;
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void m_btnNæsta_Click(object sender, EventArgs e)
         {
             næstaFærsla();
         }
@@ -1007,7 +996,7 @@ namespace Geymsluskrá
 
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node, strIDTmp);
+                    merkjaHnút(node, strIDTmp);
                     m_iIndex = 0;
                 }
                 m_bBreyta = true;
@@ -1039,14 +1028,14 @@ namespace Geymsluskrá
                 splitContainer1.Panel2.BackColor = System.Drawing.Color.DarkSeaGreen;
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node,  strIDTmp);
+                    merkjaHnút(node,  strIDTmp);
                     m_iIndex = 0;
                 }
                 m_bBreyta = true;
             }
             m_bFletta = false;
         }
-        private void button4_Click(object sender, EventArgs e)
+        private void m_btnSíðasta_Click(object sender, EventArgs e)
         {
             sidastaFærsla();
         }
@@ -1067,7 +1056,7 @@ namespace Geymsluskrá
 
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node,  strIDTmp);
+                    merkjaHnút(node,  strIDTmp);
                     m_iIndex = 0;
                 }
                 m_bBreyta = true;
@@ -1133,11 +1122,11 @@ namespace Geymsluskrá
         /// name. Puts the series code into the sub-series editor, replacing its text, and reformats
         /// "ab - x" to "AB - X".
         /// </summary>
-        private void m_tboYfirSkjalaFlokkur_EnabledChanged(object sender, EventArgs e)
+        private void m_tboYfirSkjalaFlokkur_EditValueChanged(object sender, EventArgs e)
         {
             if (m_tboYfirSkjalaFlokkur.Text != m_strYfirskjalaflokkur)
             {
-                m_bNyrYfirSkjalaFlokkr = true;
+                m_bNyrYfirSkjalaFlokkur = true;
             }
             string[] setning3 = m_tboYfirSkjalaFlokkur.Text.Split('-');
             m_tboSkjalaFlokkur.Text = setning3[0].Trim().ToUpper();
@@ -1411,42 +1400,40 @@ namespace Geymsluskrá
                 }
                 string strAuðkenni;
                 string strAuðkenniSkjalaflokki = string.Empty;
-                string strAuðkenniYfirskjalalfokki = string.Empty;
-                string strAuðkenniNyttSkjal;
+                string strAuðkenniYfirskjalaflokki = string.Empty;
+                string strAuðkenniKassa;
                 string filterExpression;
 
                 bool bstemmir;
                 string[] strAuðkennið;
-                switch (((Control)edit).Name)
+                switch (edit.Name)
                 {
                     case "m_tboKassi":
                         strAuðkenni = m_dtArkir.Rows[m_iBendil]["auðkenni"].ToString();
                         strAuðkennið = strAuðkenni.Split('-');
                         // This is the folder's current box identifier, built from its identifier
                         // before the move.
-                        strAuðkenniNyttSkjal = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
+                        strAuðkenniKassa = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
 
                         bstemmir = tékkaÁFærslu("kassi");
                         if (bstemmir == true)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                         else
                         {
                             skraFaerslu("Kassi");
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                         // The old box is removed only if no row still names it as parent.
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniNyttSkjal);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
                         DataRow[] foundRows = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniNyttSkjal)
+                                if (row["auðkenni"].ToString() == strAuðkenniKassa)
                                 {
                                     row.Delete();
                                 }
@@ -1456,8 +1443,7 @@ namespace Geymsluskrá
                     case "m_tboOrk":
                         if (m_dtArkir.Rows.Count != 0)
                         {
-                            DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                            breytaSkraningu(rowTmp);
+                            breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                         }
                         break;
                     case "m_tboSkjalaFlokkur":
@@ -1465,10 +1451,10 @@ namespace Geymsluskrá
                         string [] strAuðkennisDálkurSkjalaflokkurSkipting = this.m_tboSkjalaFlokkur.Text.Split('-');
                         strAuðkenni = m_dtArkir.Rows[m_iBendil]["auðkenni"].ToString();
                          strAuðkennið = strAuðkenni.Split('-');
-                         strAuðkenniNyttSkjal = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
+                         strAuðkenniKassa = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6] + "-" + strAuðkennið[7];
                          strAuðkenniSkjalaflokki = m_strAuðkenni + "-" + strAuðkennið[5] + "-" + strAuðkennið[6];
-                         strAuðkenniYfirskjalalfokki = m_strAuðkenni + "-" + strAuðkennið[5];
-                        bool EretextaSkjaleftirrYfir = false;
+                         strAuðkenniYfirskjalaflokki = m_strAuðkenni + "-" + strAuðkennið[5];
+                        bool bYfirskjalaflokkurBreyttur = false;
 
                         if (strAuðkennisDálkurYfirskjalaflokkurSkipting.Length == 2 )
                         {
@@ -1486,22 +1472,20 @@ namespace Geymsluskrá
                                             skraFaerslu("Skjalaflokkur");
                                         if (!tékkaÁFærslu("kassi"))
                                             skraFaerslu("Kassi");
-                                        DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                        breytaSkraningu(rowTmp);
+                                        breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                     }
                                     else
                                     {
                                         skraFaerslu("Yfirskjalaflokkur");
                                         skraFaerslu("Skjalaflokkur");
                                         skraFaerslu("Kassi");
-                                        DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                        breytaSkraningu(rowTmp);
+                                        breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                     }
-                                    EretextaSkjaleftirrYfir = true;
+                                    bYfirskjalaflokkurBreyttur = true;
                                 }
                             }
                         }
-                        if (strAuðkennisDálkurSkjalaflokkurSkipting.Length == 2 && strAuðkennisDálkurSkjalaflokkurSkipting[1] != " _" && !EretextaSkjaleftirrYfir)
+                        if (strAuðkennisDálkurSkjalaflokkurSkipting.Length == 2 && strAuðkennisDálkurSkjalaflokkurSkipting[1] != " _" && !bYfirskjalaflokkurBreyttur)
                                 if (m_bBreyta)
                             {
                                 bstemmir = tékkaÁFærslu("skjalaflokkur");
@@ -1516,29 +1500,27 @@ namespace Geymsluskrá
                                         foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurSkjalaflokkurSkipting[0].Trim().ToUpper()+ " - " + UppercaseFirst(strAuðkennisDálkurSkjalaflokkurSkipting[1].Trim());
                                         foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("skjalaflokkur");
                                     }
-                                    DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                    breytaSkraningu(rowTmp);
+                                    breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                 }
                                 else
                                 {
                                     skraFaerslu("Skjalaflokkur");
                                     skraFaerslu("Kassi");
-                                    DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                    breytaSkraningu(rowTmp);
+                                    breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                                 }
                             }
 
                         // Empty parents are removed deepest first: box, then sub-series, then
                         // series. Select leaves out rows marked deleted, so a parent counts as
                         // empty only after its emptied child has been marked deleted.
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniNyttSkjal);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
                         DataRow[] foundRows4 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows4.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniNyttSkjal)
+                                if (row["auðkenni"].ToString() == strAuðkenniKassa)
                                 {
                                     row.Delete();
                                 }
@@ -1557,14 +1539,14 @@ namespace Geymsluskrá
                                 }
                             }
                         }
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalalfokki);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalaflokki);
                         DataRow[] foundRows6 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows6.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalalfokki)
+                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalaflokki)
                                 {
                                     row.Delete();
                                 }
@@ -1577,9 +1559,9 @@ namespace Geymsluskrá
                         string[] strAuðkennisDálkurYfirskjalaflokkurSkipting1 = this.m_tboYfirSkjalaFlokkur.Text.Split('-');
                         strAuðkenni = m_dtArkir.Rows[m_iBendil]["auðkenni"].ToString();
                         string[] strAuðkennisGamlaSkjalaflokkur2 = strAuðkenni.Split('-');
-                        strAuðkenniNyttSkjal = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5] + "-" + strAuðkennisGamlaSkjalaflokkur2[6] + "-" + strAuðkennisGamlaSkjalaflokkur2[7];
+                        strAuðkenniKassa = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5] + "-" + strAuðkennisGamlaSkjalaflokkur2[6] + "-" + strAuðkennisGamlaSkjalaflokkur2[7];
                         strAuðkenniSkjalaflokki = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5] + "-" + strAuðkennisGamlaSkjalaflokkur2[6];
-                        strAuðkenniYfirskjalalfokki = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5];
+                        strAuðkenniYfirskjalaflokki = m_strAuðkenni + "-" + strAuðkennisGamlaSkjalaflokkur2[5];
                         
                         if (strAuðkennisDálkurYfirskjalaflokkurSkipting1.Length == 2 && strAuðkennisDálkurYfirskjalaflokkurSkipting1[1] != " _")
                         {
@@ -1588,33 +1570,31 @@ namespace Geymsluskrá
                             {
                                 if (strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim() == strAuðkennisGamlaSkjalaflokkur2[5])
                                 {
-                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniYfirskjalalfokki);
+                                    filterExpression = string.Format("auðkenni = '{0}'", strAuðkenniYfirskjalaflokki);
                                     DataRow[] foundRowsStrAuðkennaskyldu = m_dtGrunnurInnri.Select(filterExpression);
                                     foundRowsStrAuðkennaskyldu[0]["heiti"] = strAuðkennisDálkurYfirskjalaflokkurSkipting1[0].Trim().ToUpper() + " - " + UppercaseFirst(strAuðkennisDálkurYfirskjalaflokkurSkipting1[1].Trim());
                                     foundRowsStrAuðkennaskyldu[0]["auðkenni"] = strAuðkenniBuaTil("yfirskjalaflokkur");
 
                                 }
-                                DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                breytaSkraningu(rowTmp);
+                                breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                             }
                             else
                             {
                                 skraFaerslu("Yfirskjalaflokkur");
                                 skraFaerslu("Skjalaflokkur");
                                 skraFaerslu("Kassi");
-                                DataRow rowTmp = m_dtArkir.Rows[m_iBendil];
-                                breytaSkraningu(rowTmp);
+                                breytaSkraningu(m_dtArkir.Rows[m_iBendil]);
                             }
                            
                         }
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniNyttSkjal);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniKassa);
                         DataRow[] foundRows1 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows1.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniNyttSkjal)
+                                if (row["auðkenni"].ToString() == strAuðkenniKassa)
                                 {
                                     row.Delete();
                                 }
@@ -1633,14 +1613,14 @@ namespace Geymsluskrá
                                 }
                             }
                         }
-                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalalfokki);
+                        filterExpression = string.Format("tilheyrir_skráningu = '{0}'", strAuðkenniYfirskjalaflokki);
                         DataRow[] foundRows3 = m_dtGrunnurInnri.Select(filterExpression);
                         if (foundRows3.Length == 0)
                         {
                             for (int inx = m_dtGrunnurInnri.Rows.Count - 1; inx >= 0; inx--)
                             {
                                 DataRow row = m_dtGrunnurInnri.Rows[inx];
-                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalalfokki)
+                                if (row["auðkenni"].ToString() == strAuðkenniYfirskjalaflokki)
                                 {
                                     row.Delete();
                                 }
@@ -1651,7 +1631,7 @@ namespace Geymsluskrá
                 }
             }
             // Content edits leave identifiers unchanged, so they need no re-sort.
-            if (((Control)edit).Name != "m_tboYfirlit_innihald")
+            if (edit.Name != "m_tboYfirlit_innihald")
             {
                 if (!m_bFletta)
                 {
@@ -1683,7 +1663,7 @@ namespace Geymsluskrá
                             m_tboFærsla.Text = (m_iBendil + 1).ToString();
                             foreach (TreeNode nodeFærslunúmer in m_trwSkra.Nodes)
                             {
-                                PrintRecursive(nodeFærslunúmer, iFærslanr.ToString());
+                                merkjaHnút(nodeFærslunúmer, iFærslanr.ToString());
                                 m_iIndex = 0;
                             }
                         }
@@ -1719,7 +1699,7 @@ namespace Geymsluskrá
                 string strAuðkenniTmp = m_dtArkir.Rows[m_iBendil]["id"].ToString();
                 foreach (TreeNode node in m_trwSkra.Nodes)
                 {
-                    PrintRecursive(node, strAuðkenniTmp);
+                    merkjaHnút(node, strAuðkenniTmp);
                     m_iIndex = 0;
                 }
             }
@@ -1756,11 +1736,11 @@ namespace Geymsluskrá
             {
                 if (strfaersluTemp == row["tilheyrir_skráningu"].ToString())
                 {
-                    string[] AirrayTmp = row["auðkenni"].ToString().Split('-');
-                    iHvadOrk = Convert.ToInt32(AirrayTmp[8]);
+                    string[] arrAuðkenni = row["auðkenni"].ToString().Split('-');
+                    iHvadOrk = Convert.ToInt32(arrAuðkenni[8]);
                     if (!(iHvadOrk < iÖrkNr))
                     {
-                        row["auðkenni"] = AirrayTmp[0] + "-" + AirrayTmp[1] + "-" + AirrayTmp[2] + "-" + AirrayTmp[3] + "-" + AirrayTmp[4] + "-" + AirrayTmp[5] + "-" + AirrayTmp[6] + '-' + iNyrKassi.ToString("0000") + '-' + iNyOrk.ToString("00");
+                        row["auðkenni"] = arrAuðkenni[0] + "-" + arrAuðkenni[1] + "-" + arrAuðkenni[2] + "-" + arrAuðkenni[3] + "-" + arrAuðkenni[4] + "-" + arrAuðkenni[5] + "-" + arrAuðkenni[6] + '-' + iNyrKassi.ToString("0000") + '-' + iNyOrk.ToString("00");
                         row["heiti"] = "Örk: " + iNyOrk.ToString("00");
                         row["tilheyrir_skráningu"] = strNyrKassaAuðkenni;
                         iNyOrk++;
@@ -1800,20 +1780,20 @@ namespace Geymsluskrá
         {
             if (!m_tboYfirlit_innihald.IsEditorActive)
             {
-                if (e.KeyValue == 39)
+                if (e.KeyValue == (int)Keys.Right)
                 {
 
                     næstaFærsla();
                 }
-                if (e.KeyValue == 37)
+                if (e.KeyValue == (int)Keys.Left)
                 {
                     fyrriFærsla();
                 }
-                if (e.KeyValue == 38)
+                if (e.KeyValue == (int)Keys.Up)
                 {
                     sidastaFærsla();
                 }
-                if (e.KeyValue == 40)
+                if (e.KeyValue == (int)Keys.Down)
                 {
                     fyrstaFærsla();
                 }

@@ -249,7 +249,7 @@ namespace Geymsluskrá
                         // A failure here is swallowed, so the record load above still counts as
                         // done even if the creator link or the accession update below did not
                         // happen.
-                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, (int)ClassLibrary.cNotandi.VirkurNotandi.ID);
+                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, ClassLibrary.cNotandi.VirkurNotandi.ID);
                         cSkjalamyndari.eydaTilvistAfhendingar(m_strAuðkenni);
                         cSkjalamyndari.vistaTilvistAfhendingSkjalamyndara(skrá.Auðkenni, skrá.Skjalamyndari, skrá.Vörslustofnun, cNotandi.VirkurNotandi.Nafn, skrá.Dags_skráð);
                     }
@@ -259,8 +259,8 @@ namespace Geymsluskrá
                     // Upplýsingum færðar um innri skráningar í ytri töflu
                     try
                     {
-                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, (int)ClassLibrary.cNotandi.VirkurNotandi.ID);
-                        cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar((int)Handover.Afhendingaár, (int)Handover.Afhendinganúmer, m_strAuðkenni, skrá.ID);
+                        ClassLibrary.cSkráning skrá = new cSkráning(m_strAuðkenni, ClassLibrary.cNotandi.VirkurNotandi.ID);
+                        cAfhendingaskra.uppfæraAfhendingVegnaGeymsluskráar(Handover.Afhendingaár, Handover.Afhendinganúmer, m_strAuðkenni, skrá.ID);
                     }
                     catch (Exception Ex)
                     {
@@ -526,7 +526,7 @@ namespace Geymsluskrá
                 cAfhendingaskra.uppfæraHeitiAfhendingar(Handover.ID, nafnaRunan);
                 cAfhendingaskra.uppfæraTimabilAfhendingar(Handover.ID, start_year, end_year);
 
-                int nMynd = 0;
+                int nViðgerðir = 0;
                 if (m_dtViðgerðir.Rows.Count != 0)
                 {
                     foreach (DataRow dr in m_dtViðgerðir.Rows)
@@ -538,13 +538,13 @@ namespace Geymsluskrá
                             string strÚtId = dr["auðkenni"].ToString();
                             string strId = dr["id"].ToString();
                             cMisc.uppFæraAuðkenniViðgerð(strÚtId, strId);
-                            ++nMynd;
+                            ++nViðgerðir;
                         }
                     }
                 }
 
                 string strMsg = "Skráði {0} færslum á innri grunn \r\n Skráði {1} færslum á ytri grunn \r\n uppfærði {2} staðsetningar, {3} pantanir og {4} viðgerðarskýrslur";
-                MessageBox.Show(string.Format(strMsg, nUtHlaðið, nUtHlaðið2, nTmbStadur, nTmbPantanir, nMynd));
+                MessageBox.Show(string.Format(strMsg, nUtHlaðið, nUtHlaðið2, nTmbStadur, nTmbPantanir, nViðgerðir));
                 if (nTmbStadur != 0)
                 {
                     m_lblStadurGeymsla.Text = string.Format("Safn Skráð á {0} staði", nTmbStadur);
@@ -598,7 +598,7 @@ namespace Geymsluskrá
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void m_btnSkraSkjalamynara_Click(object sender, EventArgs e)
+        private void m_btnSkraSkjalamyndara_Click(object sender, EventArgs e)
         {
             stillaViðmót(m_flpSkjalamyndari.Name);
             // A creator name is only taken from the import while no creator has been picked yet;
@@ -650,7 +650,7 @@ namespace Geymsluskrá
             // table has no year and number columns; its root row carries the identifier.
             m_strAuðkenni = EadTable.TableName == "EAD" ? EadTable.Rows[0]["auðkenni"].ToString() : "IS-" + cVörslustofnun.sækjaEinindi(cNotandi.VirkurNotandi.VörslustofnunID, "auðkenni") + "-" + Creator.Auðkenni + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._ár"]).ToString("0000") + "-" + Convert.ToInt32(EadTable.Rows[0]["Afh._nr"]).ToString("000");
             m_lblAuðkenni.Text = m_strAuðkenni;
-            m_btnSkraSkjalamynara.Text = "Breyta skjalamyndara";
+            m_btnSkraSkjalamyndara.Text = "Breyta skjalamyndara";
             // The creator only counts as set when it has an ID and the imported name matched one
             // of its names; otherwise the stored creator identifier is cleared.
             if (Creator.ID != 0 && fannstAthugun)
@@ -709,7 +709,7 @@ namespace Geymsluskrá
         /// <summary>
         /// Ef smellt er á einhvern hluta í flowLayoutPanel:number er viðmótið stillt rétt
         /// </summary>
-        private void flowLayoutPanel1_Click(object sender, EventArgs e)
+        private void m_flpAfhending_Click(object sender, EventArgs e)
         {
             FlowLayoutPanel flp = (FlowLayoutPanel)sender;
             string sName = flp.Name;
