@@ -138,6 +138,8 @@ namespace Geymsluskrá
             dr = m_opdFylgiskjöl.ShowDialog();
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
+                // The workbook is read in en-US; its values are written in the user's culture, which is put back after it.
+                CultureInfo ciNotandi = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 bool boolTokstkv = true;
                 string strErr = string.Empty;
@@ -189,7 +191,7 @@ namespace Geymsluskrá
                         }
                         else
                         {
-                            dr2[colCount + 1] = (rng1.Cells[rnCount, colCount] as Microsoft.Office.Interop.Excel.Range).get_Value(misValue).ToString();
+                            dr2[colCount + 1] = Convert.ToString((rng1.Cells[rnCount, colCount] as Microsoft.Office.Interop.Excel.Range).get_Value(misValue), ciNotandi);
                         }
                     }
 
@@ -206,6 +208,7 @@ namespace Geymsluskrá
                 releaseObject(sheet1);
                 releaseObject(book1);
                 releaseObject(ex1);
+                Thread.CurrentThread.CurrentCulture = ciNotandi;
 
                 //Reikna út heildarhillumetra
                 double totalHillumetrar = 0.0;
@@ -216,7 +219,7 @@ namespace Geymsluskrá
                         dr2["hillumetrar"] = 0;
 
                     // Non-numeric text in the shelf-metre column throws here. An example of a
-                    // valid value is "1.5".
+                    // valid value in the Icelandic culture is "1,5".
                     totalHillumetrar = totalHillumetrar + Convert.ToDouble(dr2["hillumetrar"]);
                 }
 

@@ -22,7 +22,7 @@ namespace Geymsluskra.Tests
     public class AfhendingarSkjarTests : IDisposable
     {
         readonly string m_strFyrriMappa = Environment.CurrentDirectory;
-        // The spreadsheet import sets the thread's culture to en-US (uclAfhendingar.Aðgerðir.cs); put back after each test.
+        // The user's culture, which the spreadsheet import must put back after reading in en-US.
         readonly CultureInfo m_menningFyrri = Thread.CurrentThread.CurrentCulture;
         readonly string m_strMerki = Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly List<int> m_lstAfhendingar = new List<int>();
@@ -223,10 +223,12 @@ namespace Geymsluskra.Tests
             s<Button>("m_btnFlytjaInn").PerformClick();
             Directory.Delete(strMappa, true);
             Assert.Equal("3 þrotabú", s<Label>("m_lblThrottabuFjoldi").Text);
-            Assert.Equal("4.25", s<TextEdit>("m_tboHilluMetrar").Text);
+            Assert.Equal("4,25", s<TextEdit>("m_tboHilluMetrar").Text);
+            Assert.Equal(m_menningFyrri, Thread.CurrentThread.CurrentCulture);
             Prufugluggi.velja(m_frm, "m_nodVistaAfhendingu");
             Assert.Equal(new[] { "Þrotabú Íshússins hf.", "Þrotabú Ölgerðarinnar ehf.", "Þrotabú Æðarvarps sf." }, þrotabú(iID));
             Assert.Equal("4,25", new cAfhendingaskra(iID).Hillumetrar);
+            Assert.Equal(new[] { 1.5m, 2m, 0.75m }, cAfhendingaskra.sækjaÞrotabú(iID).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["hillumetrar"])));
         }
 
         [Fact]
@@ -445,7 +447,6 @@ namespace Geymsluskra.Tests
                 Prufugrunnur.keyra(strTenging, "DELETE FROM `skráningar` WHERE `auðkenni` LIKE @a", ("@a", "%-T" + m_strMerki + "-%"));
             foreach (string strMappa in Directory.GetDirectories(".", "fylgiskjol*" + m_strMerki + "*"))
                 Directory.Delete(strMappa, true);
-            Thread.CurrentThread.CurrentCulture = m_menningFyrri;
             Environment.CurrentDirectory = m_strFyrriMappa;
         }
     }
